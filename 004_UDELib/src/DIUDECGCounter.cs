@@ -1,0 +1,23 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+namespace UDELib
+{
+    [ComImport]
+    [Guid("1CBAE3A2-061A-47F7-825E-46F80D40096D")]
+    [TypeLibType(TypeLibTypeFlags.FDual | TypeLibTypeFlags.FDispatchable)]
+    public interface DIUDECGCounter : IEnumerable
+    {
+        [DispId(0)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [SpecialName]
+        ulong get_Item([In] int lIndex, [MarshalAs(UnmanagedType.Struct)] out object pulCntIdx);
+        [DispId(-4)]
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "System.Runtime.InteropServices.CustomMarshalers.EnumeratorToEnumVariantMarshaler, CustomMarshalers, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a")]
+        new IEnumerator GetEnumerator();
+    }
+}

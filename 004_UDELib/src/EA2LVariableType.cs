@@ -1,0 +1,8 @@
+namespace UDELib
+{
+    public enum EA2LVariableType
+    {
+        NumericType,
+        EnumType
+    }
+}

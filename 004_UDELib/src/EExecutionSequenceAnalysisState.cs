@@ -1,0 +1,13 @@
+namespace UDELib
+{
+    public enum EExecutionSequenceAnalysisState
+    {
+        StateCreated,
+        StateInitialized,
+        StateStarting,
+        StateRunning,
+        StateCanceled,
+        StateFinished,
+        StateFailed
+    }
+}

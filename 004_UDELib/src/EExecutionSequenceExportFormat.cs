@@ -1,0 +1,9 @@
+namespace UDELib
+{
+    public enum EExecutionSequenceExportFormat
+    {
+        ExportFormatUnknown,
+        ExportFormatBtf,
+        ExportFormatInchron
+    }
+}

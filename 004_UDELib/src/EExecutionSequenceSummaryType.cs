@@ -1,0 +1,10 @@
+namespace UDELib
+{
+    public enum EExecutionSequenceSummaryType
+    {
+        SummaryTypeUnknown,
+        SummaryTypeProcesses,
+        SummaryTypeFunctions,
+        SummaryTypeCallDepths
+    }
+}

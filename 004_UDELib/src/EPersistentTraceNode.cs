@@ -1,0 +1,8 @@
+namespace UDELib
+{
+    public enum EPersistentTraceNode
+    {
+        EPersistentTrace,
+        EPersistentFolder
+    }
+}

@@ -1,0 +1,9 @@
+namespace UDELib
+{
+    public enum ERRORSTATE
+    {
+        ERRORSTATE_NoErr,
+        ERRORSTATE_Warning,
+        ERRORSTATE_Error
+    }
+}

@@ -1,0 +1,13 @@
+namespace UDELib
+{
+	public enum ORTITYPECLASS
+	{
+		ORTITYPECLASS_Invalid = -1,
+		ORTITYPECLASS_Class,
+		ORTITYPECLASS_Union,
+		ORTITYPECLASS_Enum,
+		ORTITYPECLASS_Array,
+		ORTITYPECLASS_Function,
+		ORTITYPECLASS_List
+	}
+}

@@ -1,0 +1,7 @@
+namespace UDELib
+{
+    using System.Runtime.InteropServices;
+
+    [ComVisible(false)]
+    public delegate void _DUDEMemtoolWorkerEvents_OnWorkerFinishedEventHandler();
+}

@@ -1,0 +1,10 @@
+namespace UDELib;
+    
+public enum UECCONFIGLEVEL
+{
+    UECCONFIGLEVEL_Undef,
+    UECCONFIGLEVEL_Tql,
+    UECCONFIGLEVEL_Htql,
+    UECCONFIGLEVEL_Graphic,
+    UECCONFIGLEVEL_Dialog
+}

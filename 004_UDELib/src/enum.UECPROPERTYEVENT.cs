@@ -1,0 +1,6 @@
+namespace UDELib;
+    
+public enum UECPROPERTYEVENT
+{
+    UECPROPERTYEVENT_PropertyChanged
+}

@@ -1,0 +1,6 @@
+using System.Windows.Forms;
+
+namespace IxmeVex.Framework.Windows.Forms.Controls
+{
+    public delegate void CancelledActivateHandler(Control child);
+}

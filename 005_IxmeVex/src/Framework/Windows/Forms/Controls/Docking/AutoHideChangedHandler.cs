@@ -1,0 +1,4 @@
+namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
+{
+    internal delegate void AutoHideChangedHandler(DockingControl control);
+}

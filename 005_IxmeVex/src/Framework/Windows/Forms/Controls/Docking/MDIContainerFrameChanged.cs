@@ -1,0 +1,6 @@
+using System.Drawing;
+
+namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
+{
+    public delegate void MDIContainerFrameChanged(Rectangle newBounds);
+}

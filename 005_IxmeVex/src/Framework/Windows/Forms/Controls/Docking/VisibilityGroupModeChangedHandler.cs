@@ -1,0 +1,4 @@
+namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
+{
+    public delegate void VisibilityGroupModeChangedHandler(bool bNewMode);
+}

@@ -1,0 +1,4 @@
+namespace IxmeVex.Framework.Windows.Forms.General
+{
+    public delegate void AutoHideHandler(AutoHideControlHandler sender);
+}

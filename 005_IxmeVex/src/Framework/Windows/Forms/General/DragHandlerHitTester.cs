@@ -1,0 +1,7 @@
+using System;
+using System.Drawing;
+
+namespace IxmeVex.Framework.Windows.Forms.General
+{
+    public delegate Boolean DragHandlerHitTester(Point point);
+}

@@ -1,0 +1,4 @@
+namespace IxmeVex.Framework.Windows.Forms.General
+{
+    public delegate void SplitterDragEndHandler(SplitterDragHandler sender, int size);
+}

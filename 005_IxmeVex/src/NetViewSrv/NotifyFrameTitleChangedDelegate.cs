@@ -1,0 +1,5 @@
+namespace IxmeVex.NetViewSrv
+{
+    // Delegate for OnFrameTitleChanged
+    public delegate void NotifyFrameTitleChangedDelegate(string wszNewFrameTitle);	
+}

@@ -1,0 +1,7 @@
+using System;
+
+namespace IxmeVex.NetViewSrv
+{
+    // Delegate for OnGetStatusbarTooltips
+    public delegate void NotifyStatusBarTooltipsChangedDelegate(ref object pvaOut); //! COMVariant for output   
+}

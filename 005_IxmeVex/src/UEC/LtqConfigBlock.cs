@@ -1,0 +1,56 @@
+using System;
+using System.Runtime.InteropServices;
+using UDELib;
+
+namespace IxmeVex.UEC
+{
+    class LtqConfigBlock : IDisposable
+    {
+        private ILtqConfigBlock m_ILtqConfigBlock;
+        bool m_IsDisposing = false;
+
+        public LtqConfigBlock(ILtqConfigBlock pILtqConfigBlock)
+        {
+            m_ILtqConfigBlock = pILtqConfigBlock;
+        }
+
+        #region IDisposable Members
+
+        public void Dispose()
+        {
+            Dispose(true);
+        }
+
+        #endregion
+
+        private void Dispose(bool isDisposing)
+        {
+            if (m_IsDisposing == false)
+            {
+                Marshal.ReleaseComObject(m_ILtqConfigBlock);
+                m_ILtqConfigBlock = null;
+            }
+            m_IsDisposing = true;
+        }
+
+        public override string ToString()
+        {
+            if (m_ILtqConfigBlock.GetType() == UDELib.CONFIGBLOCKTYPE.CONFIGBLOCK_NONE)
+            {
+                return m_ILtqConfigBlock.GetName();
+            }
+            else
+            {
+                return m_ILtqConfigBlock.GetId() + ": " + m_ILtqConfigBlock.GetName();
+            }
+        }
+
+        public ILtqConfigBlock ILtqConfigBlock
+        {
+            get
+            {
+                return m_ILtqConfigBlock;
+            }
+        }
+    }
+}
