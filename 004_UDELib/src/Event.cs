@@ -15,17 +15,6 @@ namespace UDELib
 	// Event handler delegates
 
 #pragma warning disable CA1003
-	public delegate void _IUdeLicSetupCtrlEvents_NotifyLicenseCheckModeChangedEventHandler();
-
-	public delegate void _IUdeLicSetupCtrlEvents_NotifyLicenseCheckPortChangedEventHandler();
-
-	/// <summary>
-	/// Receives the numeric state and its text as the RTOS state sink forwards them; the text comes
-	/// by value, although the sink receives it by ref.
-	/// </summary>
-	public delegate void _RTOSStateEvents_NotifyRTOSStateChangeEventHandler(int State, string StateText);
-
-	public delegate void _RTOSCmdObjEvents_NotifyRTOSCmdChangeEventHandler(string Cmd);
 
 	public delegate void _A2LStateEvents_NotifyA2LStateChangeEventHandler(short newState);
 
@@ -37,40 +26,18 @@ namespace UDELib
 
 	public delegate void _A2LStateEvents_NotifyFileLoadedEventHandler(string file, string version);
 
-	public delegate void _DUDEMcdsConfigWinEvents_SetModifiedEventHandler();
-
 	// Event interfaces
 
 	internal interface _IUdeLicSetupCtrlEvents_Event
 	{
-		/// <summary>
-		/// The provider's implementation advises a new sink on every call, so adding the same
-		/// handler twice registers it twice.
-		/// </summary>
-		void add_NotifyLicenseCheckModeChanged(_IUdeLicSetupCtrlEvents_NotifyLicenseCheckModeChangedEventHandler a);
-
-		/// <summary>
-		/// Undoes one matching add; a handler that was never added is ignored without error.
-		/// </summary>
-		void remove_NotifyLicenseCheckModeChanged(_IUdeLicSetupCtrlEvents_NotifyLicenseCheckModeChangedEventHandler a);
-
-		void add_NotifyLicenseCheckPortChanged(_IUdeLicSetupCtrlEvents_NotifyLicenseCheckPortChangedEventHandler a);
-
-		void remove_NotifyLicenseCheckPortChanged(_IUdeLicSetupCtrlEvents_NotifyLicenseCheckPortChangedEventHandler a);
 	}
 
 	internal interface _RTOSStateEvents_Event
 	{
-		void add_NotifyRTOSStateChange(_RTOSStateEvents_NotifyRTOSStateChangeEventHandler a);
-
-		void remove_NotifyRTOSStateChange(_RTOSStateEvents_NotifyRTOSStateChangeEventHandler a);
 	}
 
 	internal interface _RTOSCmdObjEvents_Event
 	{
-		void add_NotifyRTOSCmdChange(_RTOSCmdObjEvents_NotifyRTOSCmdChangeEventHandler a);
-
-		void remove_NotifyRTOSCmdChange(_RTOSCmdObjEvents_NotifyRTOSCmdChangeEventHandler a);
 	}
 
 	/// <summary>
@@ -79,17 +46,6 @@ namespace UDELib
 	/// </summary>
 	internal interface _A2LStateEvents_Event
 	{
-		void add_NotifyA2LStateChange(_A2LStateEvents_NotifyA2LStateChangeEventHandler a);
-
-		void remove_NotifyA2LStateChange(_A2LStateEvents_NotifyA2LStateChangeEventHandler a);
-
-		void add_NotifyVariableUpdates(_A2LStateEvents_NotifyVariableUpdatesEventHandler a);
-
-		void remove_NotifyVariableUpdates(_A2LStateEvents_NotifyVariableUpdatesEventHandler a);
-
-		void add_NotifyFileLoaded(_A2LStateEvents_NotifyFileLoadedEventHandler a);
-
-		void remove_NotifyFileLoaded(_A2LStateEvents_NotifyFileLoadedEventHandler a);
 	}
 
 	internal interface _DUDEMcdsConfigWinEvents_Event
@@ -101,94 +57,6 @@ namespace UDELib
 
 	// Event sink helpers
 #pragma warning restore CA1003
-	[System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-	internal sealed class _IUdeLicSetupCtrlEvents_SinkHelper : _IUdeLicSetupCtrlEvents
-	{
-		/// <summary>
-		/// Connection cookie returned by Advise; the provider passes it to Unadvise to detach
-		/// exactly this sink. It stays zero until Advise succeeds.
-		/// </summary>
-		public int m_dwCookie;
-
-		/// <summary>
-		/// A helper holds at most one non-null delegate, the one set by the add_ method that
-		/// created it.
-		/// </summary>
-		public _IUdeLicSetupCtrlEvents_NotifyLicenseCheckModeChangedEventHandler m_NotifyLicenseCheckModeChangedDelegate;
-
-		public _IUdeLicSetupCtrlEvents_NotifyLicenseCheckPortChangedEventHandler m_NotifyLicenseCheckPortChangedDelegate;
-
-		public _IUdeLicSetupCtrlEvents_SinkHelper()
-		{
-			m_dwCookie = 0;
-			m_NotifyLicenseCheckModeChangedDelegate = null;
-			m_NotifyLicenseCheckPortChangedDelegate = null;
-		}
-
-		/// <summary>
-		/// Invoked by the COM source. Every advised helper receives every event of the interface,
-		/// so the null check makes a helper created for the port event ignore mode events, and the
-		/// reverse.
-		/// </summary>
-		public void NotifyLicenseCheckModeChanged()
-		{
-			if (m_NotifyLicenseCheckModeChangedDelegate != null)
-				m_NotifyLicenseCheckModeChangedDelegate();
-		}
-
-		public void NotifyLicenseCheckPortChanged()
-		{
-			if (m_NotifyLicenseCheckPortChangedDelegate != null)
-				m_NotifyLicenseCheckPortChangedDelegate();
-		}
-	}
-
-	[System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-	internal sealed class _RTOSStateEvents_SinkHelper : _RTOSStateEvents
-	{
-		public int m_dwCookie;
-
-		public _RTOSStateEvents_NotifyRTOSStateChangeEventHandler m_NotifyRTOSStateChangeDelegate;
-
-		public _RTOSStateEvents_SinkHelper()
-		{
-			m_dwCookie = 0;
-			m_NotifyRTOSStateChangeDelegate = null;
-		}
-
-		/// <summary>
-		/// StateText arrives by ref to match the COM interface, but only its current value is
-		/// handed on, so a handler cannot write a new text back to the caller.
-		/// </summary>
-		public void NotifyRTOSStateChange(int State, ref string StateText)
-		{
-			if (m_NotifyRTOSStateChangeDelegate != null)
-				m_NotifyRTOSStateChangeDelegate(State, StateText);
-		}
-	}
-
-	[System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-	internal sealed class _RTOSCmdObjEvents_SinkHelper : _RTOSCmdObjEvents
-	{
-		public int m_dwCookie;
-
-		public _RTOSCmdObjEvents_NotifyRTOSCmdChangeEventHandler m_NotifyRTOSCmdChangeDelegate;
-
-		public _RTOSCmdObjEvents_SinkHelper()
-		{
-			m_dwCookie = 0;
-			m_NotifyRTOSCmdChangeDelegate = null;
-		}
-
-		/// <summary>
-		/// Cmd is forwarded by value; when no handler is set, the call does nothing.
-		/// </summary>
-		public void NotifyRTOSCmdChange(ref string Cmd)
-		{
-			if (m_NotifyRTOSCmdChangeDelegate != null)
-				m_NotifyRTOSCmdChangeDelegate(Cmd);
-		}
-	}
 
 	[System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
 	internal sealed class _A2LStateEvents_SinkHelper : _A2LStateEvents
@@ -242,29 +110,6 @@ namespace UDELib
 		{
 			if (m_NotifyFileLoadedDelegate != null)
 				m_NotifyFileLoadedDelegate(file, version);
-		}
-	}
-
-	[System.Security.Permissions.PermissionSet(System.Security.Permissions.SecurityAction.Demand, Name = "FullTrust")]
-	internal sealed class _DUDEMcdsConfigWinEvents_SinkHelper : _DUDEMcdsConfigWinEvents
-	{
-		public int m_dwCookie;
-
-		public _DUDEMcdsConfigWinEvents_SetModifiedEventHandler m_SetModifiedDelegate;
-
-		public _DUDEMcdsConfigWinEvents_SinkHelper()
-		{
-			m_dwCookie = 0;
-			m_SetModifiedDelegate = null;
-		}
-
-		/// <summary>
-		/// Takes no arguments, so the handler learns only that the event fired.
-		/// </summary>
-		public void SetModified()
-		{
-			if (m_SetModifiedDelegate != null)
-				m_SetModifiedDelegate();
 		}
 	}
 
@@ -433,12 +278,10 @@ namespace UDELib
 		}
 
 		/// <summary>
-		/// Calls the Finalize method and then GC.SuppressFinalize, so the runtime does not also
-		/// queue this object's finalizer.
+		/// Calls GC.SuppressFinalize, so the runtime does not queue this object's finalizer.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -528,7 +371,6 @@ namespace UDELib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -620,7 +462,6 @@ namespace UDELib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -809,7 +650,6 @@ namespace UDELib
 
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -899,11 +739,10 @@ namespace UDELib
 		}
 
 		/// <summary>
-		/// Runs Finalize and then suppresses the finalizer, so the same logic does not run twice.
+		/// Suppresses the finalizer.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

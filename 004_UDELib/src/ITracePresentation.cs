@@ -10,13 +10,9 @@ namespace UDELib
 	[ComImport]
 	public interface ITracePresentation
 	{
-		[IndexerName("TriggerPos")]
 		[DispId(1)]
-		bool this[out uint pPageIdx, out uint pMsgIdx]
-		{
-			[MethodImpl(MethodImplOptions.InternalCall)]
-			get;
-		}
+		[MethodImpl(MethodImplOptions.InternalCall)]
+		bool get_TriggerPos(out uint pPageIdx, out uint pMsgIdx);
 
 		[DispId(2)]
 		uint MsgSize

@@ -8,6 +8,14 @@ namespace UDELib
 	[ComImport, Guid("060E50A4-6388-41A6-B28C-19D206D3A29A"), TypeLibType(TypeLibTypeFlags.FCanCreate), ClassInterface(ClassInterfaceType.None), ComSourceInterfaces("UDELib._DIUDECallGraphEvents\0\0")]
 	public class UDECallGraphClass : DIUDECallGraph, UDECallGraph, _DIUDECallGraphEvents_Event, DIUDENodeCollection, DIUDEEdgeCollection, DIUDECounterCollection, DIUDECallGraphExport
 	{
+		public virtual extern event _DIUDECallGraphEvents_OnNodeUpdateEventHandler OnNodeUpdate;
+
+		public virtual extern event _DIUDECallGraphEvents_OnEdgeUpdateEventHandler OnEdgeUpdate;
+
+		public virtual extern event _DIUDECallGraphEvents_OnNodeCounterUpdateEventHandler OnNodeCounterUpdate;
+
+		public virtual extern event _DIUDECallGraphEvents_OnEdgeCounterUpdateEventHandler OnEdgeCounterUpdate;
+
 		[MethodImpl(MethodImplOptions.InternalCall), SpecialName, DispId(2)]
 		[return: MarshalAs(UnmanagedType.Struct)]
 		public virtual extern object get_Children([In] ulong ullNode);

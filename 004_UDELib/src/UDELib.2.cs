@@ -163,9 +163,7 @@ namespace UDELib {
 
       /// Dispose
       public void Dispose() {
-            // Runs Finalize directly, and GC.SuppressFinalize then stops the garbage collector
-            // from finalizing this object again.
-            Finalize();
+            // GC.SuppressFinalize stops the garbage collector from finalizing this object.
             GC.SuppressFinalize(this);
       }
     }
@@ -256,9 +254,7 @@ namespace UDELib {
 
       /// Dispose
       public void Dispose() {
-            // The same Dispose pattern as the other providers: Finalize first, then finalizer
-            // suppression.
-            Finalize();
+            // The same Dispose pattern as the other providers: finalizer suppression.
             GC.SuppressFinalize(this);
       }
     }
@@ -553,9 +549,7 @@ namespace UDELib {
 
       /// Dispose
       public void Dispose() {
-          // Calls Finalize directly, then tells the garbage collector not to run the finalizer for
-          // this object.
-          Finalize();
+          // Tells the garbage collector not to run the finalizer for this object.
           GC.SuppressFinalize(this);
       }
    }

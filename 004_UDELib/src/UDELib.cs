@@ -268,12 +268,10 @@ namespace UDELib
 			}
 		}
 		/// <summary>
-		/// Calls Finalize directly, then GC.SuppressFinalize keeps the garbage collector from
-		/// running the finalizer for this object again.
+		/// GC.SuppressFinalize keeps the garbage collector from running the finalizer for this object.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -314,11 +312,10 @@ namespace UDELib
 			m_wkConnectionPointContainer=new WeakReference((IConnectionPointContainer)wkConnectionPointContainer, false);
 		}
 		/// <summary>
-		/// Same Finalize then SuppressFinalize sequence as the other providers.
+		/// Same SuppressFinalize call as the other providers.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -358,7 +355,6 @@ namespace UDELib
 		}
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -462,7 +458,6 @@ namespace UDELib
 		}
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -632,7 +627,6 @@ namespace UDELib
 		}
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}
@@ -799,11 +793,10 @@ namespace UDELib
 			m_wkConnectionPointContainer=new WeakReference((IConnectionPointContainer)wkConnectionPointContainer, false);
 		}
 		/// <summary>
-		/// Finalize is called explicitly, then finalization is suppressed for this object.
+		/// Finalization is suppressed for this object.
 		/// </summary>
 		public void Dispose()
 		{
-			Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -4,9 +4,6 @@ namespace UDELib
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
-    [ComVisible(false)]
-    public delegate void _A2LStateEvents_NotifyFileLoadedEventHandler();
-
     [ComImport, Guid("61CC3ECE-16F6-4EAC-B2C6-11A5F3B7112A"), TypeLibType(TypeLibTypeFlags.FDispatchable), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _CommDevChangeEvents
     {

@@ -54,10 +54,9 @@ namespace UDELib
         public extern virtual DIUDETraceData Data([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.OptionalAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Struct)] object level);
     }
 
-    [System.Runtime.InteropServices.ComImportAttribute()]
     [System.Runtime.InteropServices.ClassInterfaceAttribute(System.Runtime.InteropServices.ClassInterfaceType.None)]
     [System.Runtime.InteropServices.ComSourceInterfaces("UDELib._DUDEFlashModEvents\0\0")]
-    public class UDEFlashModClass : DIUDEFlashMod, UDEFlashMod, _DUDEFlashModEvents_Event
+    public class UDEFlashModClass : DIUDEFlashMod, _DUDEFlashModEvents_Event
     {
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]

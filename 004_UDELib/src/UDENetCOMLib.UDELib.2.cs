@@ -120,12 +120,10 @@ namespace UDELib
         }
 
         /// <summary>
-        /// Calls the class's Finalize directly, then GC.SuppressFinalize so the garbage collector
-        /// does not run the finalizer again for this object.
+        /// Calls GC.SuppressFinalize so the garbage collector does not run the finalizer for this object.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
 
@@ -320,12 +318,10 @@ namespace UDELib
         }
 
         /// <summary>
-        /// Runs Finalize immediately and then keeps the garbage collector from finalizing this
-        /// provider.
+        /// Keeps the garbage collector from finalizing this provider.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
 
@@ -479,11 +475,10 @@ namespace UDELib
         }
 
         /// <summary>
-        /// Calls Finalize directly, then suppresses the later finalizer call.
+        /// Suppresses the later finalizer call.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
 
@@ -602,11 +597,10 @@ namespace UDELib
         }
 
         /// <summary>
-        /// Calls Finalize right away and then opts out of finalization.
+        /// Opts out of finalization.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
 
@@ -778,12 +772,10 @@ namespace UDELib
         }
 
         /// <summary>
-        /// Runs Finalize and then suppresses finalization, so cleanup happens once through this
-        /// call.
+        /// Suppresses finalization.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
 

@@ -1,7 +1,6 @@
 namespace UDELib {
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using _IUdeAnimateQueueCtrlEvents_Event = UDELib._IUdeAnimateQueueCtrlEvents_Event;
     
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]

@@ -1,7 +1,6 @@
 namespace UDELib {
     using System.Runtime.InteropServices;
     using System.Runtime.CompilerServices;
-    using _TargetStateEvents_Event = UDELib._TargetStateEvents_Event;
     
     
     [TypeLibType(TypeLibTypeFlags.FCanCreate)]

@@ -180,7 +180,6 @@ namespace UDELib
 		{
 			// Runs the finalizer's work now, then stops the garbage collector from running it a
 			// second time.
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}

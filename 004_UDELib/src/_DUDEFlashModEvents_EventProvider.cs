@@ -161,7 +161,6 @@ namespace UDELib {
 		/// Runs the finalizer logic directly, then suppresses the finalizer so it is not repeated.
 		/// </summary>
 		public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
 		}
     }

@@ -352,7 +352,6 @@ namespace UDELib {
 		/// second time.
 		/// </summary>
 		public void Dispose() {
-            this.Finalize();
             System.GC.SuppressFinalize(this);
 		}
 	}

@@ -582,7 +582,6 @@ namespace UDELib {
         {
             // Finalize is called here as a normal method, so it runs synchronously on the calling
             // thread.
-            Finalize();
             // Without this call the garbage collector would later run the finalizer a second time
             // on this object.
             GC.SuppressFinalize(this);

@@ -552,7 +552,6 @@ namespace UDELib {
    /// </summary>
    public void Dispose()
    {
-       Finalize();
        GC.SuppressFinalize(this);
    }
  }

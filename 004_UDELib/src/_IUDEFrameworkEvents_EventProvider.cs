@@ -787,7 +787,6 @@ namespace UDELib {
 		/// </summary>
 		public void Dispose()
 		{
-			this.Finalize();
 			GC.SuppressFinalize(this);
 		}
 	}

@@ -182,7 +182,6 @@ namespace UDELib
 		public void Dispose()
 		{
 			// Performs the finalizer's work immediately and suppresses the later finalizer call.
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 	}

@@ -337,7 +337,6 @@ namespace UDELib
         {
             // Calls Finalize directly, then calls GC.SuppressFinalize so the runtime does not run
             // the finalizer again for this object.
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

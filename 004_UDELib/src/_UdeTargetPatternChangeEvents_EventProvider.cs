@@ -115,7 +115,6 @@ namespace UDELib
         // Interfaces
         public void Dispose()
         {
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

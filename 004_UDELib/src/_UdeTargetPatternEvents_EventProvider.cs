@@ -332,7 +332,6 @@ namespace UDELib
         {
             // Calls Finalize directly, then GC.SuppressFinalize stops the runtime from finalizing
             // this object a second time.
-            this.Finalize();
             GC.SuppressFinalize(this);
         }
     }

@@ -82,49 +82,6 @@ namespace UDELib
     }
 
     [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
-    public sealed class _A2LStateEvents_SinkHelper : _A2LStateEvents
-    {
-        // Fields
-        public _A2LStateEvents_NotifyA2LStateChangeEventHandler m_NotifyA2LStateChangeDelegate;
-        public _A2LStateEvents_NotifyFileLoadedEventHandler m_NotifyFileLoadedDelegate;
-        public _A2LStateEvents_NotifyVariableUpdatesEventHandler m_NotifyVariableUpdatesDelegate;
-        public int m_dwCookie;
-
-        // Methods
-        internal _A2LStateEvents_SinkHelper()
-        {
-            this.m_dwCookie = 0;
-            this.m_NotifyA2LStateChangeDelegate = null;
-            this.m_NotifyVariableUpdatesDelegate = null;
-            this.m_NotifyFileLoadedDelegate = null;
-        }
-
-        public void NotifyA2LStateChange(object a, object b)
-        {
-            if (this.m_NotifyA2LStateChangeDelegate != null)
-            {
-                this.m_NotifyA2LStateChangeDelegate(a, b);
-            }
-        }
-
-        public void NotifyFileLoaded()
-        {
-            if (this.m_NotifyFileLoadedDelegate != null)
-            {
-                this.m_NotifyFileLoadedDelegate();
-            }
-        }
-
-        public void NotifyVariableUpdates(object a, object b, object c)
-        {
-            if (this.m_NotifyVariableUpdatesDelegate != null)
-            {
-                this.m_NotifyVariableUpdatesDelegate(a, b, c);
-            }
-        }
-    }
-
-    [TypeLibType(TypeLibTypeFlags.FHidden), ClassInterface(ClassInterfaceType.None)]
     public sealed class _DUDEMcdsConfigWinEvents_SinkHelper : _DUDEMcdsConfigWinEvents
     {
         // Fields

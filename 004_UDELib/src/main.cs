@@ -52,7 +52,6 @@ namespace UDELib
 		{
 			// Calls Finalize directly, then SuppressFinalize so the garbage collector will not
 			// queue this object for finalization afterwards.
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 
@@ -186,7 +185,6 @@ namespace UDELib
 		//IDispose implementation
 		public void Dispose() 
 		{
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 
@@ -500,7 +498,6 @@ namespace UDELib
 		//IDispose implementation
 		public void Dispose() 
 		{
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 
@@ -543,7 +540,6 @@ namespace UDELib
 		//IDispose implementation
 		public void Dispose() 
 		{
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 
@@ -586,7 +582,6 @@ namespace UDELib
 		//IDispose implementation
 		public void Dispose() 
 		{
-			Finalize();
 			System.GC.SuppressFinalize(this);
 		}
 
