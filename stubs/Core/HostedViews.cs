@@ -1,0 +1,53 @@
+// Stand-in for the native debugger core's hosting of .NET view servers and forms: the core creates them by their
+// ProgId and shows them inside one of its frames. Here they are found by their [ProgId] among the assemblies beside
+// the program and shown in a plain Form.
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace UDELib
+{
+    public partial class GUIDesktopObjClass
+    {
+        // The view commands of the core's View and Help menus; each is done in the file of the stand-in it needs.
+        partial void OpenProfilingWindow();
+        partial void OpenCoverageWindow();
+        partial void OpenTemplateManager();
+        partial void OpenSupportRequestForm();
+
+        /// <summary>Creates the class whose [ProgId] is progId, from the assemblies beside the program.</summary>
+        internal static object CreateByProgId(string progId)
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            foreach (string file in Directory.GetFiles(dir, "*.dll").Concat(Directory.GetFiles(dir, "*.exe")))
+            {
+                Assembly assembly;
+                try { assembly = Assembly.LoadFrom(file); }
+                catch (BadImageFormatException) { continue; }
+                Type[] types;
+                try { types = assembly.GetTypes(); }
+                catch (ReflectionTypeLoadException e) { types = e.Types.Where(t => t != null).ToArray(); }
+                foreach (Type type in types)
+                {
+                    var attribute = (ProgIdAttribute)Attribute.GetCustomAttribute(type, typeof(ProgIdAttribute));
+                    if (attribute != null && attribute.Value == progId)
+                        return Activator.CreateInstance(type);
+                }
+            }
+            throw new COMException("Class not registered: " + progId, unchecked((int)0x80040154));
+        }
+
+        /// <summary>Shows a view in a plain Form, as the core shows it in a frame.</summary>
+        internal static Form ShowHosted(Control view, string title)
+        {
+            var form = new Form { Text = title, Width = 900, Height = 600 };
+            view.Dock = DockStyle.Fill;
+            form.Controls.Add(view);
+            form.Show();
+            return form;
+        }
+    }
+}
