@@ -199,4 +199,222 @@ public class UDEWorkspaceClass : IUDEWorkspace, UDEWorkspace, _IUDEWorkspaceEven
     [return: MarshalAs(UnmanagedType.BStr)]
     public virtual extern string OnlineContentPropertyPageHelp(out int iHelpIndex);
 
+    public virtual extern string UserName
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string EMailAddress
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string Company
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string Department
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string PhoneNumber
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string SMTPServer
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string MailServerAccount
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string MailServerPassword
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string ZIPPassword
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string SupportReqZipPath
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string LicenseReqZipPath
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [param: In]
+        [param: MarshalAs(UnmanagedType.BStr)]
+        set;
+    }
+
+    public virtual extern string UDEVersion
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern int DeviceSerialNo
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
+
+    public virtual extern string HelpFilePath
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string PersonalUDEDir
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string TargetConfigFile
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string WorkspaceFile
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string ProgramFile
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string ConnectionFailedReport
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string ProblemReport
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string PersonalUDEIniPath
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string ConsoleContent
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string SetupLogFile
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string UDEAdminReport
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
+    public virtual extern string StatusReport
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        get;
+    }
+
 }
