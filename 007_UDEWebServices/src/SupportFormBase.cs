@@ -455,7 +455,7 @@ namespace UDEWebServices
 	
 	    if( _udeWorkspace != null )
 	    {
-		Marshal.ReleaseComObject(_udeWorkspace);
+		if( Marshal.IsComObject(_udeWorkspace) ) Marshal.ReleaseComObject(_udeWorkspace);
 		_udeWorkspace = null;
 	    }
         }
