@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Mail;
 using System.Xml;
 using ICSharpCode.SharpZipLib.Zip;
@@ -51,7 +52,8 @@ namespace UDEWebServices
         }
 
         /// <summary>
-        /// Writes the body (as "subject.html") and every attachment into the ZIP file at path, encrypted when a
+        /// Writes the body (as "subject.html", UTF-8 with a byte order mark, which a browser takes before the
+        /// charset the HTML may name) and every attachment into the ZIP file at path, encrypted when a
         /// password is given. Returns false when the file cannot be written.
         /// </summary>
         public bool CreateZIPArchive(string path, string password)
@@ -66,7 +68,8 @@ namespace UDEWebServices
                     }
                     if (!string.IsNullOrEmpty(Body))
                     {
-                        var body = new MemoryStream(System.Text.Encoding.UTF8.GetBytes(Body));
+                        var utf8 = new System.Text.UTF8Encoding(true);
+                        var body = new MemoryStream(utf8.GetPreamble().Concat(utf8.GetBytes(Body)).ToArray());
                         PutEntry(zip, Subject + ".html", body, DateTime.Now);
                     }
                     foreach (Attachment attachment in Attachments)

@@ -8,10 +8,10 @@ namespace UDEWebServices.Properties
     {
         private const string Stylesheet =
             "<xsl:stylesheet version=\"1.0\" xmlns:xsl=\"http://www.w3.org/1999/XSL/Transform\">\n" +
-            "  <xsl:output method=\"html\" encoding=\"utf-8\" indent=\"yes\"/>\n" +
-            "  <xsl:template match=\"/*\">\n" +
+            "  <xsl:output method=\"html\" encoding=\"utf-8\" indent=\"no\"/>\n" +
+            "  <xsl:template match=\"/\">\n" +
             "    <html><head><title>{0}</title></head>\n" +
-            "      <body><h2>{0}</h2><table border=\"1\" cellpadding=\"3\"><xsl:apply-templates select=\"*\"/></table></body>\n" +
+            "      <body><h2>{0}</h2><table border=\"1\" cellpadding=\"3\"><xsl:apply-templates select=\"*/*\"/></table></body>\n" +
             "    </html>\n" +
             "  </xsl:template>\n" +
             "  <xsl:template match=\"*[*]\">\n" +
