@@ -126,6 +126,27 @@ namespace UDEWebServices.Tests
             }
         }
 
+        [Fact]
+        public void SupportRequest_ConnectionLostReportList_DeduplicatedRewrittenAndAttachedOnce()
+        {
+            string report = Write("lost1.txt", "connection lost");
+            string missing = Path.Combine(_dir, "gone.txt");
+            File.WriteAllLines(_workspace.ConnectionFailedReport, new[] { report, report, missing });
+            using (var form = new SupportMailform())
+            {
+                ((ISupportMailform)form).WorkspaceObject = _workspace;
+                Assert.Equal(new[] { report }, File.ReadAllLines(_workspace.ConnectionFailedReport));
+
+                string zipPath = Path.Combine(_dir, "request.zip");
+                Find<TextBox>(form, "ZIPPath").Text = zipPath;
+                ClickAndAnswer(form, "SaveZIPButton");
+                using (var zip = new ZipFile(zipPath))
+                {
+                    Assert.Single(zip.Cast<ZipEntry>(), e => e.Name == "lost1.txt");
+                }
+            }
+        }
+
         /// <summary>Gives the form's licence control host the stand-in control, as the ActiveX host would attach it.</summary>
         private static LicensesCtrlStandIn AttachLicensesCtrl(LicenseKeyRequestForm form)
         {
