@@ -26,7 +26,10 @@ namespace UDENetUtils
 
         public int Port { get; set; }
 
-        /// <summary>The authentication mode the account was given with ("Negotiate", "NTLM", ...).</summary>
+        /// <summary>
+        /// The authentication mode the account was given with ("Negotiate", "NTLM", ...). The credentials go to
+        /// SmtpClient for every mechanism; it logs on with the one the server offers.
+        /// </summary>
         public string AuthenticationType { get; private set; }
 
         /// <summary>Logs the mails on to the server with this account; false when no account is given.</summary>
