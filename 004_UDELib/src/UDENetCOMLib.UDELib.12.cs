@@ -317,6 +317,13 @@ namespace UDELib
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		bool CloseWorkspaceExt([In] bool Save);
 
+		[DispId(48)]
+		int CoreDebuggerCnt
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			get;
+		}
+
 		[DispId(99)]
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		[return: MarshalAs(UnmanagedType.Struct)]
@@ -351,6 +358,13 @@ namespace UDELib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		void ShowRunControlManagerDialog([In][ComAliasName("UDELib.wireHWND")] ref _RemotableHandle hParent);
+
+		object ActiveDebugServer
+		{
+			[MethodImpl(MethodImplOptions.InternalCall)]
+			[return: MarshalAs(UnmanagedType.IUnknown)]
+			get;
+		}
 	}
 	[ComImport]
 	[TypeLibType(TypeLibTypeFlags.FNonExtensible)]

@@ -128,6 +128,13 @@ public class UDEWorkspaceClass : IUDEWorkspace, UDEWorkspace, _IUDEWorkspaceEven
     [DispId(47)]
     public virtual extern bool CloseWorkspaceExt([In] bool Save);
 
+    [DispId(48)]
+    public virtual extern int CoreDebuggerCnt
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        get;
+    }
+
     [MethodImpl(MethodImplOptions.InternalCall)]
     [DispId(99)]
     [return: MarshalAs(UnmanagedType.Struct)]
@@ -162,6 +169,13 @@ public class UDEWorkspaceClass : IUDEWorkspace, UDEWorkspace, _IUDEWorkspaceEven
     [MethodImpl(MethodImplOptions.InternalCall)]
     public virtual extern void ShowRunControlManagerDialog([In][ComAliasName("UDELib.wireHWND")] 
     ref _RemotableHandle hParent);
+
+    public virtual extern object ActiveDebugServer
+    {
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        [return: MarshalAs(UnmanagedType.IUnknown)]
+        get;
+    }
 
     [MethodImpl(MethodImplOptions.InternalCall)]
     [SpecialName]

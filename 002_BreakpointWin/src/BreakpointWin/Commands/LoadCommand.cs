@@ -149,7 +149,7 @@ namespace BreakpointWin.Commands
         {
             DIUDEStorage dbgStorage = null;
 
-            string s = (debugger as IUdeDbgSrv)?.GetCoreName(tagCoreNameOption.cNO_Full);
+            string s = (debugger as IUdeDbgSrv)?.GetCoreName(tagCoreNameOption.ECoreNameOption_Long);
             
             if (s != null)
                 dbgStorage =  storage.OpenKey(s, create ? 1 : 0).OpenKeyExt("UDESTK.StdDbgSrv", create, "NoSplitPath");
@@ -189,7 +189,7 @@ namespace BreakpointWin.Commands
             // open the UTF-8 XML file
             //
             
-            UDELib.tagUDEStorageType storageType = UDELib.tagUDEStorageType.cUST_XMLUTF8_File;
+            UDELib.tagUDEStorageType storageType = UDELib.tagUDEStorageType.EUDEStorageType_XmlFile;
             var ret = storageHandler.OpenFile(storageType,  filename,  create ? 1 : 0, !create ? 1 : 0);
 
             return ret;

@@ -79,7 +79,7 @@ namespace BreakpointWin.Commands {
         UdeBreakpointWrap breakWrap = parameter as UdeBreakpointWrap;
         // Only BP_CODE breakpoints go on to the address lookup, and every other type leaves res
         // false.
-        if(null != breakWrap && null != breakWrap.debugger && BreakpointControl.Breakpoint.BreakpointType.BP_CODE == breakWrap.Type) {
+        if(null != breakWrap && null != breakWrap.debugger && BreakpointControl.Breakpoint.BreakpointType.Code == breakWrap.Type) {
           IUDEBreakpoint breakpoint = breakWrap.debugger.getBreakpoint(breakWrap.Id);
           if(null != breakpoint) {
             try {

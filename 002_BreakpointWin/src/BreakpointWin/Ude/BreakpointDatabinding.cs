@@ -10,11 +10,11 @@ namespace BreakpointWin.Ude
             breakpoint.Label = udeBreakpoint.GetLabel();
             switch (udeBreakpoint.GetType())
             {
-                case UDELib.tagBREAKPOINTTYPE.BREAKPOINT_TYPE_CODE:
-                    breakpoint.Type = Breakpoint.BreakpointType.code;
+                case UDELib.tagBREAKPOINTTYPE.BREAKPOINTTYPE_Code:
+                    breakpoint.Type = Breakpoint.BreakpointType.Code;
                     break;
-                case UDELib.tagBREAKPOINTTYPE.BREAKPOINT_TYPE_DATA:
-                    breakpoint.Type = Breakpoint.BreakpointType.data;
+                case UDELib.tagBREAKPOINTTYPE.BREAKPOINTTYPE_Data:
+                    breakpoint.Type = Breakpoint.BreakpointType.Data;
                     break;
             }
 
@@ -22,25 +22,25 @@ namespace BreakpointWin.Ude
 
             switch (udeBreakpoint.GetState())
             {
-                case UDELib.tagBREAKPOINTSTATE.BREAKPOINT_STATE_IDLE:
-                    breakpoint.State = Breakpoint.BreakpointState.idle;
+                case UDELib.tagBREAKPOINTSTATE.BREAKPOINTSTATE_disable:
+                    breakpoint.State = Breakpoint.BreakpointState.Disabled;
                     break;
-                case UDELib.tagBREAKPOINTSTATE.BREAKPOINT_STATE_INVALID:
-                    breakpoint.State = Breakpoint.BreakpointState.invalid;
+                case UDELib.tagBREAKPOINTSTATE.BREAKPOINTSTATE_noTarget:
+                    breakpoint.State = Breakpoint.BreakpointState.noTarget;
                     break;
-                case UDELib.tagBREAKPOINTSTATE.BREAKPOINT_STATE_NOTVALIDATEABLE:
-                    breakpoint.State = Breakpoint.BreakpointState.notValidatable;
+                case UDELib.tagBREAKPOINTSTATE.BREAKPOINTSTATE_noSymbol:
+                    breakpoint.State = Breakpoint.BreakpointState.noSymbol;
                     break;
-                case UDELib.tagBREAKPOINTSTATE.BREAKPOINT_STATE_VALIDATED_YES:
-                    breakpoint.State = Breakpoint.BreakpointState.valid;
+                case UDELib.tagBREAKPOINTSTATE.BREAKPOINTSTATE_set:
+                    breakpoint.State = Breakpoint.BreakpointState.Set;
                     break;
-                case UDELib.tagBREAKPOINTSTATE.BREAKPOINT_STATE_VALIDATED_NO:
-                    breakpoint.State = Breakpoint.BreakpointState.notValid;
+                case UDELib.tagBREAKPOINTSTATE.BREAKPOINTSTATE_noResource:
+                    breakpoint.State = Breakpoint.BreakpointState.noResource;
                     break;
             }
 
             var enabled = udeBreakpoint.Enabled;
-            if (!enabled && breakpoint.State != Breakpoint.BreakpointState.idle)
+            if (!enabled && breakpoint.State != Breakpoint.BreakpointState.Disabled)
             {
                 enabled = true;
             }
@@ -51,14 +51,14 @@ namespace BreakpointWin.Ude
         public static void updateBreakpointGroup(Breakpoint group)
         {
             var enabled = true;
-            var state = Breakpoint.BreakpointState.notValid;
+            var state = Breakpoint.BreakpointState.noResource;
             foreach (var bp in group.SubBreakpoints)
             {
                 enabled &= bp.Enabled;
                 var bpState = bp.State;
-                if (bpState != Breakpoint.BreakpointState.notValid)
+                if (bpState != Breakpoint.BreakpointState.noResource)
                 {
-                    state = Breakpoint.BreakpointState.idle;
+                    state = Breakpoint.BreakpointState.Disabled;
                 }
             }
 

@@ -38,7 +38,7 @@ namespace IxmeVex.UI.Commands
 
                     uint cmdID;
 
-                    if (breakpoint.GetType() == UDELib.tagBREAKPOINTTYPE.TYPE_CODE)
+                    if (breakpoint.GetType() == UDELib.tagBREAKPOINTTYPE.BREAKPOINTTYPE_Code)
                         cmdID = Constants.CMDIDDBG_CODEBP_EDITDLG;
                     else
                         cmdID = Constants.CMDIDDBG_DATABP_EDITDLG;
