@@ -110,5 +110,7 @@ namespace UDELib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x63)]
         [return: MarshalAs(UnmanagedType.Struct)]
         object ExecTestFunction([In, MarshalAs(UnmanagedType.Struct)] object Param, [Optional, In, MarshalAs(UnmanagedType.Struct)] object Options);
+        [DispId(0x64)]
+        object ObjectModelRoot { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(0x64)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
     }
 }

@@ -171,6 +171,14 @@ namespace UDELib
         public virtual extern void ShowStorageFileDialog([In] int hParent);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x19)]
         public virtual extern void ReleaseResultObject([In, MarshalAs(UnmanagedType.IUnknown)] object pUnkResultObj);
+        [DispId(0x1a)]
+        public virtual extern string ProfilingSourceName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1a)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1b)]
+        public virtual extern object ResultObject { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+        [DispId(0x1c)]
+        public virtual extern string ApplicationPath { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1c)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1d)]
+        public virtual extern string ExecTimeMeasurementUnit { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(UnmanagedType.BStr)]
         public virtual extern string GetName([MarshalAs(UnmanagedType.BStr), Optional] out string pbstrDescription);

@@ -42,6 +42,8 @@ namespace UDELib
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Struct)]
         public extern virtual object ExecTestFunction([MarshalAs(UnmanagedType.Struct), In] object Param, [MarshalAs(UnmanagedType.Struct), Optional, In] object Options);
+        [DispId(100)]
+        public extern virtual object ObjectModelRoot { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime), DispId(100)] [return: MarshalAs(UnmanagedType.IDispatch)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]
         public extern virtual void QueryStatus([In] ref Guid pguidCmdGroup, [In] uint cCmds, [In, Out] ref _tagOLECMD prgCmds, [In, Out] ref _tagOLECMDTEXT pCmdText);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType = MethodCodeType.Runtime)]

@@ -49,5 +49,13 @@ namespace UDELib
 
 		[MethodImpl(MethodImplOptions.InternalCall)]
 		public virtual extern void ReleaseResultObject([In][MarshalAs(UnmanagedType.IUnknown)] object pUnkResultObj);
+		[DispId(0x1a)]
+		public virtual extern string ProfilingSourceName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1a)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(0x1b)]
+		public virtual extern object ResultObject { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+		[DispId(0x1c)]
+		public virtual extern string ApplicationPath { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1c)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		[DispId(0x1d)]
+		public virtual extern string ExecTimeMeasurementUnit { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d)] [return: MarshalAs(UnmanagedType.BStr)] get; }
 	}
 }

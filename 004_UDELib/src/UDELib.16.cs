@@ -26,6 +26,14 @@ namespace UDELib
         void ShowStorageFileDialog([In] int hParent);
         [MethodImpl(MethodImplOptions.InternalCall), DispId(0x19)]
         void ReleaseResultObject([In, MarshalAs(UnmanagedType.IUnknown)] object pUnkResultObj);
+        [DispId(0x1a)]
+        string ProfilingSourceName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1a)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1b)]
+        object ResultObject { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+        [DispId(0x1c)]
+        string ApplicationPath { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1c)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1d)]
+        string ExecTimeMeasurementUnit { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d)] [return: MarshalAs(UnmanagedType.BStr)] get; }
     }
 
     [Guid("204740C7-7765-48D0-AD8A-961253EBB0BC"), ComImport, InterfaceType((short) 1)]
@@ -51,6 +59,7 @@ namespace UDELib
         void ShowCodePosition([In] ulong CodeLocation, [In] tagTypeOfProfCodePos ePos);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void NotifyCreateHTMLReportCreated([In, MarshalAs(UnmanagedType.BStr)] string wszReportPath);
+        tagTypeOfFunctionProfiling TypeOfProfiling { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 
     [Guid("D07C49D5-FAD4-43B6-A582-A87C548A35FD"), TypeLibType((short) 0x1040), ComImport]

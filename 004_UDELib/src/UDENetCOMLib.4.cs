@@ -123,6 +123,8 @@ namespace UDELib
         void StartClientRefresh();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void InitialRefreshAllRersistStreamClients();
+        int ManualRefreshRequiredByHW { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        int AllowAutomaticTraceResultProcessing { [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 
     [ComImport, Guid("C838DC26-DEA1-4540-A112-51575DBFF868"), TypeLibType((short) 0x1040)]

@@ -45,6 +45,14 @@ namespace UDELib {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(25)]
         public virtual extern void ReleaseResultObject([In()] [MarshalAs(UnmanagedType.IUnknown)] object pUnkResultObj);
+        [DispId(0x1a)]
+        public virtual extern string ProfilingSourceName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1a)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1b)]
+        public virtual extern object ResultObject { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+        [DispId(0x1c)]
+        public virtual extern string ApplicationPath { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1c)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1d)]
+        public virtual extern string ExecTimeMeasurementUnit { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         extern string UDELib.IAdrTraceCoverageConfig.StoragePath {
             [MethodImpl(MethodImplOptions.InternalCall)]
             [return: MarshalAs(UnmanagedType.BStr)]
@@ -116,6 +124,7 @@ namespace UDELib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void NotifyCreateHTMLReportCreated([In()] [MarshalAs(UnmanagedType.BStr)] string wszReportPath);
+        public virtual extern UDELib.tagTypeOfFunctionProfiling TypeOfProfiling { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Start();
@@ -170,6 +179,8 @@ namespace UDELib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InitialRefreshAllRersistStreamClients();
+        public virtual extern int ManualRefreshRequiredByHW { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int AllowAutomaticTraceResultProcessing { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void AddHTMLReport([In()] [MarshalAs(UnmanagedType.BStr)] string wszRangeFilter, [In()] [MarshalAs(UnmanagedType.BStr)] string wszReportPath, [In()] int bIncludeSources, [In()] int bPropagateReport);

@@ -45,6 +45,14 @@ namespace UDELib {
         [MethodImpl(MethodImplOptions.InternalCall)]
         [DispId(25)]
         public virtual extern void ReleaseResultObject([In()] [MarshalAs(UnmanagedType.IUnknown)] object pUnkResultObj);
+        [DispId(0x1a)]
+        public virtual extern string ProfilingSourceName { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1a)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1b)]
+        public virtual extern object ResultObject { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1b)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
+        [DispId(0x1c)]
+        public virtual extern string ApplicationPath { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1c)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+        [DispId(0x1d)]
+        public virtual extern string ExecTimeMeasurementUnit { [MethodImpl(MethodImplOptions.InternalCall), DispId(0x1d)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void CallbackProfilingStateChange([In()] [MarshalAs(UnmanagedType.BStr)] string CallbackFunc, [In()] int lNewState, [In()] [MarshalAs(UnmanagedType.IDispatch)] object pDispSupp);
@@ -75,6 +83,7 @@ namespace UDELib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void NotifyCreateHTMLReportCreated([In()] [MarshalAs(UnmanagedType.BStr)] string wszReportPath);
+        public virtual extern UDELib.tagTypeOfFunctionProfiling TypeOfProfiling { [MethodImpl(MethodImplOptions.InternalCall)] get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern uint IncrementClientCnt([In()] uint uiTraceStreamId, [In()] uint ulClientCnt);
@@ -108,5 +117,7 @@ namespace UDELib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void InitialRefreshAllRersistStreamClients();
+        public virtual extern int ManualRefreshRequiredByHW { [MethodImpl(MethodImplOptions.InternalCall)] get; }
+        public virtual extern int AllowAutomaticTraceResultProcessing { [MethodImpl(MethodImplOptions.InternalCall)] get; }
     }
 }

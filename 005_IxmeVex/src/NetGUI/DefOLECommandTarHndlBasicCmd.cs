@@ -36,7 +36,7 @@ namespace IxmeVex.NetGUI
       {
         switch (_DefCmdState)
         {
-          case DefCmdState.DEF_STATE_UNKNOWN:
+          case DefCmdState.DEF_STATE_DYNAMIC:
            /* not enabled if the update event is used or nobody handles the command
             */
             if (UpdateEventUsed || ExecCmd == null)

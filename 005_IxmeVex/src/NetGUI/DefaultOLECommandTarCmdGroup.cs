@@ -4,6 +4,20 @@ namespace IxmeVex.NetGUI
 {
   public class DefaultOLECommandTarCmdGroup : OLECommandTarHndlGroup 
   {
+    public DefaultOLECommandTarCmdGroup()
+    {
+      AddCommand(_OleCmdCut = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_CUT));
+      AddCommand(_OleCmdCopy = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_COPY));
+      AddCommand(_OleCmdPaste = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_PASTE));
+      AddCommand(_OleCmdSelectAll = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_SELECTALL));
+      AddCommand(_OleCmdUndo = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_UNDO));
+      AddCommand(_OleCmdRedo = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_REDO));
+      AddCommand(_OleCmdPrint = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_PRINT));
+      AddCommand(_OleCmdPrintDirect = new DefOLECommandTarHndlBasicCmd((OLECMDID)UDEOLECMDID.UDEOLECMDID_PRINT_DIRECT));
+      AddCommand(_OleCmdPrintPreview = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_PRINTPREVIEW));
+      AddCommand(_OleCmdSaveAs = new DefOLECommandTarHndlBasicCmd(OLECMDID.OLECMDID_SAVEAS));
+    }
+
     public DefOLECommandTarHndlBasicCmd CmdCut
     { get { return (_OleCmdCut); }  }
     public DefOLECommandTarHndlBasicCmd CmdCopy
