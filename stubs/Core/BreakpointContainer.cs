@@ -18,7 +18,8 @@ namespace UDEStubs
 
         private readonly CoreDebugServer _server;
         private readonly List<UdeBreakpoint> _breakpoints = new List<UdeBreakpoint>();
-        private uint _nextId = 1;
+        // the window finds a breakpoint by its id alone, over all cores: ids are unique in the process
+        private static uint _nextId = 1;
 
         public BreakpointContainer(CoreDebugServer server)
         {

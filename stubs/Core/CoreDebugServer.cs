@@ -40,6 +40,8 @@ namespace UDEStubs
         public ulong? ShownCodePosition { get; private set; }
         public event Action<ulong> CodePositionShown;
 
+        public object ObjectModelRoot => Debugger;
+
         public string GetCoreName(tagCoreNameOption Option)
         {
             return CoreName;

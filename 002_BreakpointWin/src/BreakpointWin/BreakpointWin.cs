@@ -81,7 +81,7 @@ namespace BreakpointWin
                 detachBreakpointListener(pUnkActDbg);
             }
 
-            Marshal.ReleaseComObject(pUnkActDbg);
+            if (Marshal.IsComObject(pUnkActDbg)) Marshal.ReleaseComObject(pUnkActDbg);
             pUnkActDbg = null;
             GC.Collect();
             GC.WaitForPendingFinalizers();
@@ -413,7 +413,7 @@ namespace BreakpointWin
                                       typeof(UDELib._UdeUserBrpListEvents).GUID,
                                       ref breakpointsListenerToRemove.cookie);
                 breakpointsListenerToRemove.cleanUp();
-                Marshal.ReleaseComObject(debugger);
+                if (Marshal.IsComObject(debugger)) Marshal.ReleaseComObject(debugger);
             }
             return success;
         } // detachBreakpointListener
@@ -832,7 +832,7 @@ namespace BreakpointWin
 
         public void cleanUp()
         {
-            Marshal.ReleaseComObject(_debugger);
+            if (Marshal.IsComObject(_debugger)) Marshal.ReleaseComObject(_debugger);
             _debugger = null;
         }
 
@@ -888,7 +888,7 @@ namespace BreakpointWin
         #endregion _UdeUserBrpListEvents
         public void cleanUp()
         {
-            Marshal.ReleaseComObject(debugger);
+            if (Marshal.IsComObject(debugger)) Marshal.ReleaseComObject(debugger);
             debugger = null;
         }
     } // BreakpointListener

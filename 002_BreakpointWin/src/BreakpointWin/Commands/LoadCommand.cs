@@ -40,7 +40,7 @@ namespace BreakpointWin.Commands
                         var dbgsrv = this.getActiveDebugger();
                         this.getBreakpoints(dbgsrv).Load(filename);
 
-                        Marshal.ReleaseComObject(dbgsrv);
+                        if (Marshal.IsComObject(dbgsrv)) Marshal.ReleaseComObject(dbgsrv);
                     }
                     else
                     {
@@ -49,7 +49,7 @@ namespace BreakpointWin.Commands
                             var dstorage = createOrOpenDebuggerStorage(storage, dbgsrv, false);
                             this.getBreakpoints(dbgsrv).Load(dstorage);
 
-                            Marshal.ReleaseComObject(dbgsrv);
+                            if (Marshal.IsComObject(dbgsrv)) Marshal.ReleaseComObject(dbgsrv);
                         }
                     }
                 }
@@ -60,7 +60,7 @@ namespace BreakpointWin.Commands
 
         public override void cleanup()
         {
-            if (_selection != null)
+            if (_selection != null && Marshal.IsComObject(_selection))
                 Marshal.ReleaseComObject(_selection);
 
             base.cleanup();

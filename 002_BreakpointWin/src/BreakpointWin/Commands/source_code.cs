@@ -95,7 +95,7 @@ namespace BreakpointWin.Commands {
             } catch(Exception) {
             }
             // The COM reference is released whether or not the address lookup threw.
-            Marshal.ReleaseComObject(breakpoint);
+            if (Marshal.IsComObject(breakpoint)) Marshal.ReleaseComObject(breakpoint);
           }
         }
 

@@ -55,7 +55,7 @@ namespace IxmeVex.UI.Commands
                                        ref args,
                                        ref result);
 
-                        Marshal.ReleaseComObject(cmdTarget);
+                        if (Marshal.IsComObject(cmdTarget)) Marshal.ReleaseComObject(cmdTarget);
                     }
                 }
             }
@@ -75,7 +75,7 @@ namespace IxmeVex.UI.Commands
                 // Release COM-Objekt.
                 if (breakpoint != null)
                 {
-                    Marshal.ReleaseComObject(breakpoint);
+                    if (Marshal.IsComObject(breakpoint)) Marshal.ReleaseComObject(breakpoint);
                 }
 
                 this.disposedValue = true;
