@@ -7,7 +7,7 @@ namespace IxmeVex.Framework.Windows.Forms.General
     {
         #region Interface
 
-        public PersistanceManagerStates _PersistanceState = PersistanceManagerStates.Idle;
+        public PersistanceManagerStates _PersistanceState = PersistanceManagerStates.NoActiveState;
         public bool _bFromUDEFramework = false;
         public PersistanceManager _PersistanceManager = null;
 
