@@ -38,7 +38,6 @@ namespace UDEStubs
 
         /// <summary>The code position last shown (CLSID_UDESymbol / CMDIDSYMBSRV_USER_POS); null before.</summary>
         public ulong? ShownCodePosition { get; private set; }
-        public event Action<ulong> CodePositionShown;
 
         public object ObjectModelRoot => Debugger;
 
@@ -66,9 +65,7 @@ namespace UDEStubs
             {
                 if (nCmdID != CMDIDSYMBSRV_USER_POS)
                     throw new COMException("Command not supported", OLECMDERR_E_NOTSUPPORTED);
-                var address = (ulong)args[0];
-                ShownCodePosition = address;
-                CodePositionShown?.Invoke(address);
+                ShownCodePosition = (ulong)args[0];
             }
             else if (pguidCmdGroup == OLECMDID_FVDEBUG_GROUPID)
             {

@@ -24,8 +24,6 @@ namespace UDEStubs
 
         public int ActiveIndex { get; set; }
 
-        public IList<CoreDebugServer> Debuggers => _debuggers.AsReadOnly();
-
         /// <summary>Loads a core debugger into the workspace.</summary>
         public void LoadDebugger(CoreDebugServer debugger)
         {
