@@ -86,6 +86,7 @@ public class BreakpointWinTests
             dialog.Controls.OfType<Button>().Single(b => b.Text == "Open").PerformClick();
         });
         new LoadCommand(workspace).Execute(null);
+        File.Delete(file);
 
         Assert.Equal(0u, tc0.Breakpoints.GetSize());
         Assert.Equal(new[] { "init", "buffer" }, new[] { tc1.Breakpoints.ElementAt(0).GetLabel(), tc1.Breakpoints.ElementAt(1).GetLabel() });
