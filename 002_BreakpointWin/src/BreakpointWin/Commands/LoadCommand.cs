@@ -40,7 +40,7 @@ namespace BreakpointWin.Commands
                         var dbgsrv = this.getActiveDebugger();
                         this.getBreakpoints(dbgsrv).Load(filename);
 
-                        Marshal.ReleaseComObject(dbgsrv);
+                        if (Marshal.IsComObject(dbgsrv)) Marshal.ReleaseComObject(dbgsrv);
                     }
                     else
                     {
@@ -49,7 +49,7 @@ namespace BreakpointWin.Commands
                             var dstorage = createOrOpenDebuggerStorage(storage, dbgsrv, false);
                             this.getBreakpoints(dbgsrv).Load(dstorage);
 
-                            Marshal.ReleaseComObject(dbgsrv);
+                            if (Marshal.IsComObject(dbgsrv)) Marshal.ReleaseComObject(dbgsrv);
                         }
                     }
                 }
@@ -60,7 +60,7 @@ namespace BreakpointWin.Commands
 
         public override void cleanup()
         {
-            if (_selection != null)
+            if (_selection != null && Marshal.IsComObject(_selection))
                 Marshal.ReleaseComObject(_selection);
 
             base.cleanup();
@@ -149,7 +149,7 @@ namespace BreakpointWin.Commands
         {
             DIUDEStorage dbgStorage = null;
 
-            string s = (debugger as IUdeDbgSrv)?.GetCoreName(tagCoreNameOption.cNO_Full);
+            string s = (debugger as IUdeDbgSrv)?.GetCoreName(tagCoreNameOption.ECoreNameOption_Long);
             
             if (s != null)
                 dbgStorage =  storage.OpenKey(s, create ? 1 : 0).OpenKeyExt("UDESTK.StdDbgSrv", create, "NoSplitPath");
@@ -189,7 +189,7 @@ namespace BreakpointWin.Commands
             // open the UTF-8 XML file
             //
             
-            UDELib.tagUDEStorageType storageType = UDELib.tagUDEStorageType.cUST_XMLUTF8_File;
+            UDELib.tagUDEStorageType storageType = UDELib.tagUDEStorageType.EUDEStorageType_XmlFile;
             var ret = storageHandler.OpenFile(storageType,  filename,  create ? 1 : 0, !create ? 1 : 0);
 
             return ret;

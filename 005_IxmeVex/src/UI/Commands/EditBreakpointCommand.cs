@@ -38,7 +38,7 @@ namespace IxmeVex.UI.Commands
 
                     uint cmdID;
 
-                    if (breakpoint.GetType() == UDELib.tagBREAKPOINTTYPE.TYPE_CODE)
+                    if (breakpoint.GetType() == UDELib.tagBREAKPOINTTYPE.BREAKPOINTTYPE_Code)
                         cmdID = Constants.CMDIDDBG_CODEBP_EDITDLG;
                     else
                         cmdID = Constants.CMDIDDBG_DATABP_EDITDLG;
@@ -55,7 +55,7 @@ namespace IxmeVex.UI.Commands
                                        ref args,
                                        ref result);
 
-                        Marshal.ReleaseComObject(cmdTarget);
+                        if (Marshal.IsComObject(cmdTarget)) Marshal.ReleaseComObject(cmdTarget);
                     }
                 }
             }
@@ -75,7 +75,7 @@ namespace IxmeVex.UI.Commands
                 // Release COM-Objekt.
                 if (breakpoint != null)
                 {
-                    Marshal.ReleaseComObject(breakpoint);
+                    if (Marshal.IsComObject(breakpoint)) Marshal.ReleaseComObject(breakpoint);
                 }
 
                 this.disposedValue = true;
