@@ -82,8 +82,15 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
             {
                 if (_selectedContainer != value)
                 {
+                    // Only the tab buttons change their look; SelectedControlChanged is not raised,
+                    // since the group collection answers it by reselecting the groups.
                     _selectedContainer = value;
-                    OnSelectedControlChanged();
+                    foreach (ToolStripItem button in _buttons.Values)
+                    {
+                        TabbedControlToolStripDragButton dragButton = button as TabbedControlToolStripDragButton;
+                        if (dragButton != null)
+                            dragButton.ButtonControl.CalculateBounds();
+                    }
                 }
             }
         }
