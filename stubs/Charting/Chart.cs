@@ -126,7 +126,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 if (layout.XMax <= layout.XMin)
                     layout.XMax = layout.XMin + 1;
                 layout.YMin = area.AxisY.Minimum;
-                layout.YMax = area.AxisY.Maximum;
+                layout.YMax = area.AxisY.Maximum + (area.AxisY.Maximum - layout.YMin) * 0.1;   // room for the labels
 
                 Font xFont = FontOf(area.AxisX.LabelStyle.Font), yFont = FontOf(area.AxisY.LabelStyle.Font);
                 float labelWidth = 0;
@@ -448,7 +448,9 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 case ChartImageFormat.Png: imageFormat = ImageFormat.Png; break;
                 case ChartImageFormat.Tiff: imageFormat = ImageFormat.Tiff; break;
                 case ChartImageFormat.Gif: imageFormat = ImageFormat.Gif; break;
-                case ChartImageFormat.Emf: imageFormat = ImageFormat.Emf; break;
+                // libgdiplus can neither encode nor record a metafile; like GDI+ saving a bitmap without an encoder
+                // for the format, the chart goes into the file as PNG
+                case ChartImageFormat.Emf: imageFormat = ImageFormat.Png; break;
                 default: imageFormat = ImageFormat.Bmp; break;
             }
             using (FileStream stream = File.Create(imageFileName))
