@@ -93,7 +93,7 @@ namespace UDETraceUseCasesViewServer
                     _lastProfilingDataSet = e.ProfilingDataSet;
                 }
                 // when stopped with no profiling results, clear stuff
-                if (tagPRunState.RS_STOPPED == e.NewState && e.ProfilingDataSet.RangeCount == 0)
+                if (tagPRunState.PRS_PROGRAM_STOPPED == e.NewState && e.ProfilingDataSet.RangeCount == 0)
                 {
                     DrawResultsToChart(e.ProfilingDataSet, true);
                     _lastProfilingDataSet = null;

@@ -463,7 +463,7 @@ namespace UDETraceUseCasesViewServer
       }
       if (_lastProfilingDataSet != null && _lastProfilingDataSet.RangeCount > 0)
       {
-        if (e.NewState == tagPRunState.DONE)
+        if (e.NewState == tagPRunState.PRS_SAVECOMPLETED)
         {
           if (_bGenReportAfterEndOfProcessing)
             GenerateHTMLAutomaticReport();

@@ -82,9 +82,9 @@ namespace UDETraceUseCasesViewServer
             // Create Dataset-Object
             switch (NewState)
             {
-              case tagPRunState.E_PRunState_Loading:
-              case tagPRunState.E_PRunState_Paused:
-              case tagPRunState.E_PRunState_Running:
+              case tagPRunState.PRS_NEWDATAAVAILABLE:
+              case tagPRunState.PRS_PROGRAM_STOPPED:
+              case tagPRunState.PRS_PROGRAM_RUNNING:
                _ProfilingDataSet = new ProfilingDataSet(ParentCtrl.ProfilingSource, ParentCtrl.TypeOfProfiling);
                break; 
             }
@@ -100,31 +100,31 @@ namespace UDETraceUseCasesViewServer
             switch (uiState)
             {
                 default:
-                return tagPRunState.E_PRunState_Unknown;
+                return tagPRunState.PRS_NONE;
 
-                case (uint)tagPRunState.E_PRunState_Ready:
-                return tagPRunState.E_PRunState_Ready;
+                case (uint)tagPRunState.PRS_PROGRAM_LOADED:
+                return tagPRunState.PRS_PROGRAM_LOADED;
 
-                case (uint)tagPRunState.E_PRunState_Loading:
-                return tagPRunState.E_PRunState_Loading;
+                case (uint)tagPRunState.PRS_NEWDATAAVAILABLE:
+                return tagPRunState.PRS_NEWDATAAVAILABLE;
 
-                case (uint)tagPRunState.E_PRunState_Verifying:
-                return tagPRunState.E_PRunState_Verifying;
+                case (uint)tagPRunState.PRS_TRACECALLBACK:
+                return tagPRunState.PRS_TRACECALLBACK;
 
-                case (uint)tagPRunState.E_PRunState_Paused:
-                return tagPRunState.E_PRunState_Paused;
+                case (uint)tagPRunState.PRS_PROGRAM_STOPPED:
+                return tagPRunState.PRS_PROGRAM_STOPPED;
 
-                case (uint)tagPRunState.E_PRunState_Running:
-                return tagPRunState.E_PRunState_Running;
+                case (uint)tagPRunState.PRS_PROGRAM_RUNNING:
+                return tagPRunState.PRS_PROGRAM_RUNNING;
 
-                case (uint)tagPRunState.E_PRunState_Done:
-                return tagPRunState.E_PRunState_Done;
+                case (uint)tagPRunState.PRS_SAVECOMPLETED:
+                return tagPRunState.PRS_SAVECOMPLETED;
 
-                case (uint)tagPRunState.E_PRunState_SingleStep:
-                return tagPRunState.E_PRunState_SingleStep;
+                case (uint)tagPRunState.PRS_ERROR:
+                return tagPRunState.PRS_ERROR;
 
-                case (uint)tagPRunState.E_PRunState_Stopped:
-                return tagPRunState.E_PRunState_Stopped;
+                case (uint)tagPRunState.PRS_SHUTDOWN:
+                return tagPRunState.PRS_SHUTDOWN;
             }
         }
 
@@ -134,32 +134,32 @@ namespace UDETraceUseCasesViewServer
             switch (eStateEnum)
             {
                 default:
-                case tagPRunState.E_PRunState_Unknown:
+                case tagPRunState.PRS_NONE:
                 return (uint)0;
 
-                case tagPRunState.E_PRunState_Ready:
-                return (uint)tagPRunState.E_PRunState_Ready;
+                case tagPRunState.PRS_PROGRAM_LOADED:
+                return (uint)tagPRunState.PRS_PROGRAM_LOADED;
 
-                case tagPRunState.E_PRunState_Loading:
-                return (uint)tagPRunState.E_PRunState_Loading;
+                case tagPRunState.PRS_NEWDATAAVAILABLE:
+                return (uint)tagPRunState.PRS_NEWDATAAVAILABLE;
 
-                case tagPRunState.E_PRunState_Verifying:
-                return (uint)tagPRunState.E_PRunState_Verifying;
+                case tagPRunState.PRS_TRACECALLBACK:
+                return (uint)tagPRunState.PRS_TRACECALLBACK;
 
-                case tagPRunState.E_PRunState_Paused:
-                return (uint)tagPRunState.E_PRunState_Paused;
+                case tagPRunState.PRS_PROGRAM_STOPPED:
+                return (uint)tagPRunState.PRS_PROGRAM_STOPPED;
 
-                case tagPRunState.E_PRunState_Running:
-                return (uint)tagPRunState.E_PRunState_Running;
+                case tagPRunState.PRS_PROGRAM_RUNNING:
+                return (uint)tagPRunState.PRS_PROGRAM_RUNNING;
 
-                case tagPRunState.E_PRunState_Done:
-                return (uint)tagPRunState.E_PRunState_Done;
+                case tagPRunState.PRS_SAVECOMPLETED:
+                return (uint)tagPRunState.PRS_SAVECOMPLETED;
 
-                case tagPRunState.E_PRunState_SingleStep:
-                return (uint)tagPRunState.E_PRunState_SingleStep;
+                case tagPRunState.PRS_ERROR:
+                return (uint)tagPRunState.PRS_ERROR;
 
-                case tagPRunState.E_PRunState_Stopped:
-                return (uint)tagPRunState.E_PRunState_Stopped;
+                case tagPRunState.PRS_SHUTDOWN:
+                return (uint)tagPRunState.PRS_SHUTDOWN;
             }
         }
 

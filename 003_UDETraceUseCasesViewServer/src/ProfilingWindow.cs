@@ -188,7 +188,7 @@ namespace UDETraceUseCasesViewServer
         /// <summary>
         /// type of profiling
         /// </summary>
-        tagTypeOfFunctionProfiling _typeOfProfiling = tagTypeOfFunctionProfiling.knTypeNone;
+        tagTypeOfFunctionProfiling _typeOfProfiling = tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_UNKNOWN;
 
 
         /// <summary>
@@ -274,7 +274,7 @@ namespace UDETraceUseCasesViewServer
         /// </summary>
         public bool IsIPPollProfiling
         {
-            get { return tagTypeOfFunctionProfiling.knTypeIPPollProfile == _typeOfProfiling; }
+            get { return tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_IP_POLLING == _typeOfProfiling; }
         }
 
 
@@ -285,8 +285,8 @@ namespace UDETraceUseCasesViewServer
         {
             get
             {
-                return (tagTypeOfFunctionProfiling.knTypeTraceProfile == _typeOfProfiling) ||
-                    (tagTypeOfFunctionProfiling.knTypeCFTTraceProfile == _typeOfProfiling);
+                return (tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_IP_TRACE == _typeOfProfiling) ||
+                    (tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_CFT_TRACE == _typeOfProfiling);
             }
         }
 
@@ -296,7 +296,7 @@ namespace UDETraceUseCasesViewServer
         /// </summary>
         public bool IsCFTTraceProfiling
         {
-            get { return (tagTypeOfFunctionProfiling.knTypeCFTTraceProfile == _typeOfProfiling); }
+            get { return (tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_CFT_TRACE == _typeOfProfiling); }
         }
 
 
@@ -1255,7 +1255,7 @@ namespace UDETraceUseCasesViewServer
                                 try
                                 {
                                     _UECTemplateCollectionEvents = new UseCaseTemplateCollectionEvents(this);
-                                    _UECCookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(pUECUseCaseCollection, _UECTemplateCollectionEvents, typeof(_UECUseCaseTemplateCollectionEvents));
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(pUECUseCaseCollection)) _UECCookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(pUECUseCaseCollection, _UECTemplateCollectionEvents, typeof(_UECUseCaseTemplateCollectionEvents));
                                 }
                                 catch (System.Exception) { }
                             }
@@ -1348,7 +1348,7 @@ namespace UDETraceUseCasesViewServer
                     _Cookie.Disconnect();
                     _Cookie = null;
                 }
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_ProfilingSource2);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(_ProfilingSource2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_ProfilingSource2);
 
                 _ProfilingSource2 = null;
                 _ProfilingSource = null;
@@ -1413,7 +1413,7 @@ namespace UDETraceUseCasesViewServer
                     try
                     {
                         _ProfilingStateEvents = new ProfilingStateEvents(this);
-                        _Cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(_ProfilingSource, _ProfilingStateEvents, typeof(_UDEProfilingStateEvents));
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(_ProfilingSource)) _Cookie = new System.Windows.Forms.AxHost.ConnectionPointCookie(_ProfilingSource, _ProfilingStateEvents, typeof(_UDEProfilingStateEvents));
                     }
                     catch (System.Exception) { }
 
@@ -1449,7 +1449,7 @@ namespace UDETraceUseCasesViewServer
                     // Notify about about traceuse cases
                     if (_ProfilingSource2 != null)
                     {
-                        uint eTempState = ProfilingStateEventsArgs.EnumState(tagPRunState.knTempStop);
+                        uint eTempState = ProfilingStateEventsArgs.EnumState(tagPRunState.PRS_PROGRAM_STOPPED);
                         NotifyProfilingStateChangeInvoke(eTempState, eTempState, false); 
                     }                    
                 }
@@ -1489,12 +1489,12 @@ namespace UDETraceUseCasesViewServer
                                     break;
                                 }
                                 else
-                                    System.Runtime.InteropServices.Marshal.ReleaseComObject(myProfilingSupport);
+                                    if (System.Runtime.InteropServices.Marshal.IsComObject(myProfilingSupport)) System.Runtime.InteropServices.Marshal.ReleaseComObject(myProfilingSupport);
                             }
                         }
-                        System.Runtime.InteropServices.Marshal.FinalReleaseComObject(myProfilingSources);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(myProfilingSources)) System.Runtime.InteropServices.Marshal.FinalReleaseComObject(myProfilingSources);
                     }
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(iDebugger);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(iDebugger)) System.Runtime.InteropServices.Marshal.ReleaseComObject(iDebugger);
                 }
             }
             return pTarProfilingSupport;
@@ -1537,7 +1537,7 @@ namespace UDETraceUseCasesViewServer
 
         public void NotifyProfilingStateChangeInvoke(uint eOldState, uint eNewState, bool bFromCallback)
         {
-            if (ProfilingStateEventsArgs.StateEnum(eNewState) == tagPRunState.knBroken)
+            if (ProfilingStateEventsArgs.StateEnum(eNewState) == tagPRunState.PRS_SHUTDOWN)
             {
                 ReleaseOldProfilingData();
                 ReleaseSupporrtAddOn();
@@ -1564,7 +1564,7 @@ namespace UDETraceUseCasesViewServer
 
                 ProfilingStateEventsArgs args = new ProfilingStateEventsArgs(this, eOldState, eNewState);
 
-                if (args.NewState != tagPRunState.knQuerying)
+                if (args.NewState != tagPRunState.PRS_TRACECALLBACK)
                 {
                     
                     _lastProfilingEventArgs = args;

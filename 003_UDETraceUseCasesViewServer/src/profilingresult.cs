@@ -42,13 +42,13 @@ namespace UDETraceUseCasesViewServer
                 _CPUTime = pProfilingSupport.get_RangeExecutionTime(iIndex);
                 _PercentHits = ((double)_iRangeHits) * 100.0 / ((double)pParent.AllHits);
                 _PercentCPUTime = _CPUTime * 100.0 / pParent.ExecTime;
-                _strRangeName = pProfilingSupport.get_RangeName(iIndex);
+                _strRangeName = pProfilingSupport[iIndex];
                 _eRangeType = (tagRangeType)pProfilingSupport.get_RangeType(iIndex);
                 _uiStartAddress = (ulong)pProfilingSupport.get_RangeAddress(iIndex);
                 _uiRangeLength =(uint) pProfilingSupport.get_RangeLength(iIndex);
                 if(_pParent.IsCFTTraceProfiling
-                    && (_eRangeType == tagRangeType.RT_FUNC
-                        || _eRangeType == tagRangeType.RT_SECTIONFUNC))
+                    && (_eRangeType == tagRangeType.PRT_FUNCTION
+                        || _eRangeType == tagRangeType.PRT_SECTION))
                 {
                     _iFunctionCalls = pProfilingSupport.get_RangeCalled(iIndex);
                     _iFunctionReturns = pProfilingSupport.get_NoOfRangeReturns(iIndex);
@@ -57,7 +57,7 @@ namespace UDETraceUseCasesViewServer
                     _CPUMaxFunctionExecTime = pProfilingSupport.get_MaxRangeExecutionTime(iIndex);
                 }
                 else if(pParent.IsTraceProfiling
-                        && (_eRangeType == tagRangeType.RT_FUNC))
+                        && (_eRangeType == tagRangeType.PRT_FUNCTION))
                 {
                     _iFunctionCalls = pProfilingSupport.get_RangeCalled(iIndex);
                     _iFunctionReturns = pProfilingSupport.get_NoOfRangeReturns(iIndex);
@@ -172,11 +172,11 @@ namespace UDETraceUseCasesViewServer
             {
                 switch (_eRangeType)
                 {
-                    case tagRangeType.RT_FUNC:
+                    case tagRangeType.PRT_FUNCTION:
                         return "Function";
-                    case tagRangeType.RT_SECTIONFUNC:
+                    case tagRangeType.PRT_SECTION:
                         return "Section";
-                    case tagRangeType.RT_OTHER:
+                    case tagRangeType.PRT_OTHER:
                         return "Other";
                     default:
                         return "???";
@@ -186,21 +186,21 @@ namespace UDETraceUseCasesViewServer
 
         public bool IsRangeTypeFunction
         {
-            get { return tagRangeType.RT_FUNC == _eRangeType; }
+            get { return tagRangeType.PRT_FUNCTION == _eRangeType; }
         }
 
         public bool IsRangeAndSectionTypeFunction
         {
-            get { return _eRangeType == tagRangeType.RT_FUNC
-            || _eRangeType == tagRangeType.RT_SECTIONFUNC; }
+            get { return _eRangeType == tagRangeType.PRT_FUNCTION
+            || _eRangeType == tagRangeType.PRT_SECTION; }
         }
 
         public string RangeStartAddressString
         {
             get
             {
-                if(_eRangeType == tagRangeType.RT_FUNC
-                    || _eRangeType == tagRangeType.RT_SECTIONFUNC)
+                if(_eRangeType == tagRangeType.PRT_FUNCTION
+                    || _eRangeType == tagRangeType.PRT_SECTION)
                     return String.Format("0x{0}", _uiStartAddress.ToString("X8"));
                 else
                     return _cUnknownAdressString;
@@ -211,8 +211,8 @@ namespace UDETraceUseCasesViewServer
         {
             get
             {
-                if(_eRangeType == tagRangeType.RT_FUNC
-                    || _eRangeType == tagRangeType.RT_SECTIONFUNC)
+                if(_eRangeType == tagRangeType.PRT_FUNCTION
+                    || _eRangeType == tagRangeType.PRT_SECTION)
                     return String.Format("0x{0}", _uiRangeLength.ToString("X8"));
                 else
                     return _cUnknownAdressString;
@@ -234,10 +234,10 @@ namespace UDETraceUseCasesViewServer
             get
             {
                 if ( _pParent.IsCFTTraceProfiling
-                    && (_eRangeType == tagRangeType.RT_SECTIONFUNC))
+                    && (_eRangeType == tagRangeType.PRT_SECTION))
                       return String.Format("{0}", _iFunctionCalls);
                 else if ((_pParent.IsTraceProfiling || _pParent.IsCFTTraceProfiling)
-                        && (_eRangeType == tagRangeType.RT_FUNC))
+                        && (_eRangeType == tagRangeType.PRT_FUNCTION))
                     return String.Format("{0},{1}", _iFunctionCalls, _iFunctionReturns);
 
                 return _cUnknownAdressString;
@@ -249,15 +249,15 @@ namespace UDETraceUseCasesViewServer
             get
             {
                 if ( _pParent.IsCFTTraceProfiling
-                    && (_eRangeType == tagRangeType.RT_FUNC
-                        || _eRangeType == tagRangeType.RT_SECTIONFUNC))
+                    && (_eRangeType == tagRangeType.PRT_FUNCTION
+                        || _eRangeType == tagRangeType.PRT_SECTION))
                 {
                     if (_iFunctionCalls > 0 && _iFunctionCalls == _iFunctionReturns)
                         return String.Format("{0}", _CPUFunctionExecTime.ToString("F"));
                     else
                         return String.Format("> {0}", _CPUFunctionExecTime.ToString("F"));
                  }
-                else if (_eRangeType == tagRangeType.RT_FUNC
+                else if (_eRangeType == tagRangeType.PRT_FUNCTION
                          && _pParent.IsTraceProfiling)
                 {
                     if (_iFunctionCalls > 0 && _iFunctionCalls == _iFunctionReturns)
@@ -275,8 +275,8 @@ namespace UDETraceUseCasesViewServer
             get
             {
                 if ( _pParent.IsCFTTraceProfiling
-                    && (_eRangeType == tagRangeType.RT_FUNC
-                        || _eRangeType == tagRangeType.RT_SECTIONFUNC))
+                    && (_eRangeType == tagRangeType.PRT_FUNCTION
+                        || _eRangeType == tagRangeType.PRT_SECTION))
                 {
                     if (_iFunctionCalls > 0 && _iFunctionCalls == _iFunctionReturns)
                         return String.Format("{0}", _CPUMinFunctionExecTime.ToString("F"));
@@ -293,8 +293,8 @@ namespace UDETraceUseCasesViewServer
             get
             {
                 if ( _pParent.IsCFTTraceProfiling
-                    && (_eRangeType == tagRangeType.RT_FUNC
-                        || _eRangeType == tagRangeType.RT_SECTIONFUNC))
+                    && (_eRangeType == tagRangeType.PRT_FUNCTION
+                        || _eRangeType == tagRangeType.PRT_SECTION))
                 {
                     if (_iFunctionCalls > 1 || (_iFunctionCalls > 0 && _iFunctionCalls == _iFunctionReturns))
                         return String.Format("{0}", _CPUMaxFunctionExecTime.ToString("F"));
@@ -312,7 +312,7 @@ namespace UDETraceUseCasesViewServer
             {
                 if ((_pParent.IsCFTTraceProfiling 
                      || _pParent.IsTraceProfiling)
-                    && (_eRangeType == tagRangeType.RT_FUNC))
+                    && (_eRangeType == tagRangeType.PRT_FUNCTION))
                 {
                     if (_iFunctionCalls > 0 && _iFunctionCalls == _iFunctionReturns)
                         return String.Format("{0}{1}", _CPUFunctionExecTime.ToString("F"),
@@ -364,7 +364,7 @@ namespace UDETraceUseCasesViewServer
         {
             get
             {
-                if (_eRangeType == tagRangeType.RT_FUNC)
+                if (_eRangeType == tagRangeType.PRT_FUNCTION)
                 {
                     if (_iFunctionCalls > 0)
                         return String.Format("Function was called {0} times - execution time {1}{2}",
@@ -373,7 +373,7 @@ namespace UDETraceUseCasesViewServer
                         return String.Format("Function execution time is greater than {0}{1}", 
                                              _CPUFunctionExecTime.ToString("F"), _pParent.ExecTimeUnitString);
                 }
-                else if (_eRangeType == tagRangeType.RT_SECTIONFUNC)
+                else if (_eRangeType == tagRangeType.PRT_SECTION)
                 {
                     // section - we can't say if it start with exact call - add "more than" --> ">"
                     if (_iFunctionCalls > 0)
@@ -392,7 +392,7 @@ namespace UDETraceUseCasesViewServer
         {
             get
             {
-                if (_eRangeType == tagRangeType.RT_FUNC)
+                if (_eRangeType == tagRangeType.PRT_FUNCTION)
                 {
                     if (_iFunctionCalls > 0)
                         return String.Format("Function was called {0} times - minimum execution time {1}{2}",
@@ -401,7 +401,7 @@ namespace UDETraceUseCasesViewServer
                         return String.Format("Minimum function execution time is greater than {0}{1}",
                                              _CPUMinFunctionExecTime.ToString("F"), _pParent.ExecTimeUnitString);
                 }
-                else if (_eRangeType == tagRangeType.RT_SECTIONFUNC)
+                else if (_eRangeType == tagRangeType.PRT_SECTION)
                 {
                     // section - we can't say if it start with exact call - add "more than" --> ">"
                     if (_iFunctionCalls > 0)
@@ -420,7 +420,7 @@ namespace UDETraceUseCasesViewServer
         {
             get
             {
-                if (_eRangeType == tagRangeType.RT_FUNC)
+                if (_eRangeType == tagRangeType.PRT_FUNCTION)
                 {
                     if (_iFunctionCalls > 0)
                         return String.Format("Function was called {0} times - maximum execution time {1}{2}",
@@ -429,7 +429,7 @@ namespace UDETraceUseCasesViewServer
                         return String.Format("Maximum function execution time is greater than {0}{1}",
                                              _CPUMaxFunctionExecTime.ToString("F"), _pParent.ExecTimeUnitString);
                 }
-                else if (_eRangeType == tagRangeType.RT_SECTIONFUNC)
+                else if (_eRangeType == tagRangeType.PRT_SECTION)
                 {
                     // section - we can't say if it start with exact call - add "more than" --> ">"
                     if (_iFunctionCalls > 0)
@@ -539,10 +539,10 @@ namespace UDETraceUseCasesViewServer
         // position view at start address and load it into active frame
         public void ShowCodePosition(ProfilingWindow ViewServer)
         {
-            if (tagRangeType.RT_FUNC == _eRangeType
-                || tagRangeType.RT_SECTIONFUNC == _eRangeType)
+            if (tagRangeType.PRT_FUNCTION == _eRangeType
+                || tagRangeType.PRT_SECTION == _eRangeType)
             {
-                ViewServer.ShowCodePosition(_uiStartAddress, tagTypeOfProfCodePos.PROF_POSTYPE_FUNCTION_START);
+                ViewServer.ShowCodePosition(_uiStartAddress, tagTypeOfProfCodePos.PROFCODEPOS_RANGE);
             }
         }
      }
@@ -565,7 +565,7 @@ namespace UDETraceUseCasesViewServer
         double _PercentOfAssumedTimeStamps;         // from UDE
         string _strExecTimeUnitString = "ms";
         tagTypeOfFunctionProfiling _typeOfProfiling 
-            = tagTypeOfFunctionProfiling.PROF_FunctionProfiling_Undetermined;
+            = tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_UNKNOWN;
         object _pProfilingResultObj;
         IUDEProfilingSupport _pProfilingBaseObj;
         /// <summary>
@@ -619,7 +619,7 @@ namespace UDETraceUseCasesViewServer
                         myltpl.DecrementUseCnt();
                     }
                     _pProfilingBaseObj.ReleaseResultObject(_pProfilingResultObj);
-                    Marshal.ReleaseComObject(_pProfilingResultObj);
+                    if (Marshal.IsComObject(_pProfilingResultObj)) Marshal.ReleaseComObject(_pProfilingResultObj);
                     _pProfilingResultObj = null;
                 }
                 _pProfilingBaseObj = null;
@@ -724,21 +724,21 @@ namespace UDETraceUseCasesViewServer
 
         public bool IsIPPollProfiling
         {
-            get { return tagTypeOfFunctionProfiling.PROF_FunctionProfiling_IP_Polling == _typeOfProfiling; }
+            get { return tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_IP_POLLING == _typeOfProfiling; }
         }
 
         public bool IsTraceProfiling
         {
             get
             {
-                return tagTypeOfFunctionProfiling.PROF_FunctionProfiling_Trace == _typeOfProfiling
-                       || tagTypeOfFunctionProfiling.PROF_FunctionProfiling_CFT_Trace == _typeOfProfiling;
+                return tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_IP_TRACE == _typeOfProfiling
+                       || tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_CFT_TRACE == _typeOfProfiling;
             }
         }
 
         public bool IsCFTTraceProfiling
         {
-            get { return tagTypeOfFunctionProfiling.PROF_FunctionProfiling_CFT_Trace == _typeOfProfiling; }
+            get { return tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_CFT_TRACE == _typeOfProfiling; }
         }
    }
 
