@@ -1,0 +1,324 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+
+using IxmeVex.NetGUI;
+using UDELib;
+using UDEStubs;
+using UDETraceUseCasesViewServer;
+using Xunit;
+
+namespace UDETraceUseCasesViewServer.Tests
+{
+    /// <summary>
+    /// The profiling window as the stand-in core opens it (GUIDesktopObjClass.HostProfilingWindow): created by its
+    /// ProgId, initialised through IUdeViewSrv, its profiling source attached through IOleCommandTarget.Exec.
+    /// </summary>
+    public class ProfilingWindowTests : IDisposable
+    {
+        private const string TraceInput = "source=DemoTrace\napplication=C:\\apps\\demo.elf\n" +
+            "# name, address, length, hits, time, calls\n" +
+            "main, 0x80000000, 0x100, 600, 60.0, 1\n" +
+            "filter, 0x80000100, 0x80, 300, 30.0, 10\n" +
+            "init_io, 0x80000180, 0x40, 100, 10.0, 2\n";
+        private const string IPInput = "source=DemoIP\nmain, 0x1000, 16, 30, 3.0\nisr, 0x2000, 8, 70, 7.0\n";
+
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "h003p-" + Guid.NewGuid().ToString("N"));
+        private readonly List<Form> _frames = new List<Form>();
+
+        public ProfilingWindowTests() { Directory.CreateDirectory(_dir); }
+
+        public void Dispose()
+        {
+            foreach (Form frame in _frames)
+                frame.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        private string Input(string text, string name = "demo.txt")
+        {
+            string path = Path.Combine(_dir, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        private GUIDesktopObjClass.ProfilingWindowHost Open(string inputFile, bool byObject = false, DIUDEStorage storage = null)
+        {
+            var host = GUIDesktopObjClass.HostProfilingWindow(inputFile, storage ?? new ProfilingSettingsStorage("test"), byObject);
+            _frames.Add(host.Frame);
+            Pump();
+            return host;
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 10; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(5); }
+        }
+
+        private static IEnumerable<T> All<T>(Control root) where T : Control
+        {
+            foreach (Control c in root.Controls)
+            {
+                if (c is T t) yield return t;
+                foreach (T inner in All<T>(c)) yield return inner;
+            }
+        }
+
+        private static ProfilingWindow Window(GUIDesktopObjClass.ProfilingWindowHost host) { return (ProfilingWindow)host.View; }
+
+        private static object CallProtected(object target, string method, params object[] args)
+        {
+            MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .First(x => x.Name == method && x.GetParameters().Length == args.Length);
+            return m.Invoke(target, args);
+        }
+
+        private static void Click(ContextMenuStrip menu, string text)
+        {
+            menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == text).PerformClick();
+            Pump();
+        }
+
+        [Fact]
+        public void AttachByObject_TraceSourceIsAttachedAndTitled()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            ProfilingWindow window = Window(host);
+            Assert.Same(host.Source, window.ProfilingSource);
+            Assert.True(window.IsTraceProfiling);
+            Assert.Equal("Profiling (trace) demo.txt", host.Frame.Text);
+            Assert.Equal(1, host.Source.ClientRefs);
+        }
+
+        [Fact]
+        public void AttachByName_FindsTheSourceInTheObjectModel()
+        {
+            var host = Open(Input(IPInput));
+            ProfilingWindow window = Window(host);
+            Assert.Same(host.Source, window.ProfilingSource);
+            Assert.Equal("DemoIP", window.ProfilingSourceName);
+            Assert.True(window.IsIPPollProfiling);
+            Assert.Equal("demo.txt", host.Frame.Text);
+        }
+
+        [Fact]
+        public void StateChange_ChartAndTableShowTheRanges()
+        {
+            string file = Input(IPInput);
+            var host = Open(file);
+            File.WriteAllText(file, "source=DemoIP\nmain, 0x1000, 16, 25, 5.0\nisr, 0x2000, 8, 75, 15.0\n");
+            host.Source.StartClientRefresh();  // re-read by the source, then a new-data state change
+            Pump();
+
+            ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
+            Series hits = All<Chart>(chart).Single().Series[0];
+            Assert.Equal(new[] { "main", "isr" }, hits.Points.Select(p => p.AxisLabel).OrderByDescending(n => n));
+            Assert.Equal(25.0, hits.Points.Single(p => p.AxisLabel == "main").YValues[0], 6);
+            ListView table = All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single();
+            Assert.Equal(new[] { "main", "isr" }, table.Items.Cast<ListViewItem>().Select(i => i.Text).OrderByDescending(n => n));
+            Assert.Equal("75", table.Items.Cast<ListViewItem>().Single(i => i.Text == "isr").SubItems[4].Text);
+        }
+
+        [Fact]
+        public void ViewModeSwitch_SeparateTabsAndBackToSplitView()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            ProfilingWindow window = Window(host);
+            var menu = new ContextMenuStrip();
+            window.FillViewModeContextMenu(menu);
+            Click(menu, "Move chart and table panels to separate tabs");
+
+            var pages = window.TabControl.TabPages.Cast<TabPage>().Select(p => p.GetType()).ToList();
+            Assert.Contains(typeof(ProfilingChartPage), pages);
+            Assert.Contains(typeof(ProfilingFunctionExecPage), pages);
+            Assert.Contains(typeof(ProfilingTablePage), pages);
+            Assert.DoesNotContain(typeof(ProfilingViewPage), pages);
+            Assert.Equal(3, All<ProfilingTableCtrl>(host.View).Single().Controls.OfType<ListView>().Single().Items.Count);
+
+            window.ProfViewMode = ProfilingWindow.ProfilingViewMode.ViewModeVertical;
+            pages = window.TabControl.TabPages.Cast<TabPage>().Select(p => p.GetType()).ToList();
+            Assert.Contains(typeof(ProfilingViewPage), pages);
+            Assert.DoesNotContain(typeof(ProfilingChartPage), pages);
+        }
+
+        [Fact]
+        public void ChartSort_OrdersTheBarsByPercent()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
+            var menu = new ContextMenuStrip();
+            CallProtected(chart, "FillContextMenu", menu, null);
+            Click(menu, "Sort ranges descending");
+            Series hits = All<Chart>(chart).Single().Series[0];
+            Assert.Equal(new[] { "main", "filter", "init_io" }, hits.Points.Select(p => p.AxisLabel));
+            menu = new ContextMenuStrip();
+            CallProtected(chart, "FillContextMenu", menu, null);
+            Click(menu, "Sort ranges ascending");
+            Assert.Equal(new[] { "init_io", "filter", "main" }, hits.Points.Select(p => p.AxisLabel));
+        }
+
+        [Fact]
+        public void ChartDoubleClick_ShowsTheCodeOfTheRange()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
+            DataPoint filter = All<Chart>(chart).Single().Series[0].Points.Single(p => p.AxisLabel == "filter");
+            CallProtected(chart, "OnMouseDblClick", filter);
+            Assert.Equal(0x80000100UL, host.Source.LastShownCodePosition);
+            Assert.Equal(tagTypeOfProfCodePos.PROFCODEPOS_RANGE, host.Source.LastShownCodePositionKind);
+        }
+
+        [Fact]
+        public void CopyCommand_EnabledAndRoutedByTheSelectedPage()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            ProfilingWindow window = Window(host);
+            var target = (IOleCommandTarget)window;
+            Guid standard = Guid.Empty;
+            var cmd = new _tagOLECMD { cmdID = (uint)OLECMDID.OLECMDID_COPY };
+            var text = new _tagOLECMDTEXT();
+            window.TabControl.SelectedTab = window.TabControl.TabPages.OfType<ProfilingSetupPage>().Single();
+            target.QueryStatus(ref standard, 1, ref cmd, ref text);
+            Assert.Equal(OLECommandTarHndlGroup.OLECMDF_SUPPORTED, cmd.cmdf);
+
+            window.TabControl.SelectedTab = window.TabControl.TabPages.OfType<ProfilingViewPage>().Single();
+            target.QueryStatus(ref standard, 1, ref cmd, ref text);
+            Assert.Equal(OLECommandTarHndlGroup.OLECMDF_SUPPORTED | OLECommandTarHndlGroup.OLECMDF_ENABLED, cmd.cmdf);
+            object none = null, outNone = null;  // (Mono's clipboard holds no images, so the copy itself is not checked)
+            Assert.Null(Record.Exception(() => target.Exec(ref standard, (uint)OLECMDID.OLECMDID_COPY, 0, ref none, ref outNone)));
+        }
+
+        [Fact]
+        public void ChartZoom_KeysZoomAndResetTheRangeAxis()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
+            Chart chart1 = All<Chart>(chart).Single();
+            chart1.ChartAreas[0].CursorX.Position = 0;  // where the user clicked
+            CallProtected(chart1, "OnKeyDown", new KeyEventArgs(Keys.Shift | Keys.Up));
+            CallProtected(chart1, "OnKeyDown", new KeyEventArgs(Keys.Shift | Keys.Up));
+            CallProtected(chart1, "OnKeyDown", new KeyEventArgs(Keys.Return));
+            Assert.True(chart.DefaultXAxis.ScaleView.IsZoomed);
+            CallProtected(chart1, "OnKeyDown", new KeyEventArgs(Keys.Back));
+            Assert.False(chart.DefaultXAxis.ScaleView.IsZoomed);
+        }
+
+        [Fact]
+        public void ManualRefresh_OfferedWhenTheSourceAsksAndReadsNewResults()
+        {
+            string file = Input("refresh=manual\n" + TraceInput);
+            var host = Open(file, byObject: true);
+            ProfilingWindow window = Window(host);
+            Assert.True(window.ManualTraceDataRefreshEnabled);
+            File.WriteAllText(file, "refresh=manual\nmain, 0x80000000, 0x100, 5, 1.0, 1\n");
+            var menu = new ContextMenuStrip();
+            window.FillTraceRefreshContextMenu(menu);
+            Click(menu, "Refresh profiling data");
+            ListView table = All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single();
+            Assert.Equal("main", table.Items.Cast<ListViewItem>().Single().Text);
+            Assert.False(Window(Open(Input(TraceInput, "auto.txt"), byObject: true)).ManualTraceDataRefreshEnabled);
+        }
+
+        [Fact]
+        public void FullReport_IsWrittenAndShownOnAReportPage()
+        {
+            string file = Input(TraceInput);
+            var host = Open(file, byObject: true);
+            ProfilingWindow window = Window(host);
+            var menu = new ContextMenuStrip();
+            window.HTMLReport.FillContextMenu(menu);
+            Click(menu, "Create full profiling report");
+
+            string report = Path.ChangeExtension(file, ".htm");
+            Assert.Contains("init_io", File.ReadAllText(report));
+            ProfilingReportPage page = window.TabControl.TabPages.OfType<ProfilingReportPage>().Single();
+            Assert.Equal(report, page.CurrentReportPage);
+            Assert.Equal("demo.htm", page.Text);
+            menu = new ContextMenuStrip();
+            page.FillContextMenu(menu);
+            Click(menu, "Close report page");
+            Assert.Empty(window.TabControl.TabPages.OfType<ProfilingReportPage>());
+        }
+
+        [Fact]
+        public void ReportDialog_ReportsOnlyTheCheckedRanges()
+        {
+            string file = Input(TraceInput);
+            var host = Open(file, byObject: true);
+            ProfilingWindow window = Window(host);
+            using (var dialog = new ProfilingReportDialog(window.HTMLReport.LastDataSet, window.HTMLReport))
+            {
+                ListView ranges = dialog.Controls.OfType<ListView>().Single();
+                Assert.Equal(3, ranges.Items.Count);
+                ranges.Items.Cast<ListViewItem>().Single(i => i.Text == "filter").Checked = true;
+                dialog.CreateReport();
+            }
+            string html = File.ReadAllText(Path.ChangeExtension(file, ".htm"));
+            Assert.Contains("filter", html);
+            Assert.DoesNotContain("init_io", html);
+        }
+
+        [Fact]
+        public void AutomaticReport_AtTheEndForTheMatchingRanges()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            ProfilingWindow window = Window(host);
+            ProfilingHTMLReport report = window.HTMLReport;
+            report.GenReportAfterEndOfProcessing = true;
+            report.ReportFilePath = _dir.Replace('/', '\\');
+            report.ReportFileNameMask = "auto_$(APPLICATION)";
+            report.RangeMaskCollection.Add("*i*t*");
+
+            host.Source.FireStateChange(tagPRunState.PRS_PROGRAM_STOPPED, tagPRunState.PRS_SAVECOMPLETED);
+            Pump();
+            string html = File.ReadAllText(Path.Combine(_dir, "auto_demo.htm"));
+            Assert.Contains("init_io", html);
+            Assert.Contains("filter", html);
+            Assert.DoesNotContain("main", html.Substring(html.IndexOf("<table")));
+            Assert.Empty(window.TabControl.TabPages.OfType<ProfilingReportPage>());
+        }
+
+        [Fact]
+        public void Settings_StoredAtCloseAndRestoredAtNextOpen()
+        {
+            string file = Input(TraceInput);
+            var storage = new ProfilingSettingsStorage("session");
+            var host = Open(file, byObject: true, storage: storage);
+            ProfilingWindow window = Window(host);
+            window.ProfViewMode = ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels;
+            window.HTMLReport.RangeMaskCollection.Add("ma*");
+            window.NotifyProfilingNewHTMLReport(Input("<html></html>", "old.htm"));
+            host.Frame.Close();
+            Assert.Equal(0, host.Source.ClientRefs);
+
+            ProfilingWindow again = Window(Open(file, byObject: true, storage: storage));
+            Assert.Equal(ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels, again.ProfViewMode);
+            Assert.Equal(new[] { "ma*" }, again.HTMLReport.RangeMaskCollection);
+            Assert.Equal(Path.Combine(_dir, "old.htm"), again.TabControl.TabPages.OfType<ProfilingReportPage>().Single().CurrentReportPage);
+        }
+
+        [Fact]
+        public void Help_ShowsTheProfilingTopic()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            Assert.Null(Record.Exception(() => ((IUdeViewSrv)host.View).HelpFunc(0)));
+            ProfilingSetupPage setup = Window(host).TabControl.TabPages.OfType<ProfilingSetupPage>().Single();
+            Assert.Null(Record.Exception(() => CallProtected(setup, "OnHelpRequested", new HelpEventArgs(default(System.Drawing.Point)))));
+        }
+
+        [Fact]
+        public void Cleanup_ReleasesTheSourceAndItsResults()
+        {
+            var host = Open(Input(TraceInput), byObject: true);
+            host.Frame.Close();
+            Assert.Equal(0, host.Source.ClientRefs);
+            Assert.Equal(1, host.Source.ReleasedResults);
+            Assert.Null(Window(host).ProfilingSource);
+        }
+    }
+}
