@@ -268,11 +268,16 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             var host = Open(Input(TraceInput), byObject: true);
             ProfilingWindow window = Window(host);
-            ProfilingHTMLReport report = window.HTMLReport;
-            report.GenReportAfterEndOfProcessing = true;
-            report.ReportFilePath = _dir.Replace('/', '\\');
-            report.ReportFileNameMask = "auto_$(APPLICATION)";
-            report.RangeMaskCollection.Add("*i*t*");
+            ProfilingSetupPage setup = window.TabControl.TabPages.OfType<ProfilingSetupPage>().Single();
+            window.TabControl.SelectedTab = setup;
+            Pump();
+            setup.Controls.OfType<CheckBox>().First().Checked = true;
+            TextBox[] boxes = setup.Controls.OfType<TextBox>().ToArray();
+            boxes[0].Text = _dir.Replace('/', '\\');
+            boxes[1].Text = "auto_$(APPLICATION)";
+            boxes[2].Text = "*i*t*";
+            Assert.True(setup.SettingsModified);
+            setup.Controls.OfType<Button>().Single(b => b.Text == "Apply").PerformClick();
 
             host.Source.FireStateChange(tagPRunState.PRS_PROGRAM_STOPPED, tagPRunState.PRS_SAVECOMPLETED);
             Pump();
@@ -319,6 +324,33 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Equal(0, host.Source.ClientRefs);
             Assert.Equal(1, host.Source.ReleasedResults);
             Assert.Null(Window(host).ProfilingSource);
+        }
+
+        [Fact]
+        public void AttachByUnknownName_LeavesTheWindowWithoutSource()
+        {
+            var host = Open(Input(IPInput));
+            using (var window = new ProfilingWindow())
+            {
+                ((IUdeViewSrv)window).Init(host.DebugServer, new ProfilingSettingsStorage("other"));
+                Guid group = GUIDesktopObjClass.ProfilingWindowCmdGroup;
+                object pvaIn = new object[] { "NoSuchSource", "title" }, pvaOut = null;
+                ((IOleCommandTarget)window).Exec(ref group, GUIDesktopObjClass.ProfilingWindowAttachCmd, 0, ref pvaIn, ref pvaOut);
+                Assert.Null(window.ProfilingSource);
+                Assert.Equal("title", ((IUdeViewSrv)window).GetTitle());
+            }
+        }
+
+        [Fact]
+        public void EmptyResults_NoRangesShownAndUnknownCommandGroupRefused()
+        {
+            var host = Open(Input("source=Empty\n"));
+            Assert.Empty(All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single().Items);
+            Assert.Empty(All<Chart>(All<ProfilingChartCtrl>(host.View).Single()).Single().Series[0].Points);
+            Guid unknown = Guid.NewGuid();
+            object pvaIn = null, pvaOut = null;
+            var e = Assert.Throws<System.Runtime.InteropServices.COMException>(() => ((IOleCommandTarget)host.View).Exec(ref unknown, 1, 0, ref pvaIn, ref pvaOut));
+            Assert.Equal(unchecked((int)0x80040104), e.ErrorCode);
         }
     }
 }
