@@ -12,3 +12,6 @@ namespace IxmeVex.VSEmbeddedControl { }
 namespace IxmeVex.Helpers.Xml.Serialization { }
 namespace UDENetCOMLib.UDELib.Serialization { }
 namespace UdeBaseLib { }
+// Named in the using lines of the main window (006).
+namespace IxmeVex.Framework.Common.Constants { }
+namespace IxmeVex.Framework.Common.UDEObjects { }

@@ -1,7 +1,7 @@
 /*
  * An MDI child form of the MDIContainer that shows one docking control. Taking the control out
  * (RemoveDockingControl) closes the form without closing the control; closing the form otherwise
- * closes the control.
+ * closes the control; activating the form activates the hosted view.
  */
 using System.Windows.Forms;
 using IxmeVex.Framework.Windows.Forms.Controls.Docking;
@@ -42,6 +42,13 @@ namespace IxmeVex.Framework.Windows.Forms.MDI
             }
             Close();
             return control;
+        }
+
+        protected override void OnActivated(System.EventArgs e)
+        {
+            base.OnActivated(e);
+            if (_dockingControl != null)
+                _dockingControl.ActivateContent();
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -55,6 +55,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
             {
                 host.UDEContentChanged += new UDEContentChangedEventHandler(host_UDEContentChanged);
                 host.VisibilityGroupMemberChanged += new UDEVisibilityGroupMemberChangedHandler(host_VisibilityGroupMemberChanged);
+                host.UDEFocusChanged += new UDEFocusChangedEventHandler(host_UDEFocusChanged);
                 if (host.FrameLocator != null)
                 {
                     _dockPanelIndex = host.FrameLocator.PanelIndex;
@@ -369,6 +370,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
                 {
                     host.UDEContentChanged -= new UDEContentChangedEventHandler(host_UDEContentChanged);
                     host.VisibilityGroupMemberChanged -= new UDEVisibilityGroupMemberChangedHandler(host_VisibilityGroupMemberChanged);
+                    host.UDEFocusChanged -= new UDEFocusChangedEventHandler(host_UDEFocusChanged);
                 }
                 Controls.Remove(content);
                 _content = null;
@@ -410,6 +412,25 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
         {
             _visibility = e;
             _manager.NotifyVisibilityGroupChanged(_manager.CurrentVisibilityGroup);
+        }
+
+        /// <summary>
+        /// Tells the hosted view that it became the active frame.
+        /// </summary>
+        internal void ActivateContent()
+        {
+            UDEContentHost host = _content as UDEContentHost;
+            if (host != null)
+                host.ActivateFrame();
+        }
+
+        /// <summary>
+        /// A view that got the focus brings its tab to the front.
+        /// </summary>
+        private void host_UDEFocusChanged(object sender, UDEFocusChangedEventArgs e)
+        {
+            if (e.m_FocusChanged && _tabbedContainer != null)
+                _tabbedContainer.SelectedControl = this;
         }
 
         private void caption_MouseUp(object sender, MouseEventArgs e)

@@ -267,7 +267,12 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
             if (bBringToFront)
                 BringToFront();
             if (bActivate && control != null)
+            {
+                DockingControl dc = control as DockingControl;
+                if (dc != null)
+                    dc.ActivateContent();
                 control.Focus();
+            }
         }
 
         public int GetFirstButtonControlIndex()
