@@ -47,7 +47,6 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
             _splitter.Visible = false;
         }
 
-        public DockingManagerControl Manager { get { return _manager; } }
         internal Splitter Splitter { get { return _splitter; } }
 
         public IDockedControlCollection DockedControls { get { return _dockedControls; } }
@@ -203,7 +202,6 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
             _side = side;
         }
 
-        public DockStyle Side { get { return _side; } }
         public int Count { get { return _containers.Count; } }
         public DockControlContainer this[int index] { get { return _containers[index]; } }
         IDockingPanel IDockingPanelCollection.this[int index] { get { return _containers[index]; } }
@@ -231,16 +229,6 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
             _containers.Insert(index, container);
             _manager.ArrangeDockPanels();
             return container;
-        }
-
-        internal void Clear()
-        {
-            foreach (DockControlContainer container in _containers)
-            {
-                _manager.Controls.Remove(container.Splitter);
-                _manager.Controls.Remove(container);
-            }
-            _containers.Clear();
         }
 
         public void DockingControlPersistanceChanged()

@@ -189,7 +189,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
             {
                 TabbedControlToolStripDragButton dragButton = new TabbedControlToolStripDragButton(dc);
                 dragButton.ControlContainer = this;
-                dragButton.ButtonControl.Click += new EventHandler(button_Click);
+                dragButton.ButtonControl.MouseUp += new MouseEventHandler(button_MouseUp);
                 dragButton.ButtonControl.EndCaptionDrag += new MouseEventHandler(button_EndCaptionDrag);
                 button = dragButton;
                 dc.PlacedInTabGroup(this);
@@ -382,6 +382,15 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
         {
             if (SelectedControlChanged != null)
                 SelectedControlChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// A left click on a tab button (one that ends no drag) selects its document.
+        /// </summary>
+        private void button_MouseUp(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Left)
+                button_Click(sender, e);
         }
 
         private void button_Click(object sender, EventArgs e)
