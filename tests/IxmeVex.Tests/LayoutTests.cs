@@ -38,6 +38,29 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
+        public void LayoutOfTheOlderFormatIsUpgradedByFrameSaveIndex()
+        {
+            using DockingManagerControl manager = Make.Manager();
+            ViewHost host = new ViewHost("view-7");
+            host.Manager = manager;
+            host.FrameLocator.DockLocator = 0x12000;
+            manager.CreateContentFrame(host);
+            DockingControl dc = (DockingControl)manager.DockingControls.Single();
+            MemoryStorage storage = new MemoryStorage();
+            using (PersistanceXMLManagerObject xml = new PersistanceXMLManagerObject(storage))
+                xml.Serialize(new DockingManagerControlData
+                {
+                    DockingControls = new[] { new DockingControlData { ContainerType = DockedContainerType.DockPanel, DockingType = DockingType.Bottom } },
+                    BottomDockingContainerControlData = new[] { new DockingContainerControlData { Dimension = 140 } },
+                });
+
+            manager.Persistance.FirePersistanceStateChangeEvent(PersistanceManagerStates.LoadDockStateFromSource, storage, true);
+
+            Assert.Equal(DockStyle.Bottom, dc.DockingControlContainer.Dock);
+            Assert.Equal(140, dc.DockingControlContainer.Dimension);
+        }
+
+        [Fact]
         public void PanelsThatDoNotFitTheFormShrinkTowardsTheirMinimum()
         {
             using Form form = new Form { ClientSize = new Size(400, 600) };
