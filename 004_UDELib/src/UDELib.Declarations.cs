@@ -1491,10 +1491,14 @@ namespace UDELib
 
     public interface IEnum
     {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IEnumItem ElementAt([In, MarshalAs(UnmanagedType.Interface)] IIterator pIIterator);
     }
 
     public interface IEnumCont
     {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IEnum Find([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 
     public interface IEnumItem

@@ -480,7 +480,7 @@ namespace IxmeVex.UEC
                 }
             }
 
-            Marshal.ReleaseComObject(iCont);
+            if (Marshal.IsComObject(iCont)) Marshal.ReleaseComObject(iCont);
         }
 
         public ActionList ActionList
@@ -498,7 +498,7 @@ namespace IxmeVex.UEC
                 AppendAction(iActnItemInfo);
             }
 
-            Marshal.ReleaseComObject(iCont);
+            if (Marshal.IsComObject(iCont)) Marshal.ReleaseComObject(iCont);
         }
 
         private void AppendAction(IActionCntrlItem iActnItemInfo)
@@ -522,7 +522,7 @@ namespace IxmeVex.UEC
             {
                 IActionCntrlCont iCont = m_IConfigBlockCntrlInfo.GetActionItems();
                 iCont.Remove(line.IActionCntrlItem);
-                Marshal.ReleaseComObject(iCont);
+                if (Marshal.IsComObject(iCont)) Marshal.ReleaseComObject(iCont);
 
                 // Save focused Control
                 Control c = Win32API.GetFrameworkControl(Win32API.GetFocus());

@@ -101,15 +101,15 @@ namespace IxmeVex.UEC
 
                     switch (valueType)
                     {
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SYMBOL:
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FIELD:
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FUNCTION:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_DataAddr:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SFRAddr:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_CodeAddr:
                             return;
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_TEXT:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_Reference:
                             return;
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_NUMERIC:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_None:
                             return;
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_USEARGS:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_UseArg:
                             FillComboBox((ExtendedControls.ClipboardComboBox)m_Control);
                             break;
                         default:
@@ -136,15 +136,15 @@ namespace IxmeVex.UEC
 
                     switch (valueType)
                     {
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SYMBOL:
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FIELD:
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FUNCTION:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_DataAddr:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SFRAddr:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_CodeAddr:
                             break;
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_TEXT:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_Reference:
                             break;
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_NUMERIC:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_None:
                             break;
-                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_USEARGS:
+                        case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_UseArg:
                             break;
                     }
                     SetValue();
@@ -184,7 +184,7 @@ namespace IxmeVex.UEC
         {
             if ((m_ICntrlInfo != null) && (!m_LockFlush))
             {
-                if (UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_USEARGS == m_ICntrlInfo.GetValueType())
+                if (UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_UseArg == m_ICntrlInfo.GetValueType())
                 {
                     ExtendedControls.ClipboardComboBox comboBox = (ExtendedControls.ClipboardComboBox)(m_Control);
                     Item selectedItem = (Item)(comboBox.SelectedItem);
@@ -228,9 +228,9 @@ namespace IxmeVex.UEC
             {
                 switch(m_ICntrlInfo.GetValueType())
                 {
-                    case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SYMBOL:
-                    case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FIELD:
-                    case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FUNCTION:
+                    case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_DataAddr:
+                    case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SFRAddr:
+                    case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_CodeAddr:
                         m_Control.Width = this.Width - m_BrowseBtn.Width;
                         m_BrowseBtn.Location = new Point(m_Control.Width, m_Control.Location.Y - 1);
                         break;
@@ -270,7 +270,7 @@ namespace IxmeVex.UEC
 
             UDELib.CNTRLVALUETYPE valueType = m_ICntrlInfo.GetValueType();
 
-            if (UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_TEXT == valueType)
+            if (UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_Reference == valueType)
             {
                 TextBox textBox = new ExtendedControls.ClipboardTextBox();
 
@@ -327,9 +327,9 @@ namespace IxmeVex.UEC
 
             switch (valueType)
             {
-                case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SYMBOL:
-                case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FIELD:
-                case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_FUNCTION:
+                case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_DataAddr:
+                case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_SFRAddr:
+                case UDELib.CNTRLVALUETYPE.CNTRLVALUETYPE_CodeAddr:
                     m_BrowseBtn = new Label();
                     this.Controls.Add(m_BrowseBtn);
                     m_BrowseBtn.Image = IxmeVex.Properties.Resources.BrowseLow;
@@ -395,7 +395,7 @@ namespace IxmeVex.UEC
                     }
                     iUseargIterator.Next();
                 }
-                Marshal.ReleaseComObject(iUseargIterator);
+                if (Marshal.IsComObject(iUseargIterator)) Marshal.ReleaseComObject(iUseargIterator);
             }
             comboBox.EndUpdate();
             ResumeLayout();
@@ -410,7 +410,7 @@ namespace IxmeVex.UEC
             Trace.WriteLine("\"" + this.AccessibleName + "\"" + ".Validated (LockFlush=" + m_LockFlush.ToString() + ")");
             FlushValue();
 
-            if (sender.GetType() == typeof(TextBox))
+            if (sender is TextBox)
             {
                 ((TextBox)sender).Select(0, 0);
             }
@@ -543,7 +543,7 @@ namespace IxmeVex.UEC
             {
                 (m_Control as ExtendedControls.ClipboardComboBox).Copy();
             }
-            else if (m_Control.GetType() == typeof(TextBox))
+            else if (m_Control is TextBox)
             {
                 (m_Control as TextBox).Copy();
             }
@@ -555,7 +555,7 @@ namespace IxmeVex.UEC
             {
                 (m_Control as ExtendedControls.ClipboardComboBox).Cut();
             }
-            else if (m_Control.GetType() == typeof(TextBox))
+            else if (m_Control is TextBox)
             {
                 (m_Control as TextBox).Cut();
             }
@@ -567,7 +567,7 @@ namespace IxmeVex.UEC
             {
                 (m_Control as ExtendedControls.ClipboardComboBox).Paste();
             }
-            else if (m_Control.GetType() == typeof(TextBox))
+            else if (m_Control is TextBox)
             {
                 (m_Control as TextBox).Paste();
             }
@@ -581,7 +581,7 @@ namespace IxmeVex.UEC
                 {
                     return (m_Control as ExtendedControls.ClipboardComboBox).CanUndo;
                 }
-                else if (m_Control.GetType() == typeof(TextBox))
+                else if (m_Control is TextBox)
                 {
                     return (m_Control as TextBox).CanUndo;
                 }
@@ -595,7 +595,7 @@ namespace IxmeVex.UEC
             {
                 (m_Control as ExtendedControls.ClipboardComboBox).Undo();
             }
-            else if (m_Control.GetType() == typeof(TextBox))
+            else if (m_Control is TextBox)
             {
                 (m_Control as TextBox).Undo();
             }
@@ -609,7 +609,7 @@ namespace IxmeVex.UEC
                 {
                     return (m_Control as ExtendedControls.ClipboardComboBox).SelectionLength;
                 }
-                else if (m_Control.GetType() == typeof(TextBox))
+                else if (m_Control is TextBox)
                 {
                     return (m_Control as TextBox).SelectionLength;
                 }
@@ -621,7 +621,7 @@ namespace IxmeVex.UEC
                 {
                     (m_Control as ExtendedControls.ClipboardComboBox).SelectionLength = value;
                 }
-                else if (m_Control.GetType() == typeof(TextBox))
+                else if (m_Control is TextBox)
                 {
                     (m_Control as TextBox).SelectionLength = value;
                 }

@@ -110,10 +110,10 @@ namespace IxmeVex.UEC
             public XmlElement SaveStateToXML(XmlDocument doc)
             {
                 XmlElement RootElement = GTQTemplateStorage.CreateUDEStgKeyNode(doc, _TemplateUseCasesRoot);
-                AddSubNode(doc, RootElement, tagTraceUseCaseType.LogSyncronization);
-                AddSubNode(doc, RootElement, tagTraceUseCaseType.LogCompressionDictionary);
-                AddSubNode(doc, RootElement, tagTraceUseCaseType.LogSubProcRouting);
-                AddSubNode(doc, RootElement, tagTraceUseCaseType.LogDetokenization);
+                AddSubNode(doc, RootElement, tagTraceUseCaseType.TRACEUSECASETYPE_CodeCoverage);
+                AddSubNode(doc, RootElement, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling);
+                AddSubNode(doc, RootElement, tagTraceUseCaseType.TRACEUSECASETYPE_GraphicalDisplayOfProgramFlow);
+                AddSubNode(doc, RootElement, tagTraceUseCaseType.TRACEUSECASETYPE_CallGraphAnalysis);
                 return RootElement;
             }
 
@@ -307,10 +307,10 @@ namespace IxmeVex.UEC
                     string strType = "";
                     switch (ControlType)
                     {
-                        case CONTROLTYPE.CONTROLTYPE_ACTION: strType = "Action"; break;
-                        case CONTROLTYPE.CONTROLTYPE_EDIT: strType = "Edit"; break;
-                        case CONTROLTYPE.CONTROLTYPE_PARAMDEFINE: strType = "Parameter define"; break;
-                        case CONTROLTYPE.CONTROLTYPE_TEXT: strType = "Text"; break;
+                        case CONTROLTYPE.CONTROLTYPE_Action: strType = "Action"; break;
+                        case CONTROLTYPE.CONTROLTYPE_Edit: strType = "Edit"; break;
+                        case CONTROLTYPE.CONTROLTYPE_ParamDefine: strType = "Parameter define"; break;
+                        case CONTROLTYPE.CONTROLTYPE_Text: strType = "Text"; break;
                     }
                     return strType;
                 }
@@ -323,10 +323,10 @@ namespace IxmeVex.UEC
                     string strName = "";
                     switch (ControlType)
                     {
-                        case CONTROLTYPE.CONTROLTYPE_ACTION: strName = "action"; break;
-                        case CONTROLTYPE.CONTROLTYPE_EDIT: strName = "edit"; break;
-                        case CONTROLTYPE.CONTROLTYPE_PARAMDEFINE: strName = "define"; break;
-                        case CONTROLTYPE.CONTROLTYPE_TEXT: strName = "text"; break;
+                        case CONTROLTYPE.CONTROLTYPE_Action: strName = "action"; break;
+                        case CONTROLTYPE.CONTROLTYPE_Edit: strName = "edit"; break;
+                        case CONTROLTYPE.CONTROLTYPE_ParamDefine: strName = "define"; break;
+                        case CONTROLTYPE.CONTROLTYPE_Text: strName = "text"; break;
                     }
                     return strName;
                 }
@@ -395,21 +395,21 @@ namespace IxmeVex.UEC
                 XmlNode ElementNode = RootNode.SelectSingleNode("edit");
                 if (ElementNode != null)
                 {
-                    ControlType = CONTROLTYPE.CONTROLTYPE_EDIT;
+                    ControlType = CONTROLTYPE.CONTROLTYPE_Edit;
                 }
                 else
                 {
                     ElementNode = RootNode.SelectSingleNode("action");
                     if (ElementNode != null)
                     {
-                        ControlType = CONTROLTYPE.CONTROLTYPE_ACTION;
+                        ControlType = CONTROLTYPE.CONTROLTYPE_Action;
                     }
                     else
                     {
                         ElementNode = RootNode.SelectSingleNode("define");
                         if (ElementNode != null)
                         {
-                            ControlType = CONTROLTYPE.CONTROLTYPE_PARAMDEFINE;
+                            ControlType = CONTROLTYPE.CONTROLTYPE_ParamDefine;
                         }
                     }
                 }

@@ -123,7 +123,7 @@ namespace IxmeVex.UEC
         {
             base.OnPaint(e);
 
-            if ((m_ValidState & UDELib.CONFIGBLOCKVALIDSTATE.CONFIGBLOCK_INVALID) != 0)
+            if ((m_ValidState & (UDELib.CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_DependConflict | UDELib.CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_RequireConflict | UDELib.CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_ValueConflict)) != 0)
             {
                 this.BorderStyle = BorderStyle.None;
 
@@ -179,7 +179,7 @@ namespace IxmeVex.UEC
             {
                 string tip;
                 string name = m_IGtqConfigBlock.GetDescription();
-                if (m_IGtqConfigBlock.GetValidState() != UDELib.CONFIGBLOCKVALIDSTATE.CONFIGBLOCK_VALID)
+                if (m_IGtqConfigBlock.GetValidState() != UDELib.CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_Valid)
                 {
                     tip = m_IGtqConfigBlock.GetInvalidMessage();
                     if(tip.Length > 0)
@@ -230,7 +230,7 @@ namespace IxmeVex.UEC
 
 
             // First line
-            if (m_IGtqConfigBlock.GetType() == UDELib.CONFIGBLOCKTYPE.CNTRLCONT_CONTROL_MODE)
+            if (m_IGtqConfigBlock.GetType() == UDELib.CONFIGBLOCKTYPE.CONFIGBLOCKTYPE_State)
             {
                 Label toggleControlModeLabel = CreateTextControl(m_IGtqConfigBlock.GetStateLabel());
                 toggleControlModeLabel.Font = new Font(toggleControlModeLabel.Font, toggleControlModeLabel.Font.Style | FontStyle.Bold);
@@ -380,13 +380,13 @@ namespace IxmeVex.UEC
                         UDELib.CONTROLTYPE controlType = cntrlInfo.GetControlType();
                         switch (controlType)
                         {
-                            case UDELib.CONTROLTYPE.CONTROL_TEXT:
+                            case UDELib.CONTROLTYPE.CONTROLTYPE_Text:
                                 CreateTextControl(cntrlInfo, width);
                                 break;
-                            case UDELib.CONTROLTYPE.CONTROL_EDIT:
+                            case UDELib.CONTROLTYPE.CONTROLTYPE_Edit:
                                 CreateEditControl(cntrlInfo, width, height);
                                 break;
-                            case UDELib.CONTROLTYPE.CONTROL_ACTION:
+                            case UDELib.CONTROLTYPE.CONTROLTYPE_Action:
                                 CreateActionControl(cntrlInfo);
                                 break;
                         }

@@ -340,7 +340,7 @@ namespace IxmeVex.UEC
             DragDropCursor oldDragDropCursor  = (DragDropCursor)item.Parent.Controls[item.Parent.Controls.IndexOf(item) - 1];
             int newDragDropCursorPos          = newParentPanel.Controls.IndexOf(m_CurrDropPos);
 
-            LockEvent(GTQCONFIGEVENT.GTQCFGEVT_MOVING);
+            LockEvent(GTQCONFIGEVENT.GTQCONFIGEVENT_GtqChanged);
             using (LifeTimeScope lch1 = new LifeTimeScope())
             {
                 IGtqConfigBlock iGtqBlockToPos = null;
@@ -387,7 +387,7 @@ namespace IxmeVex.UEC
                 newParentPanel.Controls.SetChildIndex(oldDragDropCursor, newDragDropCursorPos);
             }
             newParentPanel.ResumeLayout();
-            UnlockEvent(GTQCONFIGEVENT.GTQCFGEVT_MOVING);
+            UnlockEvent(GTQCONFIGEVENT.GTQCONFIGEVENT_GtqChanged);
         
             // Reset
             m_CurrDropPos.Highlight(false);
@@ -458,7 +458,7 @@ namespace IxmeVex.UEC
             finally
             {
                 if (iConfigBlock != null)
-                    Marshal.ReleaseComObject(iConfigBlock);
+                    if (Marshal.IsComObject(iConfigBlock)) Marshal.ReleaseComObject(iConfigBlock);
             }
             if (m_CurrDropPos != null)
             {

@@ -4,7 +4,7 @@ using UDELib;
 
 namespace IxmeVex.UEC
 {
-    class LtqConfigBlock : IDisposable
+    public class LtqConfigBlock : IDisposable
     {
         private ILtqConfigBlock m_ILtqConfigBlock;
         bool m_IsDisposing = false;
@@ -35,7 +35,7 @@ namespace IxmeVex.UEC
 
         public override string ToString()
         {
-            if (m_ILtqConfigBlock.GetType() == UDELib.CONFIGBLOCKTYPE.CONFIGBLOCK_NONE)
+            if (m_ILtqConfigBlock.GetType() == UDELib.CONFIGBLOCKTYPE.CONFIGBLOCKTYPE_Separator)
             {
                 return m_ILtqConfigBlock.GetName();
             }

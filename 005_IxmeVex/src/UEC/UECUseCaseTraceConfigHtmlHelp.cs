@@ -26,7 +26,8 @@ namespace IxmeVex.UEC
         {
             if (_UECHelp != null)
             {
-                System.Runtime.InteropServices.Marshal.ReleaseComObject(_UECHelp);
+                if (System.Runtime.InteropServices.Marshal.IsComObject(_UECHelp))
+                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_UECHelp);
                 _UECHelp = null;
             }
         }
