@@ -13,7 +13,7 @@ namespace UDEStubs.Gtq
 {
     using UDELib;
 
-    public class GtqConfig : IGtqConfig, IGtqTask, IGtqTaskInfo, IGtqLibrary, IGtqConfigEventsInfo, IConnectionPointContainer, IConnectionPoint
+    public partial class GtqConfig : IGtqConfig, IGtqTask, IGtqTaskInfo, IGtqLibrary, IGtqConfigEventsInfo, IConnectionPointContainer, IConnectionPoint
     {
         private readonly Dictionary<string, GtqEnum> m_Enums = new Dictionary<string, GtqEnum>();
         private readonly GtqBlockCont m_Blocks;
@@ -86,6 +86,11 @@ namespace UDEStubs.Gtq
         {
             m_ClearedCont = cont;
             Fire(sink => sink.GtqConfigBlockContCleared());
+        }
+
+        internal void FireInvalidParameterValues()
+        {
+            Fire(sink => sink.GtqInvalidParameterValues());
         }
 
         internal void FireChanged()

@@ -107,9 +107,17 @@ namespace UDEStubs.Gtq
             }
         }
 
+        /// <summary>Keeps the value; an invalid one is reported to the sinks, as the server checks each value set.</summary>
         public void SetValue(string Value)
         {
             m_Element.SetAttribute("value", Value);
+            CheckValue();
+        }
+
+        internal void CheckValue()
+        {
+            if (!GetValid())
+                m_Config.FireInvalidParameterValues();
         }
 
         public void SelectValue(IEnumItem pIItem)
@@ -195,7 +203,11 @@ namespace UDEStubs.Gtq
 
         public string GetValue() { return Element.InnerText; }
         public override string ToString() { return GetValue(); }
-        public void SetValue(string Value) { Element.InnerText = Value; }
+        public void SetValue(string Value)
+        {
+            Element.InnerText = Value;
+            m_Control.CheckValue();
+        }
 
         public void SelectValue(IEnumItem pIItem, IEnumItem pIUseargItem)
         {
