@@ -151,6 +151,18 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
+        public void OffersHelpOnTheBlocksThatHaveIt()
+        {
+            Control withHelp = Blocks(_root)[0].Controls[0].Controls[0], withoutHelp = Blocks(_root)[2].Controls[0].Controls[0];
+            Image low = ((Label)withHelp).Image, none = ((Label)withoutHelp).Image;
+            Raise(withHelp, "OnMouseEnter", EventArgs.Empty);
+            Raise(withoutHelp, "OnMouseEnter", EventArgs.Empty);
+            Assert.NotSame(low, ((Label)withHelp).Image);
+            Assert.Same(none, ((Label)withoutHelp).Image);
+            Click(withHelp);
+        }
+
+        [Fact]
         public void WritesAGtqTemplateOfTheConfiguration()
         {
             EditControl count = Edit("count");
