@@ -933,7 +933,7 @@ namespace UDELib
     {
     }
 
-    [ComImport, Guid("13C93C54-C839-493A-9C4D-1F3A1C0DC568"), CoClass(typeof(UECUseCaseTraceConfigHtmlHelpObjClass))]
+    [ComImport, Guid("13C93C54-C839-493A-9C4D-1F3A1C0DC568")]
     public interface UECUseCaseTraceConfigHtmlHelpObj : IUDEHtmlHelpObj
     {
     }

@@ -163,6 +163,15 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
+        public void ShowsAHelpTopicByItsId()
+        {
+            UECUseCaseTraceConfigHtmlHelp.ShowHelp(UDECOMNames.UECHelpIDs.strHIDUECTraceUseCaseParameterView, _root);
+            Form help = System.Windows.Forms.Application.OpenForms.Cast<Form>().Single(f => f.Text == "Help");
+            Assert.Contains(UDECOMNames.UECHelpIDs.strHIDUECTraceUseCaseParameterView, help.Controls[0].Text);
+            help.Dispose();
+        }
+
+        [Fact]
         public void WritesAGtqTemplateOfTheConfiguration()
         {
             EditControl count = Edit("count");
