@@ -31,7 +31,6 @@ namespace IxmeVex.UEC
             FlowDirection = FlowDirection.TopDown;
             WrapContents = false;
             AllowDrop = true;
-            AccessibleName = "GtqConfigRootPanel";
         }
 
         /// <summary>

@@ -5,14 +5,14 @@ using System.Windows.Forms;
 namespace IxmeVex.UEC.ExtendedControls
 {
     /// <summary>
-    /// ComboBox with the clipboard commands of a TextBox (copy, cut, paste, one step of undo) on its edit text,
+    /// ComboBox with the clipboard commands of a TextBox (copy, cut, paste, undo of the last edit) on its edit text,
     /// and a drop-down list as wide as its widest item.
     /// </summary>
     public class ClipboardComboBox : ComboBox, IClipboard
     {
         private bool m_AutoDropDownWidth;
-        private string m_CurrentText = "";
         private string m_UndoText;
+        private bool m_Typing;
 
         public bool AutoDropDownWidth
         {
@@ -35,25 +35,48 @@ namespace IxmeVex.UEC.ExtendedControls
             base.OnDropDown(e);
         }
 
-        protected override void OnTextChanged(EventArgs e)
+        /// <summary>Setting the text (not editing it) leaves nothing to undo, as with a TextBox.</summary>
+        public override string Text
         {
-            if (Text != m_CurrentText)
+            get { return base.Text; }
+            set
             {
-                m_UndoText = m_CurrentText;
-                m_CurrentText = Text;
+                base.Text = value;
+                m_UndoText = null;
+                m_Typing = false;
             }
-            base.OnTextChanged(e);
+        }
+
+        protected override void OnKeyPress(KeyPressEventArgs e)
+        {
+            if (!m_Typing)
+            {
+                m_UndoText = base.Text;
+                m_Typing = true;
+            }
+            base.OnKeyPress(e);
+        }
+
+        private void BeginEdit()
+        {
+            m_UndoText = base.Text;
+            m_Typing = false;
         }
 
         public bool CanUndo
         {
-            get { return m_UndoText != null && m_UndoText != Text; }
+            get { return m_UndoText != null && m_UndoText != base.Text; }
         }
 
         public void Undo()
         {
             if (CanUndo)
-                Text = m_UndoText;
+            {
+                string redoText = base.Text;
+                base.Text = m_UndoText;
+                m_UndoText = redoText;
+                m_Typing = false;
+            }
         }
 
         public void Copy()
@@ -67,6 +90,7 @@ namespace IxmeVex.UEC.ExtendedControls
             if (SelectionLength > 0)
             {
                 Copy();
+                BeginEdit();
                 SelectedText = "";
             }
         }
@@ -74,7 +98,10 @@ namespace IxmeVex.UEC.ExtendedControls
         public void Paste()
         {
             if (Clipboard.ContainsText())
+            {
+                BeginEdit();
                 SelectedText = Clipboard.GetText();
+            }
         }
     }
 }
