@@ -14,16 +14,16 @@ namespace UDEStubs.Gtq
             "<configblocks>" +
             "<configblock name='Data Access' id='1' type='root'><help href='gtqconfig.chm' idx='12'/>" +
             "<description>Qualifies a trace on an access to a variable.</description>" +
-            "<text value='Variable:'/><edit name='address' type='dataaddress' value='g_Counter' width='16'/>" +
-            "<text value='Access:'/><edit name='mode' type='usearg' usearg='modes' value='read' width='10'/>" +
-            "<text value='Count:' line='ln'/><edit name='count' value='10' width='8'/>" +
+            "<text value='Variable:'/><edit name='address' type='dataaddress' value='g_Counter' width='24'/>" +
+            "<text value='Access:'/><edit name='mode' type='usearg' usearg='modes' value='read' width='14'/>" +
+            "<text value='Count:' line='ln'/><edit name='count' value='10' width='12'/>" +
             "<text value='Signal:'/><edit name='signal' type='ref_signal' value='sig_access' width='12'/>" +
             "<action type='root'><value>Stop</value></action>" +
             "</configblock>" +
             "<configblock name='Code Range' id='2' type='root'><help href='gtqconfig.chm' idx='13'/>" +
-            "<text value='From:'/><edit name='from' type='codeaddress' value='main' width='16'/>" +
-            "<text value='To:'/><edit name='to' type='codeaddress' value='0x80000100' width='16'/>" +
-            "<childs><configblock name='Counter' id='3' type='child'><text value='Limit:'/><edit name='limit' value='0x100' width='8'/></configblock></childs>" +
+            "<text value='From:'/><edit name='from' type='codeaddress' value='main' width='24'/>" +
+            "<text value='To:'/><edit name='to' type='codeaddress' value='0x80000100' width='24'/>" +
+            "<childs><configblock name='Counter' id='3' type='child'><text value='Limit:'/><edit name='limit' value='0x100' width='12'/></configblock></childs>" +
             "</configblock>" +
             "<configblock name='Trace Stop' id='4' type='root'><action type='single'><value>Halt</value></action></configblock>" +
             "</configblocks>" +
@@ -31,9 +31,9 @@ namespace UDEStubs.Gtq
 
         public const string SampleLtqXml =
             "<gtqconfiglib name='Trace Qualification Library'>" +
-            "<configblock name='Data Access' id='1' type='root'><text value='Variable:'/><edit name='address' type='dataaddress' value='' width='16'/><action type='root'/></configblock>" +
-            "<configblock name='Code Range' id='2' type='root'><text value='From:'/><edit name='from' type='codeaddress' value='' width='16'/><childs/></configblock>" +
-            "<configblock name='Counter' id='3' type='child'><text value='Limit:'/><edit name='limit' value='1' width='8'/></configblock>" +
+            "<configblock name='Data Access' id='1' type='root'><text value='Variable:'/><edit name='address' type='dataaddress' value='' width='24'/><action type='root'/></configblock>" +
+            "<configblock name='Code Range' id='2' type='root'><text value='From:'/><edit name='from' type='codeaddress' value='' width='24'/><childs/></configblock>" +
+            "<configblock name='Counter' id='3' type='child'><text value='Limit:'/><edit name='limit' value='1' width='12'/></configblock>" +
             "</gtqconfiglib>";
 
         /// <summary>The stand-in core's configuration, with a few blocks, and its library.</summary>

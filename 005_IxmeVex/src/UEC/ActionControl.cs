@@ -420,6 +420,7 @@ namespace IxmeVex.UEC
         {
             // we dispose manually because the objects may be referenced elsewere
             // and wouldn't dispose if just this array gets disposed
+            if (disposing)
             foreach(object obj in this.Controls)
                 ((Control)obj).Dispose();
 

@@ -70,7 +70,8 @@ namespace IxmeVex.UEC
         
         protected override void Dispose(bool disposing)
         {
-            m_Grid.Dispose();
+            if (disposing)
+                m_Grid.Dispose();
 
             if (m_LifeTimeScope != null)
             {
@@ -438,7 +439,7 @@ namespace IxmeVex.UEC
             label.AutoSize = true;
             label.FlatStyle = FlatStyle.System;
 
-            label.MinimumSize = new Size(m_Grid.WidthFromColumns(1), m_Grid.HeightFromLines(1));
+            label.MinimumSize = new Size(0, m_Grid.HeightFromLines(1)); // no minimum width: Mono wraps an AutoSize label to fit its MinimumSize width
             label.MaximumSize = new Size(int.MaxValue, m_Grid.HeightFromLines(1));
             
             return label;
@@ -454,7 +455,7 @@ namespace IxmeVex.UEC
             label.AutoSize = true;
             label.FlatStyle = FlatStyle.System;
 
-            label.MinimumSize = new Size(m_Grid.WidthFromColumns(1), m_Grid.HeightFromLines(1));
+            label.MinimumSize = new Size(0, m_Grid.HeightFromLines(1)); // no minimum width: Mono wraps an AutoSize label to fit its MinimumSize width
             label.MaximumSize = new Size(int.MaxValue, m_Grid.HeightFromLines(1));
 
             return label;
@@ -735,6 +736,7 @@ namespace IxmeVex.UEC
 
             protected override void Dispose(bool disposing)
             {
+                if (disposing)
                 foreach (object cntrlUnit in this.Controls)
                 {
                     (cntrlUnit as Control).Dispose();

@@ -44,7 +44,8 @@ namespace IxmeVex.UEC
         {
             if (!m_IsDisposed)
             {
-                DisposeConfigBlocks();
+                if (disposing)
+                    DisposeConfigBlocks();
             
                 m_LifeTimeScope.Dispose();
                 m_LifeTimeScope = null;
