@@ -667,6 +667,7 @@ namespace IxmeVex.UEC
                 {
                     if (((GtqConfigBlock) tmpControl).IGtqConfigBlock == iConfigBlock)
                     {
+                        Controls.Remove(Controls[Controls.IndexOf(tmpControl) - 1]); // its DragDropCursor, as in DeleteConfigBlock
 						if (!tmpControl.IsDisposed)
 							tmpControl.Dispose();
 
