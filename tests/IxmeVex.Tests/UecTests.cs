@@ -134,6 +134,17 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
+        public void FollowsBlocksTheServerRemovesAndInserts()
+        {
+            IGtqConfigBlockCont blocks = _config.GetConfigBlockCont();
+            blocks.Delete(Blocks(_root)[1].IGtqConfigBlock);
+            blocks.InsertLibElem(_config.Library().ElementAt(1), null);
+            string[] order = { "Data Access", "Trace Stop", "Code Range" };
+            Assert.Equal(order, Blocks(_root).Select(b => b.AccessibleName));
+            Assert.Equal(order, ServerBlockNames());
+        }
+
+        [Fact]
         public void CopiesCutsPastesAndUndoesInTheEditControls()
         {
             EditControl signal = Edit("signal"), count = Edit("count");
