@@ -207,8 +207,12 @@ namespace UDEStubs.Gtq
         public bool IsEmpty() { return m_Blocks.Count == 0; }
         public int GetIndexOf(IGtqConfigBlock pConfigBlock, bool recursive) { return (recursive ? Flatten() : m_Blocks).IndexOf((GtqBlock)pConfigBlock); }
 
+        /// <summary>Child blocks go into child containers, root blocks into the root one; no block into itself.</summary>
         public bool InsertIsValid(IConfigBlock pConfigBlock)
         {
+            GtqBlock block = pConfigBlock as GtqBlock;
+            if (block != null && m_ParentBlock != null && (block == m_ParentBlock || block.Contains(m_ParentBlock)))
+                return false;
             return m_ParentBlock == null ? pConfigBlock.GetType() != CONFIGBLOCKTYPE.CONFIGBLOCKTYPE_Child : pConfigBlock.CanBeChild();
         }
 
