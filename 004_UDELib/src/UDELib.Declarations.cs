@@ -933,7 +933,7 @@ namespace UDELib
     {
     }
 
-    [ComImport, Guid("13C93C54-C839-493A-9C4D-1F3A1C0DC568"), CoClass(typeof(UECUseCaseTraceConfigHtmlHelpObjClass))]
+    [ComImport, Guid("13C93C54-C839-493A-9C4D-1F3A1C0DC568")]
     public interface UECUseCaseTraceConfigHtmlHelpObj : IUDEHtmlHelpObj
     {
     }
@@ -1491,10 +1491,14 @@ namespace UDELib
 
     public interface IEnum
     {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IEnumItem ElementAt([In, MarshalAs(UnmanagedType.Interface)] IIterator pIIterator);
     }
 
     public interface IEnumCont
     {
+        [return: MarshalAs(UnmanagedType.Interface)]
+        IEnum Find([In, MarshalAs(UnmanagedType.BStr)] string Name);
     }
 
     public interface IEnumItem

@@ -420,6 +420,7 @@ namespace IxmeVex.UEC
         {
             // we dispose manually because the objects may be referenced elsewere
             // and wouldn't dispose if just this array gets disposed
+            if (disposing)
             foreach(object obj in this.Controls)
                 ((Control)obj).Dispose();
 
@@ -480,7 +481,7 @@ namespace IxmeVex.UEC
                 }
             }
 
-            Marshal.ReleaseComObject(iCont);
+            if (Marshal.IsComObject(iCont)) Marshal.ReleaseComObject(iCont);
         }
 
         public ActionList ActionList
@@ -498,7 +499,7 @@ namespace IxmeVex.UEC
                 AppendAction(iActnItemInfo);
             }
 
-            Marshal.ReleaseComObject(iCont);
+            if (Marshal.IsComObject(iCont)) Marshal.ReleaseComObject(iCont);
         }
 
         private void AppendAction(IActionCntrlItem iActnItemInfo)
@@ -522,7 +523,7 @@ namespace IxmeVex.UEC
             {
                 IActionCntrlCont iCont = m_IConfigBlockCntrlInfo.GetActionItems();
                 iCont.Remove(line.IActionCntrlItem);
-                Marshal.ReleaseComObject(iCont);
+                if (Marshal.IsComObject(iCont)) Marshal.ReleaseComObject(iCont);
 
                 // Save focused Control
                 Control c = Win32API.GetFrameworkControl(Win32API.GetFocus());
