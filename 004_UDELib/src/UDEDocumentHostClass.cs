@@ -19,6 +19,15 @@ namespace UDELib
 		[DispId(2)]
 		public virtual extern void CloseUDEDocument([In][MarshalAs(UnmanagedType.IUnknown)] object pUnkFramemanager);
 		
+		[DispId(3)]
+		public virtual extern uint FrameTabColor { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(3)] get; }
+		
+		[DispId(4)]
+		public virtual extern uint ControlFrameSaveIndex { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] get; [MethodImpl(MethodImplOptions.InternalCall)] [DispId(4)] set; }
+		
+		[DispId(5)]
+		public virtual extern string UniqueInstanceId { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(5)] [return: MarshalAs(UnmanagedType.BStr)] get; }
+		
         [MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(6)]
 		public virtual extern void StatusPanel([In] int lPaneldIndex, [In] int PanelWidth, [In][MarshalAs(UnmanagedType.BStr)] string wszPanelText);
@@ -30,6 +39,9 @@ namespace UDELib
         [MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(8)]
 		public virtual extern void BringToTop([In] bool bBringToTop);
+		
+		[DispId(9)]
+		public virtual extern uint DockStyleLocator { [MethodImpl(MethodImplOptions.InternalCall)] [DispId(9)] set; }
 		
         [MethodImpl(MethodImplOptions.InternalCall)]
 		[DispId(11)]

@@ -1549,6 +1549,41 @@ namespace UDELib
 
     public interface IUDESessionCtrl
     {
+        void InitSession([In, MarshalAs(UnmanagedType.IUnknown)] object pUnkGUICtrl, [In] int lParentHandle, [In] tagPlatformType ePlatFormType);
+
+        void CleanupSession();
+
+        void BatchProcessing([In, MarshalAs(UnmanagedType.BStr)] string wszCommandLine);
+
+        void ExecCommand([In] uint uiCmdID);
+
+        uint UpdateUI([In] uint uiCmdID);
+
+        bool MouseEvent([In] uint uiCmdID, [In] ref tagMSG lpMsg);
+
+        void ConnectToolControl([In] uint uiCmdID, [In, MarshalAs(UnmanagedType.IDispatch)] object pDispCtrlPtr);
+
+        void DisconnectToolControl([In] uint uiCmdID);
+
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string ToolControlInfo([In] uint uiCmdID, [In] tagUDEToolControlInfo eKindOfInfo);
+
+        bool TranslateKBShortcuts([In] ref tagMSG lpMsg, [In] uint grfModifiers);
+
+        [return: MarshalAs(UnmanagedType.BStr)]
+        string LoadPersistanceNode([In, MarshalAs(UnmanagedType.BStr)] string wszNodeName);
+
+        void StorePersistanceNode([In, MarshalAs(UnmanagedType.BStr)] string wszNodeName, [In, MarshalAs(UnmanagedType.BStr)] string wszInnerXML);
+
+        string HelpFilePath { [return: MarshalAs(UnmanagedType.BStr)] get; }
+
+        int MinTabWidth { get; }
+
+        bool VisibilityGroupsEnabled { get; }
+
+        bool WorkspaceModified { set; }
+
+        int MainWindowHandle { set; }
     }
 
     public interface IUDESFRView

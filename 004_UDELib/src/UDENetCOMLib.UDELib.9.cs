@@ -51,12 +51,20 @@ namespace UDELib
         void OpenUDEDocument([In, MarshalAs(UnmanagedType.IUnknown)] object pUnkFramemanager, [In] uint uiCmdID, [In] int lParentHandle, [MarshalAs(UnmanagedType.BStr)] out string pwszInstanceName);
         [DispId(2), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void CloseUDEDocument([In, MarshalAs(UnmanagedType.IUnknown)] object pUnkFramemanager);
+        [DispId(3)]
+        uint FrameTabColor { [DispId(3), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
+        [DispId(4)]
+        uint ControlFrameSaveIndex { [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; [DispId(4), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
+        [DispId(5)]
+        string UniqueInstanceId { [DispId(5), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] [return: MarshalAs(UnmanagedType.BStr)] get; }
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(6)]
         void StatusPanel([In] int lPaneldIndex, [In] int PanelWidth, [In, MarshalAs(UnmanagedType.BStr)] string wszPanelText);
         [DispId(7), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void StatusPanelTooltip([In] int lPaneldIndex, [In, MarshalAs(UnmanagedType.BStr)] string wszTooltipString);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(8)]
         void BringToTop([In] bool bBringToTop);
+        [DispId(9)]
+        uint DockStyleLocator { [DispId(9), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] set; }
         [DispId(11), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void ActivateFrame();
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime), DispId(12)]

@@ -88,50 +88,50 @@ namespace UDEVisualPlatform
 			PersistanceManagerStates eState;
 			switch(eNewState)
 			{
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_BEGIN_CLOSE:
-					eState = PersistanceManagerStates.Persistance_BeginClose;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_STARTED:
+					eState = PersistanceManagerStates.UnloadStartedClose;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_BEGIN_LOAD:
-					eState = PersistanceManagerStates.Persistance_BeginLoad;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_START:
+					eState = PersistanceManagerStates.LoadNewStateBegin;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_BEGIN_RESTORE:
-					eState = PersistanceManagerStates.Persistance_BeginRestore;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_FRAME:
+					eState = PersistanceManagerStates.LoadRestoreFrame;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_CHANGED:
-					eState = PersistanceManagerStates.Persistance_Changed;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_STORE_SETTINGS:
+					eState = PersistanceManagerStates.SaveDockStateToSource;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_END_CHANGED:
-					eState = PersistanceManagerStates.Persistance_EndChanged;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_ABORTED:
+					eState = PersistanceManagerStates.UnloadStateAborted;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_END_CLOSE:
-					eState = PersistanceManagerStates.Persistance_EndClose;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_COMPLETE:
+					eState = PersistanceManagerStates.UnloadStateEnd;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_END_LOAD:
-					eState = PersistanceManagerStates.Persistance_EndLoad;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_COMPLETE:
+					eState = PersistanceManagerStates.LoadNewStateEnd;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_LOAD:
-					eState = PersistanceManagerStates.Persistance_Load;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_SETTINGS:
+					eState = PersistanceManagerStates.LoadDockStateFromSource;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_LOAD_NEXT_PHASE:
-					eState = PersistanceManagerStates.Persistance_StartOfLoadNextPhase;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_ABORTED:
+					eState = PersistanceManagerStates.LoadNewStateAborted;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_RELOAD_BEGIN:
-					eState = PersistanceManagerStates.Persistance_ReloadBegin;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_TARGINFO_RELOAD_START:
+					eState = PersistanceManagerStates.ReloadBegin;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_RELOAD_END:
-					eState = PersistanceManagerStates.Persistance_ReloadEnd;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_TARGINFO_RELOAD_COMPLETE:
+					eState = PersistanceManagerStates.ReloadEnd;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_CLOSE:
-					eState = PersistanceManagerStates.Persistance_Close;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_START:
+					eState = PersistanceManagerStates.UnloadStateBegin;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_RESTORE:
-					eState = PersistanceManagerStates.Persistance_Restore;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_TOOLBARS:
+					eState = PersistanceManagerStates.LoadRestoreToolbars;break;
 
-				case tagUDEWorkspaceChangeStates.UDE_WORKSPACE_STATE_END_RESTORE:
-					eState = PersistanceManagerStates.Persistance_EndRestore;break;
+				case tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_PANELS:
+					eState = PersistanceManagerStates.LoadRestorePanels;break;
 
 				default:
-					eState = PersistanceManagerStates.Persistance_NONE;break;
+					eState = PersistanceManagerStates.NoActiveState;break;
 			}
 
 			//--
@@ -185,40 +185,40 @@ namespace UDEVisualPlatform
         
 				switch((tagViewFrameType)uiOldFrameLocator)	
 				{
-					case tagViewFrameType.UDE_VIEW_TYPE_TREEVIEW:
-						defaultLocator.ContainerEnum = FrameTypes.LeftContainer;
+					case tagViewFrameType.VIEWFRAME_PRJWSP:
+						defaultLocator.ContainerEnum = FrameTypes.DockingPanelLeft;
 						break;
 
-					case tagViewFrameType.UDE_VIEW_TYPE_PROPVIEW:
-						defaultLocator.ContainerEnum = FrameTypes.RightContainer;
+					case tagViewFrameType.VIEWFRAME_DOCKFRAME:
+						defaultLocator.ContainerEnum = FrameTypes.DockingPanelRight;
 						break;
 
-					case tagViewFrameType.UDE_VIEW_TYPE_LISTVIEW:
-						defaultLocator.ContainerEnum = FrameTypes.Panel;
+					case tagViewFrameType.VIEWFRAME_TABFRAME4:
+						defaultLocator.ContainerEnum = FrameTypes.DockingPanelBottom;
 						defaultLocator.PanelIndex = 1;
 						break;
 				
-					case tagViewFrameType.UDE_VIEW_TYPE_FORMVIEW:
-						defaultLocator.ContainerEnum = FrameTypes.MainFrame;
+					case tagViewFrameType.VIEWFRAME_DOCOBJ:
+						defaultLocator.ContainerEnum = FrameTypes.MDIFrame;
 						break;
 
-					case tagViewFrameType.UDE_VIEW_TYPE_DOCVIEW:
-						defaultLocator.ContainerEnum = FrameTypes.MainEditor;
+					case tagViewFrameType.VIEWFRAME_TABFRAME1:
+						defaultLocator.ContainerEnum = FrameTypes.TabbedDocument;
 						defaultLocator.PanelIndex = 0;
 						break;
 
-					case tagViewFrameType.UDE_VIEW_TYPE_DOCTREEVIEW:
-						defaultLocator.ContainerEnum = FrameTypes.MainEditor;
+					case tagViewFrameType.VIEWFRAME_TABFRAME2:
+						defaultLocator.ContainerEnum = FrameTypes.TabbedDocument;
 						defaultLocator.PanelIndex = 0;
 						break;
 
-					case tagViewFrameType.UDE_VIEW_TYPE_DOCLISTVIEW:
-						defaultLocator.ContainerEnum = FrameTypes.Panel;
+					case tagViewFrameType.VIEWFRAME_TABFRAME3:
+						defaultLocator.ContainerEnum = FrameTypes.DockingPanelBottom;
 						defaultLocator.PanelIndex = 0;
 						break;
 
-					case tagViewFrameType.UDE_VIEW_TYPE_FULLSCREEN:
-						defaultLocator.ContainerEnum = FrameTypes.RightContainer;
+					case tagViewFrameType.VIEWFRAME_FLOATING:
+						defaultLocator.ContainerEnum = FrameTypes.DockingPanelRight;
 						defaultLocator.PanelIndex = 1;
 						break;
 				}

@@ -6,7 +6,7 @@ using IxmeVex.Framework.Windows.Forms.Controls;
 using UDEVisualPlatform;
 using IxmeVex.NetGUI;
 using IxmeVex.Framework.Windows.Forms.General;
-using IxmeVex.Framework.Windows.Forms.Controls.MenuStrip;
+using static IxmeVex.Framework.Windows.Forms.Controls.MenuStrip;
 using IxmeVex.Framework.Windows.Forms.Controls.Docking;
 using System.Windows.Forms.Design;
 
@@ -259,12 +259,12 @@ namespace UDEVisualPlatform
 
         public void WorkspaceStateChange(UDELib.tagUDEWorkspaceChangeStates eNewState)
         {
-            if (eNewState == UDELib.tagUDEWorkspaceChangeStates.E_WorkspaceReset)
+            if (eNewState == UDELib.tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_COMPLETE)
             {
                 _bFrameWorkModified = false;
             }
 
-            if (eNewState == tagUDEWorkspaceChangeStates.E_NotifyWorkspaceSessionStartup)
+            if (eNewState == tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_START)
             {
                 IUDESessionCtrl SessionCtrl = m_MainForm.UDESessionCtrlPtr;
                 if (SessionCtrl != null)
@@ -281,12 +281,12 @@ namespace UDEVisualPlatform
 
             m_InnerPanel.WorkspaceStateChange(eNewState);
 
-            if (tagUDEWorkspaceChangeStates.E_NotifyWorkspaceApplyPersistedDesktopState == eNewState)
+            if (tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_COMPLETE == eNewState)
             {
                 LoadDefaultDesktopState();
             }
 
-            if ((tagUDEWorkspaceChangeStates.E_WorkspaceSave == eNewState) || (tagUDEWorkspaceChangeStates.E_WorkspaceSaveAs == eNewState) || (tagUDEWorkspaceChangeStates.E_WorkspaceSavingDesktopState == eNewState))
+            if (tagUDEWorkspaceChangeStates.WORKSPACE_STORE_SETTINGS == eNewState)
             {
                 WorkspaceModified(false);
             }
@@ -345,28 +345,28 @@ namespace UDEVisualPlatform
             }
 
             UDEPersistStateStgObject UDEStateObject = new UDEPersistStateStgObject(m_MainForm);
-            PersistanceManagerStates eState = PersistanceManagerStates.STATE_TOOLBAR_POSITION;
+            PersistanceManagerStates eState = PersistanceManagerStates.LoadNewStateBegin;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
-            eState = PersistanceManagerStates.STATE_TOOLBAR_VISIBITY;
+            eState = PersistanceManagerStates.LoadDockStateFromSource;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
-            eState = PersistanceManagerStates.STATE_DOCKLIB_DOCKSTATE;
+            eState = PersistanceManagerStates.LoadRestoreFrame;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
-            eState = PersistanceManagerStates.STATE_DOCKLIB_LAYOUT;
+            eState = PersistanceManagerStates.LoadRestorePanels;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
-            eState = PersistanceManagerStates.STATE_TABBEDDOCUMENT;
+            eState = PersistanceManagerStates.InitialLoadRestoreFrame;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
-            eState = PersistanceManagerStates.STATE_USER;
+            eState = PersistanceManagerStates.LoadNewStateEnd;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
         }
 
         public void SaveDefaultDesktopState()
         {
             UDEPersistStateStgObject UDEStateObject = new UDEPersistStateStgObject(m_MainForm);
-            PersistanceManagerStates eState = PersistanceManagerStates.STATE_DOCKLIB_LAYOUT_SAVE;
+            PersistanceManagerStates eState = PersistanceManagerStates.UnloadStateBegin;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
-            eState = PersistanceManagerStates.STATE_TABBEDDOCUMENT_SAVE;
+            eState = PersistanceManagerStates.SaveDockStateToSource;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
-            eState = PersistanceManagerStates.STATE_USER;
+            eState = PersistanceManagerStates.UnloadStateEnd;
             Persistance.FirePersistanceStateChangeEvent(eState, UDEStateObject, false);
         }
 
@@ -378,7 +378,7 @@ namespace UDEVisualPlatform
             {
                 try
                 {
-                    string strNewPanelString = SessionCtrl.ToolControlInfo(uiMenuId, tagUDEToolControlInfo.E_ToolControlTooltip);
+                    string strNewPanelString = SessionCtrl.ToolControlInfo(uiMenuId, tagUDEToolControlInfo.TOOLCTRLINFO_TOOLTIPTEXT);
                     m_StatusBar.UpdatePanelText(0, 0, strNewPanelString, 0);
                 }
                 catch (System.Runtime.InteropServices.SEHException)

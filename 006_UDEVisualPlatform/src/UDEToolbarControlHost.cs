@@ -129,7 +129,7 @@ namespace UDEVisualPlatform
                 {
                     try
                     {
-                        return UDESessionCtrlPtr.ToolControlInfo(m_uiMenuId, tagUDEToolControlInfo.UDETCINFO_TOOLTIP);
+                        return UDESessionCtrlPtr.ToolControlInfo(m_uiMenuId, tagUDEToolControlInfo.TOOLCTRLINFO_TOOLTIPTEXT);
                     }
                     catch (SEHException)
                     {

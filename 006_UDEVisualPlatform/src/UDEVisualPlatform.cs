@@ -416,7 +416,7 @@ namespace UDEVisualPlatform
 				{
 					try
 					{
-						pUDESessionCtrl.InitSession(this, (int)this.Handle, tagPlatformType.UDE_PLATFORM_TYPE_IDE);
+						pUDESessionCtrl.InitSession(this, (int)this.Handle, tagPlatformType.PLATFORM_WINFORMS_NET);
 						m_ToolbarsContainer.HelpFilePath = pUDESessionCtrl.HelpFilePath;
 					}
 					catch(System.Runtime.InteropServices.SEHException)
@@ -734,7 +734,8 @@ namespace UDEVisualPlatform
 					catch(System.Runtime.InteropServices.SEHException)
 					{
 					}
-					Marshal.ReleaseComObject(m_MyUDEFramework);
+					if(Marshal.IsComObject(m_MyUDEFramework))
+						Marshal.ReleaseComObject(m_MyUDEFramework);
 					m_MyUDEFramework = null;
 				}
 			}
