@@ -1,0 +1,318 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using IxmeVex.Framework.Windows.Forms.Controls;
+using UDELib;
+using Xunit;
+
+namespace UDEVisualPlatform.Tests
+{
+    /// <summary>The platform's jobs, each through Form1 as Program.Main builds it, with the stand-in core.</summary>
+    public class PlatformJobTests : IDisposable
+    {
+        private readonly string _dir = Path.Combine(Path.GetTempPath(), "ude006-" + Guid.NewGuid().ToString("N"));
+
+        public PlatformJobTests()
+        {
+            Directory.CreateDirectory(_dir);
+            GUIDesktopObjClass.DesktopStateFile = Path.Combine(_dir, "Desktop.xml");
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            Directory.Delete(_dir, true);
+        }
+
+        // ---- helpers ----
+
+        private static Form1 Start(params string[] args)
+        {
+            var form = new Form1(args);
+            form.Show();
+            Pump();
+            return form;
+        }
+
+        private static void Pump()
+        {
+            for (int i = 0; i < 10; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(5);
+            }
+        }
+
+        private static GUIDesktopObjClass Core(Form1 form) { return (GUIDesktopObjClass)form.UDEFrameworkObject; }
+
+        private static string Plain(string text) { return text.Replace("&", ""); }
+
+        private static ToolStripMenuItem Menu(Form1 form, string category, string item = null)
+        {
+            var top = form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Single(i => Plain(i.Text) == category);
+            return item == null ? top : top.DropDownItems.OfType<ToolStripMenuItem>().Single(i => Plain(i.Text) == item);
+        }
+
+        private static ToolStripMenuItem OpenMenu(Form1 form, string category, string item)
+        {
+            ToolStripMenuItem top = Menu(form, category);
+            top.ShowDropDown();
+            Pump();
+            ToolStripMenuItem found = Menu(form, category, item);
+            top.HideDropDown();
+            return found;
+        }
+
+        private static T Find<T>(Control parent) where T : Control
+        {
+            foreach (Control child in parent.Controls)
+            {
+                T found = child as T ?? Find<T>(child);
+                if (found != null)
+                    return found;
+            }
+            return null;
+        }
+
+        private static IxmeVex.Framework.Windows.Forms.Controls.UDEToolbar Toolbar(Form1 form)
+        {
+            return Find<IxmeVex.Framework.Windows.Forms.Controls.UDEToolbar>(form);
+        }
+
+        private static string Panel(Form1 form, uint id)
+        {
+            return Find<IxmeVex.Framework.Windows.Forms.Controls.UDEStatusBar>(form).FindPanel(id).Text;
+        }
+
+        private static object Invoke(object target, Type type, string method, params object[] args)
+        {
+            return type.GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        private static void Click(ToolStrip bar, ToolStripItem item)
+        {
+            var e = new MouseEventArgs(MouseButtons.Left, 1, item.Bounds.X + 2, item.Bounds.Y + 2, 0);
+            foreach (string method in new[] { "OnMouseMove", "OnMouseDown", "OnMouseUp" })
+                Invoke(bar, typeof(ToolStrip), method, e);
+            Pump();
+        }
+
+        private string SaveWorkspace(Form1 form, string name)
+        {
+            string path = Path.Combine(_dir, name);
+            Core(form).SaveWorkspace(path);
+            return path;
+        }
+
+        // ---- jobs ----
+
+        [Fact]
+        public void StartShowsTheMainWindowNormalWithTheCoresMenusToolbarAndStatusBar()
+        {
+            Form1 form = Start();
+            Assert.Equal(FormWindowState.Normal, form.WindowState);
+            Assert.Equal("UDE STK 5.2", form.Text);
+            Assert.Equal(new[] { "File", "Views", "Config", "Help" },
+                form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Where(i => i.Visible).Select(i => Plain(i.Text)));
+            Assert.True(Toolbar(form).Visible);
+            Assert.Equal("No workspace", Panel(form, GUIDesktopObjClass.PanelWorkspace));
+        }
+
+        [Fact]
+        public void MenusHoldTheCoresItemsSeparatorsPopupsAndTheCustomizeEntry()
+        {
+            Form1 form = Start();
+            ToolStripItemCollection file = Menu(form, "File").DropDownItems;
+            Assert.IsType<ToolStripSeparator>(file[file.Count - 2]);
+            Assert.Equal(Keys.Control | Keys.O, Menu(form, "File", "Open Workspace...").ShortcutKeys);
+            Assert.Equal(new[] { "Debug", "Trace" },
+                Menu(form, "Views", "Visibility group").DropDownItems.Cast<ToolStripItem>().Select(i => Plain(i.Text)));
+            Assert.Contains(Menu(form, "Config").DropDownItems.Cast<ToolStripItem>(), i => Plain(i.Text) == "Customize Toolbars");
+        }
+
+        [Fact]
+        public void MenuToolbarButtonAndAcceleratorExecuteTheCommand()
+        {
+            Form1 form = Start();
+            Menu(form, "Config", "Wider tabs").PerformClick();
+            Assert.Equal(80, Core(form).MinTabWidth);
+
+            IxmeVex.Framework.Windows.Forms.Controls.UDEToolbar bar = Toolbar(form);
+            Click(bar, bar.Items.OfType<UDEToolbarButton>().Single(b => b.m_uiMenuId == GUIDesktopObjClass.IdShowTime));
+            Assert.NotEqual("", Panel(form, GUIDesktopObjClass.PanelTime));
+
+            Find<IxmeVex.Framework.Windows.Forms.Controls.UDEStatusBar>(form).UpdatePanelText(GUIDesktopObjClass.PanelTime, 80, "", 0);
+            var key = Message.Create(form.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
+            Assert.True(form.PreProcessMessage(ref key));
+            Assert.NotEqual("", Panel(form, GUIDesktopObjClass.PanelTime));
+        }
+
+        [Fact]
+        public void CoreTranslatesItsAcceleratorsFromTheMessageFilter()
+        {
+            Form1 form = Start();
+            var key = Message.Create(form.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
+            Assert.True(Application.FilterMessage(ref key));
+            Assert.NotEqual("", Panel(form, GUIDesktopObjClass.PanelTime));
+            var other = Message.Create(form.Handle, 0x100, (IntPtr)Keys.F8, IntPtr.Zero);
+            Assert.False(Application.FilterMessage(ref other));
+        }
+
+        [Fact]
+        public void MenuItemsAndToolbarButtonsFollowTheCoresEnabledAndCheckedState()
+        {
+            Form1 form = Start();
+            Assert.False(OpenMenu(form, "File", "Save Workspace").Enabled);
+            Assert.False(Toolbar(form).Items.OfType<UDEToolbarButton>().Single(b => b.m_uiMenuId == GUIDesktopObjClass.IdSaveWorkspace).Enabled);
+
+            Menu(form, "Views", "Visibility groups").PerformClick();
+            Assert.True(OpenMenu(form, "Views", "Visibility groups").Checked);
+            SaveWorkspace(form, "a.wsx");
+            Pump();
+            Assert.True(OpenMenu(form, "File", "Save Workspace").Enabled);
+            Assert.True(Toolbar(form).Items.OfType<UDEToolbarButton>().Single(b => b.m_uiMenuId == GUIDesktopObjClass.IdSaveWorkspace).Enabled);
+        }
+
+        [Fact]
+        public void ToolbarContextMenuHidesAToolbarAndOffersSavingTheLayoutOnceAWorkspaceIsLoaded()
+        {
+            string path;
+            using (Form1 first = Start())
+                path = SaveWorkspace(first, "w.wsx");
+            Form1 form = Start(path);
+            ContextMenuStrip menu = Find<ToolStripContainer>(form).TopToolStripPanel.ContextMenuStrip ?? GetContextMenu(form);
+            Invoke(menu, typeof(ToolStripDropDown), "OnOpening", new System.ComponentModel.CancelEventArgs());
+            ToolStripMenuItem standard = menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Standard");
+            Assert.True(standard.Checked);
+            Assert.Contains(menu.Items.Cast<ToolStripItem>(), i => i.Text == "Save toolbar layout as default");
+            standard.PerformClick();
+            Assert.True(Toolbar(form).AlwaysUnvisible);
+            Assert.False(Toolbar(form).Visible);
+        }
+
+        private static ContextMenuStrip GetContextMenu(Form1 form)
+        {
+            object container = Find<ToolStripContainer>(form);
+            return (ContextMenuStrip)container.GetType().GetField("m_ContextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(container);
+        }
+
+        [Fact]
+        public void StatusBarShowsTheCoresPanelsAndTheCommandHelpText()
+        {
+            Form1 form = Start();
+            Menu(form, "Config", "Status panel tooltips").PerformClick();
+            Assert.Equal("No workspace", Find<IxmeVex.Framework.Windows.Forms.Controls.UDEStatusBar>(form).FindPanel(GUIDesktopObjClass.PanelWorkspace).ToolTipText);
+
+            Invoke(Menu(form, "File", "Close Workspace"), typeof(ToolStripItem), "OnMouseHover", EventArgs.Empty);
+            Assert.Equal("Closes the workspace and returns to the default desktop", Panel(form, 0));
+            Invoke(Menu(form, "File", "Close Workspace"), typeof(ToolStripItem), "OnMouseLeave", EventArgs.Empty);
+            Assert.Equal("Ready", Panel(form, 0));
+        }
+
+        [Fact]
+        public void TitleFollowsTheWorkspaceAndTheCoresTitleNotification()
+        {
+            Form1 form = Start();
+            string path = SaveWorkspace(form, "demo.wsx");
+            Assert.Equal("UDE STK 5.2 - demo", form.Text);
+            Menu(form, "Config", "Full path in title").PerformClick();
+            Assert.Equal("UDE STK 5.2 - " + path, form.Text);
+        }
+
+        [Fact]
+        public void WorkspaceOpenRestoresItsLayoutAndCloseReturnsToTheDesktopLayout()
+        {
+            Form1 form = Start();
+            var desktop = new Rectangle(40, 30, 700, 500);
+            form.Bounds = desktop;
+            var workspace = new Rectangle(60, 50, 900, 600);
+            string path = SaveWorkspace(form, "layout.wsx");
+            form.Bounds = workspace;
+            Menu(form, "File", "Save Workspace").PerformClick();
+            Menu(form, "File", "Close Workspace").PerformClick();
+            form.Bounds = desktop;
+            Menu(form, "Config", "Wider tabs").PerformClick();       // any layout change ends here
+            Core(form).StorePersistanceNode("probe", "<probe/>");     // the desktop store is in use again
+
+            Assert.True(Core(form).OpenWorkspace(path));
+            Assert.Equal(workspace, form.Bounds);
+            Assert.Equal("UDE STK 5.2 - layout", form.Text);
+            Assert.Equal("layout", Panel(form, GUIDesktopObjClass.PanelWorkspace));
+
+            Menu(form, "File", "Close Workspace").PerformClick();
+            Assert.Equal(desktop, form.Bounds);
+            Assert.Equal("UDE STK 5.2", form.Text);
+            Assert.Null(Core(form).WorkspacePath);
+        }
+
+        [Fact]
+        public void LayoutSavedAtCloseIsBackAfterARestart()
+        {
+            var bounds = new Rectangle(25, 35, 800, 550);
+            using (Form1 form = Start())
+            {
+                form.Bounds = bounds;
+                form.Close();
+            }
+            Form1 again = Start();
+            Assert.Equal(bounds, again.Bounds);
+            Assert.Equal(FormWindowState.Normal, again.WindowState);
+        }
+
+        [Fact]
+        public void BatchArgumentsOpenTheWorkspaceAndReportAMissingOne()
+        {
+            string path;
+            using (Form1 first = Start())
+                path = SaveWorkspace(first, "batch.wsx");
+            Form1 form = Start(path);
+            Assert.Equal(path, Core(form).WorkspacePath);
+            Assert.Equal("UDE STK 5.2 - batch", form.Text);
+
+            Form1 missing = Start(Path.Combine(_dir, "none.wsx"));
+            Assert.Null(Core(missing).WorkspacePath);
+            Assert.StartsWith("Workspace not found", Panel(missing, 0));
+        }
+
+        [Fact]
+        public void VisibilityGroupAndMinimumTabWidthReachTheDockingManager()
+        {
+            Form1 form = Start();
+            InnerPanel inner = Find<InnerPanel>(form);
+            Menu(form, "Views", "Visibility groups").PerformClick();
+            Assert.True(Core(form).VisibilityGroupsEnabled);
+            Menu(form, "Views", "Visibility group").DropDownItems.OfType<ToolStripMenuItem>().Single(i => Plain(i.Text) == "Trace").PerformClick();
+            Assert.True(OpenMenu(form, "Views", "Visibility group").DropDownItems.Count == 2);
+            Menu(form, "Config", "Wider tabs").PerformClick();
+            Assert.Equal(80, Core(form).MinTabWidth);
+        }
+
+        [Fact]
+        public void ExitClosesTheWindowAfterTheCoreAllowsItAndSavesTheDesktop()
+        {
+            Form1 form = Start();
+            Menu(form, "File", "Exit").PerformClick();
+            Pump();
+            Assert.True(form.IsDisposed);
+            Assert.Contains("FormsData", File.ReadAllText(GUIDesktopObjClass.DesktopStateFile));
+        }
+
+        [Fact]
+        public void FramesAndToolbarControlsAreJoinedWithoutWindowHandles()
+        {
+            var form = new Form1(new string[0]);
+            form.Toolbar(7, 0, "Controls", "Controls");
+            form.AddToolbarControl(7, 900, 120, "Combo", "{00000000-0000-0000-0000-000000000001}");
+            Assert.NotNull(Find<UDEToolbar>(form).FindControl("Combo"));
+            form.CreateFrame("view", 0x10000, 901, 901);
+            Assert.Contains(Find<InnerPanel>(form).Controls.Cast<Control>().Concat(Find<InnerPanel>(form).DockingControls.Cast<Control>()),
+                c => c is UDEDocumentHost || c.Controls.OfType<UDEDocumentHost>().Any());
+            form.Dispose();
+        }
+    }
+}
