@@ -56,6 +56,7 @@ namespace UDEVisualPlatform
             TopToolStripPanel.Controls.Add(m_MenuBar);
 
 
+            this.Layout += new LayoutEventHandler(UDEToolBarsContainer_Layout);
             TopToolStripPanel.MouseUp += new MouseEventHandler(toolbarcontainer_MouseUp);
             BottomToolStripPanel.MouseUp += new MouseEventHandler(toolbarcontainer_MouseUp);
             LeftToolStripPanel.MouseUp += new MouseEventHandler(toolbarcontainer_MouseUp);
@@ -525,6 +526,16 @@ namespace UDEVisualPlatform
                 TopToolStripPanel.Controls.Add(newStrip);
             }
             return newStrip;                
+        }
+
+        // Mono sizes a tool strip panel to a single row: keep the top panel as high as its rows.
+        private void UDEToolBarsContainer_Layout(object sender, LayoutEventArgs e)
+        {
+            int iHeight = 0;
+            foreach (Control bar in TopToolStripPanel.Controls)
+                if (bar.Visible)
+                    iHeight = Math.Max(iHeight, bar.Bounds.Bottom);
+            TopToolStripPanel.MinimumSize = new Size(0, iHeight);
         }
 
         private void Toolbar_Resize(object sender, EventArgs e)

@@ -14,6 +14,7 @@ using IxmeVex.Framework.Common.Constants;
 using IxmeVex.Framework.Common.UDEObjects;
 
 using IComTypes = System.Runtime.InteropServices.ComTypes;
+using Application = System.Windows.Forms.Application;
 
 namespace UDEVisualPlatform
 {

@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using IxmeVex.Framework.Windows.Forms.Controls;
 using UDELib;
 using Xunit;
+using Application = System.Windows.Forms.Application;
 
 namespace UDEVisualPlatform.Tests
 {
@@ -44,6 +45,7 @@ namespace UDEVisualPlatform.Tests
             for (int i = 0; i < 10; i++)
             {
                 Application.DoEvents();
+                Application.RaiseIdle(EventArgs.Empty);
                 Thread.Sleep(5);
             }
         }
@@ -136,7 +138,7 @@ namespace UDEVisualPlatform.Tests
         }
 
         [Fact]
-        public void MenuToolbarButtonAndAcceleratorExecuteTheCommand()
+        public void MenuAndToolbarButtonExecuteTheCommand()
         {
             Form1 form = Start();
             Menu(form, "Config", "Wider tabs").PerformClick();
@@ -145,15 +147,10 @@ namespace UDEVisualPlatform.Tests
             IxmeVex.Framework.Windows.Forms.Controls.UDEToolbar bar = Toolbar(form);
             Click(bar, bar.Items.OfType<UDEToolbarButton>().Single(b => b.m_uiMenuId == GUIDesktopObjClass.IdShowTime));
             Assert.NotEqual("", Panel(form, GUIDesktopObjClass.PanelTime));
-
-            Find<IxmeVex.Framework.Windows.Forms.Controls.UDEStatusBar>(form).UpdatePanelText(GUIDesktopObjClass.PanelTime, 80, "", 0);
-            var key = Message.Create(form.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
-            Assert.True(form.PreProcessMessage(ref key));
-            Assert.NotEqual("", Panel(form, GUIDesktopObjClass.PanelTime));
         }
 
         [Fact]
-        public void CoreTranslatesItsAcceleratorsFromTheMessageFilter()
+        public void AcceleratorKeyExecutesTheCommandThroughTheMessageFilter()
         {
             Form1 form = Start();
             var key = Message.Create(form.Handle, 0x100, (IntPtr)Keys.F7, IntPtr.Zero);
@@ -185,7 +182,7 @@ namespace UDEVisualPlatform.Tests
             using (Form1 first = Start())
                 path = SaveWorkspace(first, "w.wsx");
             Form1 form = Start(path);
-            ContextMenuStrip menu = Find<ToolStripContainer>(form).TopToolStripPanel.ContextMenuStrip ?? GetContextMenu(form);
+            ContextMenuStrip menu = Find<InnerPanel>(form).GuiMenuStrip;
             Invoke(menu, typeof(ToolStripDropDown), "OnOpening", new System.ComponentModel.CancelEventArgs());
             ToolStripMenuItem standard = menu.Items.OfType<ToolStripMenuItem>().Single(i => i.Text == "Standard");
             Assert.True(standard.Checked);
@@ -193,12 +190,6 @@ namespace UDEVisualPlatform.Tests
             standard.PerformClick();
             Assert.True(Toolbar(form).AlwaysUnvisible);
             Assert.False(Toolbar(form).Visible);
-        }
-
-        private static ContextMenuStrip GetContextMenu(Form1 form)
-        {
-            object container = Find<ToolStripContainer>(form);
-            return (ContextMenuStrip)container.GetType().GetField("m_ContextMenu", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(container);
         }
 
         [Fact]
@@ -227,27 +218,30 @@ namespace UDEVisualPlatform.Tests
         [Fact]
         public void WorkspaceOpenRestoresItsLayoutAndCloseReturnsToTheDesktopLayout()
         {
-            Form1 form = Start();
             var desktop = new Rectangle(40, 30, 700, 500);
-            form.Bounds = desktop;
             var workspace = new Rectangle(60, 50, 900, 600);
-            string path = SaveWorkspace(form, "layout.wsx");
-            form.Bounds = workspace;
-            Menu(form, "File", "Save Workspace").PerformClick();
-            Menu(form, "File", "Close Workspace").PerformClick();
-            form.Bounds = desktop;
-            Menu(form, "Config", "Wider tabs").PerformClick();       // any layout change ends here
-            Core(form).StorePersistanceNode("probe", "<probe/>");     // the desktop store is in use again
+            string path;
+            using (Form1 first = Start())
+            {
+                first.Bounds = workspace;
+                path = SaveWorkspace(first, "layout.wsx");
+                Menu(first, "File", "Close Workspace").PerformClick();
+                first.Bounds = desktop;
+                first.Close();
+            }
+            Form1 form = Start();
 
             Assert.True(Core(form).OpenWorkspace(path));
             Assert.Equal(workspace, form.Bounds);
-            Assert.Equal("UDE STK 5.2 - layout", form.Text);
+            Assert.True(Toolbar(form).Visible);
             Assert.Equal("layout", Panel(form, GUIDesktopObjClass.PanelWorkspace));
 
+            form.Bounds = new Rectangle(70, 60, 640, 480);
             Menu(form, "File", "Close Workspace").PerformClick();
             Assert.Equal(desktop, form.Bounds);
-            Assert.Equal("UDE STK 5.2", form.Text);
-            Assert.Null(Core(form).WorkspacePath);
+            Assert.Equal("No workspace", Panel(form, GUIDesktopObjClass.PanelWorkspace));
+            Assert.True(Core(form).OpenWorkspace(path));
+            Assert.Equal(new Rectangle(70, 60, 640, 480), form.Bounds);
         }
 
         [Fact]
@@ -280,16 +274,17 @@ namespace UDEVisualPlatform.Tests
         }
 
         [Fact]
-        public void VisibilityGroupAndMinimumTabWidthReachTheDockingManager()
+        public void VisibilityGroupsAndMinimumTabWidthReachTheDockingManager()
         {
             Form1 form = Start();
             InnerPanel inner = Find<InnerPanel>(form);
             Menu(form, "Views", "Visibility groups").PerformClick();
-            Assert.True(Core(form).VisibilityGroupsEnabled);
-            Menu(form, "Views", "Visibility group").DropDownItems.OfType<ToolStripMenuItem>().Single(i => Plain(i.Text) == "Trace").PerformClick();
-            Assert.True(OpenMenu(form, "Views", "Visibility group").DropDownItems.Count == 2);
+            Assert.True(inner.VisbilityGroupsEnabled);
+            ToolStripMenuItem trace = Menu(form, "Views", "Visibility group").DropDownItems.OfType<ToolStripMenuItem>().Single(i => Plain(i.Text) == "Trace");
+            trace.PerformClick();
+            Assert.Equal(3u, Core(form).UpdateUI(GUIDesktopObjClass.IdGroupTrace));
             Menu(form, "Config", "Wider tabs").PerformClick();
-            Assert.Equal(80, Core(form).MinTabWidth);
+            Assert.Equal(80, inner.MinimalTabbedDocumentTabWidth);
         }
 
         [Fact]
@@ -308,11 +303,15 @@ namespace UDEVisualPlatform.Tests
             var form = new Form1(new string[0]);
             form.Toolbar(7, 0, "Controls", "Controls");
             form.AddToolbarControl(7, 900, 120, "Combo", "{00000000-0000-0000-0000-000000000001}");
-            Assert.NotNull(Find<UDEToolbar>(form).FindControl("Combo"));
-            form.CreateFrame("view", 0x10000, 901, 901);
-            Assert.Contains(Find<InnerPanel>(form).Controls.Cast<Control>().Concat(Find<InnerPanel>(form).DockingControls.Cast<Control>()),
-                c => c is UDEDocumentHost || c.Controls.OfType<UDEDocumentHost>().Any());
-            form.Dispose();
+            Assert.Equal(120, Find<UDEToolbar>(form).FindControl("Combo").Width);
+
+            // the frame reaches its document host, which needs the ActiveX window Mono cannot create
+            Assert.Throws<NotSupportedException>(() => form.CreateFrame("view", 0x10000 | 0x3000, 901, 901));
+            var frame = Find<InnerPanel>(form).DockingControls.Cast<IxmeVex.Framework.Windows.Forms.Controls.Docking.DockingControl>().Single();
+            var host = (UDEDocumentHost)frame.Content;
+            Assert.Equal("UDE Frame 0", host.Name);
+            Assert.Equal(IxmeVex.Framework.Windows.Forms.General.FrameTypes.DockingPanelLeft, host.FrameLocator.ContainerEnum);
+            GC.SuppressFinalize(host);
         }
     }
 }

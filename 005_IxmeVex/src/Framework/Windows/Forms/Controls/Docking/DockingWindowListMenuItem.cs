@@ -14,6 +14,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
         public DockingWindowListMenuItem()
         {
             DropDownItems.Add(new ToolStripSeparator());    // keeps the drop-down arrow until the list is filled
+            DropDownOpening += ListMenuItem_DropDownOpening;
         }
 
         public void Initialise(DockingManagerControl manager)
@@ -21,7 +22,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
             _manager = manager;
         }
 
-        protected override void OnDropDownOpening(EventArgs e)
+        private void ListMenuItem_DropDownOpening(object sender, EventArgs e)
         {
             DropDownItems.Clear();
             if (_manager != null)
@@ -33,7 +34,6 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
                     DropDownItems.Add(item);
                 }
             }
-            base.OnDropDownOpening(e);
         }
 
         private void WindowItem_Click(object sender, EventArgs e)
