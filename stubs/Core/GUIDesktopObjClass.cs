@@ -67,8 +67,6 @@ namespace UDELib
 
         public string WorkspacePath { get { return _workspacePath; } }
 
-        public bool IsWorkspaceModified { get { return _workspaceModified; } }
-
         // ---- IUDESessionCtrl ----------------------------------------------------------------------------------------
 
         public void InitSession(object pUnkGUICtrl, int lParentHandle, tagPlatformType ePlatFormType)

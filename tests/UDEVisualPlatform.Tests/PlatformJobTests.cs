@@ -122,6 +122,7 @@ namespace UDEVisualPlatform.Tests
             Assert.Equal(new[] { "File", "Views", "Config", "Help" },
                 form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Where(i => i.Visible).Select(i => Plain(i.Text)));
             Assert.True(Toolbar(form).Visible);
+            Assert.True(Find<ToolStripContainer>(form).TopToolStripPanel.Height >= Toolbar(form).Bounds.Bottom);
             Assert.Equal("No workspace", Panel(form, GUIDesktopObjClass.PanelWorkspace));
         }
 
