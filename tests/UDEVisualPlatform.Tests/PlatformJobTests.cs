@@ -123,6 +123,7 @@ namespace UDEVisualPlatform.Tests
                 form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Where(i => i.Visible).Select(i => Plain(i.Text)));
             Assert.True(Toolbar(form).Visible);
             Assert.True(Find<ToolStripContainer>(form).TopToolStripPanel.Height >= Toolbar(form).Bounds.Bottom);
+            Assert.Equal("Opens a workspace and restores its window layout Ctrl+O", Toolbar(form).Items[1].ToolTipText);
             Assert.Equal("No workspace", Panel(form, GUIDesktopObjClass.PanelWorkspace));
         }
 
