@@ -14,6 +14,7 @@ using IxmeVex.Framework.Common.Constants;
 using IxmeVex.Framework.Common.UDEObjects;
 
 using IComTypes = System.Runtime.InteropServices.ComTypes;
+using Application = System.Windows.Forms.Application;
 
 namespace UDEVisualPlatform
 {
@@ -416,7 +417,7 @@ namespace UDEVisualPlatform
 				{
 					try
 					{
-						pUDESessionCtrl.InitSession(this, (int)this.Handle, tagPlatformType.UDE_PLATFORM_TYPE_IDE);
+						pUDESessionCtrl.InitSession(this, (int)this.Handle, tagPlatformType.PLATFORM_WINFORMS_NET);
 						m_ToolbarsContainer.HelpFilePath = pUDESessionCtrl.HelpFilePath;
 					}
 					catch(System.Runtime.InteropServices.SEHException)
@@ -734,7 +735,8 @@ namespace UDEVisualPlatform
 					catch(System.Runtime.InteropServices.SEHException)
 					{
 					}
-					Marshal.ReleaseComObject(m_MyUDEFramework);
+					if(Marshal.IsComObject(m_MyUDEFramework))
+						Marshal.ReleaseComObject(m_MyUDEFramework);
 					m_MyUDEFramework = null;
 				}
 			}
