@@ -43,7 +43,7 @@ namespace UDELib
         /// <summary>Shows a view in a plain Form, as the core shows it in a frame.</summary>
         internal static Form ShowHosted(Control view, string title)
         {
-            var form = new Form { Text = title, Width = 900, Height = 600 };
+            var form = new Form { Text = title, ClientSize = new System.Drawing.Size(Math.Max(900, view.Width), Math.Max(600, view.Height)) };
             view.Dock = DockStyle.Fill;
             form.Controls.Add(view);
             form.Show();
