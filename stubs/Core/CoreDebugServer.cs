@@ -1,9 +1,11 @@
 // Stand-in for one core debugger of the native debugger core: its debug server (IUdeDbgSrv; the services it gives
 // through IServiceProvider, here the breakpoint container; the breakpoint-list connection point; and its
 // IOleCommandTarget, which shows the code at an address and opens the breakpoint edit dialog), and its
-// object-model debugger (IUDEDebuggerInterface), which the breakpoints name as theirs and which leads back to
-// the debug server through IUdeAccessCoreDebugger.
+// object-model debugger (IUDEDebuggerInterface), which the breakpoints name as theirs, which lists the core's
+// profiling sources and which leads back to the debug server through IUdeAccessCoreDebugger.
 using System;
+using System.Collections;
+using System.Collections.Generic;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
@@ -23,10 +25,10 @@ namespace UDEStubs
         private const int OLECMDERR_E_UNKNOWNGROUP = unchecked((int)0x80040104);
         private const int E_NOINTERFACE = unchecked((int)0x80004002);
 
-        public CoreDebugServer(string coreName)
+        public CoreDebugServer(string coreName, params IUDEProfilingSupport[] profilingSources)
         {
             CoreName = coreName;
-            Debugger = new ObjectModelDebugger(this);
+            Debugger = new ObjectModelDebugger(this, new ProfilingSourceList(profilingSources));
             Breakpoints = new BreakpointContainer(this);
             BreakpointListEvents = new EventConnectionPoint(typeof(_UdeUserBrpListEvents).GUID, this);
         }
@@ -123,9 +125,10 @@ namespace UDEStubs
     {
         private readonly CoreDebugServer _server;
 
-        public ObjectModelDebugger(CoreDebugServer server)
+        public ObjectModelDebugger(CoreDebugServer server, ProfilingSourceList profilingSources)
         {
             _server = server;
+            ProfilingSources = profilingSources;
         }
 
         public string Name => _server.CoreName;
@@ -173,7 +176,7 @@ namespace UDEStubs
         public object Expressions() => throw new NotImplementedException();
         public object TargIntf => throw new NotImplementedException();
         public object ViewsCollection => throw new NotImplementedException();
-        public object ProfilingSources => throw new NotImplementedException();
+        public object ProfilingSources { get; }
         public object UserProfile => throw new NotImplementedException();
         public object Workspace => throw new NotImplementedException();
         public object Symbols => throw new NotImplementedException();
@@ -206,5 +209,20 @@ namespace UDEStubs
         public bool LoadProgramFileExt(string bsPath, object vSymbolFile, bool bIsBinFile, object vAddressOffset, object vDataBaseRegister, object vOptions) => throw new NotImplementedException();
         public object GetLoadedMemtool() => throw new NotImplementedException();
         public object ExecTestFunction(object Param, object Options) => throw new NotImplementedException();
+    }
+
+    /// <summary>The profiling sources of the object model.</summary>
+    public class ProfilingSourceList : IUDEProfilingSources
+    {
+        private readonly List<IUDEProfilingSupport> _Sources;
+
+        public ProfilingSourceList(IUDEProfilingSupport[] sources)
+        {
+            _Sources = new List<IUDEProfilingSupport>(sources);
+        }
+
+        public IEnumerator GetEnumerator() { return _Sources.GetEnumerator(); }
+
+        public string get_Name(object Idx) { return _Sources[Convert.ToInt32(Idx)].ProfilingSourceName; }
     }
 }

@@ -26,7 +26,7 @@ namespace UDELib
             public Form Frame;
             public Control View;
             public ProfilingSupport Source;
-            public ProfilingDebugServer DebugServer;
+            public CoreDebugServer DebugServer;
             public DIUDEStorage Storage;
         }
 
@@ -58,7 +58,7 @@ namespace UDELib
         {
             ProfilingWindowHost host = new ProfilingWindowHost();
             host.Source = new ProfilingSupport(strInputFile);
-            host.DebugServer = new ProfilingDebugServer(new ProfilingObjectModelRoot("Core0", new ProfilingSourceList(host.Source)));
+            host.DebugServer = new CoreDebugServer("Core0", host.Source);
             host.Storage = storage;
             host.View = (Control)CreateByProgId(ProfilingWindowProgId);
 
