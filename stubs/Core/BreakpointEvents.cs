@@ -1,6 +1,6 @@
 // Stand-in for the connection points of the native debugger core's objects (COM IConnectionPointContainer /
-// IConnectionPoint): the workspace and each debug server keep the sinks advised to them and call them when
-// they fire their events.
+// IConnectionPoint): the session object, the workspace and each debug server keep the sinks advised to them and
+// call them when they fire their events.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -43,10 +43,14 @@ namespace UDEStubs
             ppCPC = _container;
         }
 
+        /// <summary>Raised when a sink has been advised.</summary>
+        public event Action Advised;
+
         public void Advise(object pUnkSink, out int pdwCookie)
         {
             pdwCookie = _nextCookie++;
             _sinks.Add(pdwCookie, pUnkSink);
+            Advised?.Invoke();
         }
 
         public void Unadvise(int dwCookie)

@@ -11,6 +11,7 @@ using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using System.Xml;
+using UDEStubs;
 
 namespace UDELib
 {
@@ -41,7 +42,7 @@ namespace UDELib
 
         private readonly List<Command> _commands = new List<Command>();
         private readonly Dictionary<uint, object> _toolControls = new Dictionary<uint, object>();
-        private readonly FrameworkEventsConnectionPoint _frameworkEvents;
+        private readonly EventConnectionPoint _frameworkEvents;
         private IUDEPlatformCtrl _platform;
         private int _mainWindowHandle;
 
@@ -62,7 +63,8 @@ namespace UDELib
 
         public GUIDesktopObjClass()
         {
-            _frameworkEvents = new FrameworkEventsConnectionPoint(this);
+            _frameworkEvents = new EventConnectionPoint(typeof(_IUDEFrameworkEvents).GUID, this);
+            _frameworkEvents.Advised += SendWorkspaceInfo; // a new sink gets the current workspace texts
         }
 
         public string WorkspacePath { get { return _workspacePath; } }
@@ -119,7 +121,6 @@ namespace UDELib
 
         public void CleanupSession()
         {
-            _frameworkEvents.Clear();
             _toolControls.Clear();
             _platform = null;
         }
@@ -176,18 +177,18 @@ namespace UDELib
                     break;
                 case IdVisibilityGroups:
                     _visibilityGroupsEnabled = !_visibilityGroupsEnabled;
-                    _frameworkEvents.Fire(sink => sink.NotifyVisibilityGroupModeChanged(_visibilityGroupsEnabled));
+                    Fire(sink => sink.NotifyVisibilityGroupModeChanged(_visibilityGroupsEnabled));
                     break;
                 case IdGroupDebug:
                 case IdGroupTrace:
                     _visibilityGroup = Find(uiCmdID).Name;
-                    _frameworkEvents.Fire(sink => sink.NotifyVisibilityGroupChanged(_visibilityGroup));
+                    Fire(sink => sink.NotifyVisibilityGroupChanged(_visibilityGroup));
                     break;
                 case IdShowTime:
-                    _frameworkEvents.Fire(sink => sink.NotifyStatusPanelChanged(PanelTime, 80, DateTime.Now.ToString("HH:mm:ss"), 0x00C000));
+                    Fire(sink => sink.NotifyStatusPanelChanged(PanelTime, 80, DateTime.Now.ToString("HH:mm:ss"), 0x00C000));
                     break;
                 case IdPanelTooltips:
-                    _frameworkEvents.Fire(sink => sink.NotifyTooltipPanelChanged(PanelWorkspace, _workspacePath ?? "No workspace"));
+                    Fire(sink => sink.NotifyTooltipPanelChanged(PanelWorkspace, _workspacePath ?? "No workspace"));
                     break;
                 case IdTitleFullPath:
                     _titleFullPath = !_titleFullPath;
@@ -195,7 +196,7 @@ namespace UDELib
                     break;
                 case IdMinTabWidth:
                     _minTabWidth = _minTabWidth >= 120 ? 40 : _minTabWidth + 40;
-                    _frameworkEvents.Fire(sink => sink.NotifyMinTabWidthChanged(_minTabWidth));
+                    Fire(sink => sink.NotifyMinTabWidthChanged(_minTabWidth));
                     break;
             }
         }
@@ -321,7 +322,7 @@ namespace UDELib
                 tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_PANELS, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_COMPLETE);
             _platform.ApplyLayoutChanges(1);
 
-            _frameworkEvents.Fire(sink => sink.NotifyUDEWorkspaceOpened(path));
+            Fire(sink => sink.NotifyUDEWorkspaceOpened(path));
             SendWorkspaceInfo();
             return true;
         }
@@ -352,7 +353,7 @@ namespace UDELib
             _platform.WorkspaceStateChange(tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_COMPLETE);
             _platform.ApplyLayoutChanges(1);
 
-            _frameworkEvents.Fire(sink => sink.NotifyUDEWorkspaceClosed());
+            Fire(sink => sink.NotifyUDEWorkspaceClosed());
             SendWorkspaceInfo();
         }
 
@@ -373,19 +374,19 @@ namespace UDELib
         private void SendWorkspaceInfo()
         {
             string text = _workspacePath != null ? Path.GetFileNameWithoutExtension(_workspacePath) : "No workspace";
-            _frameworkEvents.Fire(sink => sink.NotifyStatusPanelChanged(PanelWorkspace, 200, text, 0));
+            Fire(sink => sink.NotifyStatusPanelChanged(PanelWorkspace, 200, text, 0));
             SendTitle();
         }
 
         private void SendTitle()
         {
             string title = _workspacePath == null ? "" : " - " + (_titleFullPath ? _workspacePath : Path.GetFileNameWithoutExtension(_workspacePath));
-            _frameworkEvents.Fire(sink => sink.NotifyApplicationTitleChanged(title));
+            Fire(sink => sink.NotifyApplicationTitleChanged(title));
         }
 
         private void ShowMessage(string text)
         {
-            _frameworkEvents.Fire(sink => sink.NotifyStatusPanelChanged(0, 0, text, 0));
+            Fire(sink => sink.NotifyStatusPanelChanged(0, 0, text, 0));
         }
 
         /// <summary>A layout file: one PersistanceNode element per node name, holding the node's XML as text.</summary>
@@ -477,64 +478,13 @@ namespace UDELib
 
         public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
         {
-            if (riid != typeof(_IUDEFrameworkEvents).GUID)
-                throw new COMException("No connection point for " + riid, unchecked((int)0x80040200)); // CONNECT_E_NOCONNECTION
-            ppCP = _frameworkEvents;
+            EventConnectionPoint.Find(riid, out ppCP, _frameworkEvents);
         }
 
-        /// <summary>The connection point of _IUDEFrameworkEvents: keeps the advised sinks and sends them the events.</summary>
-        private class FrameworkEventsConnectionPoint : IConnectionPoint
+        private void Fire(Action<_IUDEFrameworkEvents> notify)
         {
-            private readonly GUIDesktopObjClass _owner;
-            private readonly Dictionary<int, _IUDEFrameworkEvents> _sinks = new Dictionary<int, _IUDEFrameworkEvents>();
-            private int _nextCookie = 1;
-
-            public FrameworkEventsConnectionPoint(GUIDesktopObjClass owner)
-            {
-                _owner = owner;
-            }
-
-            public void Fire(Action<_IUDEFrameworkEvents> notify)
-            {
-                foreach (_IUDEFrameworkEvents sink in new List<_IUDEFrameworkEvents>(_sinks.Values))
-                    notify(sink);
-            }
-
-            public void Clear()
-            {
-                _sinks.Clear();
-            }
-
-            public void GetConnectionInterface(out Guid pIID)
-            {
-                pIID = typeof(_IUDEFrameworkEvents).GUID;
-            }
-
-            public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC)
-            {
-                ppCPC = _owner;
-            }
-
-            public void Advise(object pUnkSink, out int pdwCookie)
-            {
-                var sink = pUnkSink as _IUDEFrameworkEvents;
-                if (sink == null)
-                    throw new InvalidCastException("The sink does not implement _IUDEFrameworkEvents");
-                pdwCookie = _nextCookie++;
-                _sinks[pdwCookie] = sink;
-                // a new sink gets the current workspace texts
-                _owner.SendWorkspaceInfo();
-            }
-
-            public void Unadvise(int dwCookie)
-            {
-                _sinks.Remove(dwCookie);
-            }
-
-            public void EnumConnections(out IEnumConnections ppEnum)
-            {
-                throw new NotSupportedException();
-            }
+            foreach (_IUDEFrameworkEvents sink in _frameworkEvents.Sinks<_IUDEFrameworkEvents>())
+                notify(sink);
         }
     }
 }
