@@ -41,16 +41,13 @@ namespace UDELib
         }
 
         private readonly List<Command> _commands = new List<Command>();
-        private readonly Dictionary<uint, object> _toolControls = new Dictionary<uint, object>();
         private readonly EventConnectionPoint _frameworkEvents;
         private IUDEPlatformCtrl _platform;
-        private int _mainWindowHandle;
 
         private Dictionary<string, string> _desktopNodes;
         private Dictionary<string, string> _workspaceNodes;
         private string _workspacePath;
         private bool _workspaceSequence;
-        private bool _workspaceModified;
 
         private bool _visibilityGroupsEnabled;
         private string _visibilityGroup = "Debug";
@@ -74,7 +71,6 @@ namespace UDELib
         public void InitSession(object pUnkGUICtrl, int lParentHandle, tagPlatformType ePlatFormType)
         {
             _platform = (IUDEPlatformCtrl)pUnkGUICtrl;
-            _mainWindowHandle = lParentHandle;
             _desktopNodes = ReadNodes(DesktopStateFile) ?? new Dictionary<string, string>();
 
             _platform.MenuCategory(CatFile, 0, "FileSubMenu", "&File");
@@ -121,7 +117,6 @@ namespace UDELib
 
         public void CleanupSession()
         {
-            _toolControls.Clear();
             _platform = null;
         }
 
@@ -232,15 +227,10 @@ namespace UDELib
             return false;
         }
 
-        public void ConnectToolControl(uint uiCmdID, object pDispCtrlPtr)
-        {
-            _toolControls[uiCmdID] = pDispCtrlPtr;
-        }
+        // no command of this core drives a toolbar control, nor needs the main window or the modified flag
+        public void ConnectToolControl(uint uiCmdID, object pDispCtrlPtr) { }
 
-        public void DisconnectToolControl(uint uiCmdID)
-        {
-            _toolControls.Remove(uiCmdID);
-        }
+        public void DisconnectToolControl(uint uiCmdID) { }
 
         public string ToolControlInfo(uint uiCmdID, tagUDEToolControlInfo eKindOfInfo)
         {
@@ -289,9 +279,9 @@ namespace UDELib
 
         public bool VisibilityGroupsEnabled { get { return _visibilityGroupsEnabled; } }
 
-        public bool WorkspaceModified { set { _workspaceModified = value; } }
+        public bool WorkspaceModified { set { } }
 
-        public int MainWindowHandle { set { _mainWindowHandle = value; } }
+        public int MainWindowHandle { set { } }
 
         // ---- workspaces ---------------------------------------------------------------------------------------------
 
