@@ -116,8 +116,6 @@ namespace UDEStubs
             _Ranges.Reverse();
         }
 
-        public int UseCount { get { return _iUseCnt; } }
-
         private int Calls(int i) { return Math.Max(_Ranges[i].Calls, 0); }
 
         public int NoOfRanges { get { return _Ranges.Count; } }
@@ -208,7 +206,6 @@ namespace UDEStubs
         }
 
         public string InputFile { get { return _strInputFile; } }
-        public ProfilingInput Input { get { return _Input; } }
         public int ClientRefs { get { return _iClientRefs; } }
         public int ReleasedResults { get { return _iReleasedResults; } }
 
