@@ -63,8 +63,6 @@ namespace IxmeVex.Framework.Windows.Forms.General
             return toolbars;
         }
 
-        internal CheckedListBox ToolbarList { get { return _toolbarList; } }
-
         public void ClientDialog_Activated(object sender, EventArgs e)
         {
             _toolbarList.Enabled = false;
@@ -166,9 +164,6 @@ namespace IxmeVex.Framework.Windows.Forms.General
             _appendAccelerator.Checked = button.AppendAccelerator;
             _okButton.Click += delegate { Apply(); };
         }
-
-        internal CheckBox VisibleCheck { get { return _visible; } }
-        internal CheckBox ShowTextCheck { get { return _showText; } }
 
         internal void Apply()
         {

@@ -40,8 +40,6 @@ namespace IxmeVex.Framework.Windows.Forms.General
             return _closeOnSel.Checked;
         }
 
-        internal ListBox WindowList { get { return _listBox; } }
-
         private void FillList()
         {
             _listBox.Items.Clear();
