@@ -1,6 +1,6 @@
 // Stand-in for the native debugger core's workspace (IUDEWorkspace, IUDEWspManager): it holds the loaded core
 // debuggers (debug servers), names the active one, and fires the workspace events (_IIUDEWorkspaceEvents) when a
-// debugger is loaded or about to be unloaded.
+// debugger is loaded.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -30,14 +30,6 @@ namespace UDEStubs
             _debuggers.Add(debugger);
             foreach (var sink in WorkspaceEvents.Sinks<_IIUDEWorkspaceEvents>())
                 sink.FireDebuggerLoadCompleted(debugger);
-        }
-
-        /// <summary>Unloads a core debugger from the workspace.</summary>
-        public void UnloadDebugger(CoreDebugServer debugger)
-        {
-            foreach (var sink in WorkspaceEvents.Sinks<_IIUDEWorkspaceEvents>())
-                sink.FireDebuggerUnloadStarted(debugger);
-            _debuggers.Remove(debugger);
         }
 
         public int CoreDebuggerCnt => _debuggers.Count;
