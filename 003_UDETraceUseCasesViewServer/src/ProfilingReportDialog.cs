@@ -12,7 +12,6 @@ namespace UDETraceUseCasesViewServer
     [ComVisible(false)]
     public class ProfilingReportDialog : Form
     {
-        private ProfilingDataSet _DataSet;
         private ProfilingHTMLReport _HTMLReport;
         private ListView _RangeList;
         private Button _CreateButton;
@@ -20,16 +19,10 @@ namespace UDETraceUseCasesViewServer
 
         public ProfilingReportDialog(ProfilingDataSet dataSet, ProfilingHTMLReport htmlReport)
         {
-            _DataSet = dataSet;
             _HTMLReport = htmlReport;
             InitializeComponent();
 
-            string[] columns = dataSet.IsTraceProfiling
-                ? new string[] { "Range", "Type", "Start Address", "Length", "Calls", "Function Exec Time",
-                                 dataSet.IsCFTTraceProfiling ? "Min Exec Time" : "Hits", dataSet.IsCFTTraceProfiling ? "Max Exec Time" : "% Hits",
-                                 "CPU Time", "% CPU Time" }
-                : new string[] { "Range", "Type", "Start Address", "Length", "Hits", "% Hits", "CPU Time", "% CPU Time" };
-            foreach (string strColumn in columns)
+            foreach (string strColumn in ProfilingTableCtrl.ColumnsOf(dataSet))
                 _RangeList.Columns.Add(strColumn, 90);
             for (int i = 0; i < dataSet.RangeCount; i++)
                 dataSet.Entry(i).FillRangeIntoReportDialogListView(_RangeList);

@@ -122,7 +122,8 @@ namespace UDETraceUseCasesViewServer
             e.HasMorePages = _iPrintRow < listView1.Items.Count;
         }
 
-        private static string[] ColumnsOf(ProfilingDataSet dataSet)
+        /// <summary>The column headings of the ranges of a data set (the report dialog lists them the same way).</summary>
+        internal static string[] ColumnsOf(ProfilingDataSet dataSet)
         {
             if (dataSet == null || !dataSet.IsTraceProfiling)
                 return _IPColumns;
