@@ -35,8 +35,8 @@ namespace UDELib
 
         private class Command
         {
-            public uint Id, Category;
-            public string Name, Text, Accelerator, Help;
+            public uint Id;
+            public string Name, Accelerator, Help;
             public Keys Keys;
         }
 
@@ -110,9 +110,9 @@ namespace UDELib
             _platform.AddToolbarButton(ToolbarStandard, IdShowTime, "ShowTime", BlankButtonImage(), Find(IdShowTime).Help, "F7");
 
             _platform.StatusBarPanel(PanelWorkspace, 0, 200, "Workspace");
-            Add(PanelWorkspace, 0, "Workspace", "Workspace", null, "The open workspace");
+            Add(PanelWorkspace, "Workspace", null, "The open workspace");
             _platform.StatusBarPanel(PanelTime, 0, 80, "Time");
-            Add(PanelTime, 0, "Time", "Time", null, "The time of the last status update");
+            Add(PanelTime, "Time", null, "The time of the last status update");
         }
 
         public void CleanupSession()
@@ -417,24 +417,23 @@ namespace UDELib
 
         // ---- commands -----------------------------------------------------------------------------------------------
 
-        private Command Add(uint id, uint category, string name, string text, string accelerator, string help)
+        private void Add(uint id, string name, string accelerator, string help)
         {
-            var command = new Command { Id = id, Category = category, Name = name, Text = text, Accelerator = accelerator, Help = help };
+            var command = new Command { Id = id, Name = name, Accelerator = accelerator, Help = help };
             if (!string.IsNullOrEmpty(accelerator))
                 command.Keys = (Keys)new KeysConverter().ConvertFromInvariantString(accelerator);
             _commands.Add(command);
-            return command;
         }
 
         private void AddMenu(uint category, uint id, string name, string text, string accelerator, string help)
         {
-            Add(id, category, name, text, accelerator, help);
+            Add(id, name, accelerator, help);
             _platform.AddMenu(category, id, name, text, accelerator);
         }
 
         private void AddPopup(uint category, uint popupId, uint id, string name, string text, string help)
         {
-            Add(id == uint.MaxValue ? popupId : id, category, name, text, null, help);
+            Add(id == uint.MaxValue ? popupId : id, name, null, help);
             _platform.AddPopupMenu(category, popupId, id, name, text, null);
         }
 
