@@ -13,14 +13,13 @@ namespace UDEStubs.Gtq
 {
     using UDELib;
 
-    public partial class GtqConfig : IGtqConfig, IGtqTask, IGtqTaskInfo, IGtqLibrary, IGtqConfigEventsInfo, IConnectionPointContainer, IConnectionPoint
+    public partial class GtqConfig : IGtqConfig, IGtqTask, IGtqTaskInfo, IGtqLibrary, IGtqConfigEventsInfo, IConnectionPointContainer
     {
         private readonly Dictionary<string, GtqEnum> m_Enums = new Dictionary<string, GtqEnum>();
         private readonly GtqBlockCont m_Blocks;
         private readonly List<LtqBlock> m_Library = new List<LtqBlock>();
         private readonly string m_LibraryName = "";
-        private readonly Dictionary<int, _IGtqConfigEvents> m_Sinks = new Dictionary<int, _IGtqConfigEvents>();
-        private int m_NextCookie = 1;
+        private readonly EventConnectionPoint m_Events;
         private string m_ErrorMsg = "";
 
         private IGtqConfigBlock m_InsertedBlock;
@@ -31,6 +30,7 @@ namespace UDEStubs.Gtq
         /// <param name="ltqXml">the library of blocks to insert: &lt;gtqconfiglib name&gt; with &lt;configblock&gt;s, or null</param>
         public GtqConfig(string gtqXml, string ltqXml)
         {
+            m_Events = new EventConnectionPoint(typeof(_IGtqConfigEvents).GUID, this);
             XmlDocument gtq = new XmlDocument();
             gtq.LoadXml(gtqXml);
             foreach (XmlElement enumElement in gtq.SelectNodes("/gtqconfig/enums/enum"))
@@ -100,7 +100,7 @@ namespace UDEStubs.Gtq
 
         private void Fire(Action<_IGtqConfigEvents> evt)
         {
-            foreach (_IGtqConfigEvents sink in new List<_IGtqConfigEvents>(m_Sinks.Values))
+            foreach (_IGtqConfigEvents sink in m_Events.Sinks<_IGtqConfigEvents>())
                 evt(sink);
         }
 
@@ -111,23 +111,10 @@ namespace UDEStubs.Gtq
 
         public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
         {
-            if (riid != typeof(_IGtqConfigEvents).GUID)
-                throw new COMException("No such connection point", unchecked((int)0x80040200));
-            ppCP = this;
+            EventConnectionPoint.Find(riid, out ppCP, m_Events);
         }
 
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) { throw NotUsed(); }
-        public void GetConnectionInterface(out Guid pIID) { pIID = typeof(_IGtqConfigEvents).GUID; }
-        public void GetConnectionPointContainer(out IConnectionPointContainer ppCPC) { ppCPC = this; }
-
-        public void Advise(object pUnkSink, out int pdwCookie)
-        {
-            pdwCookie = m_NextCookie++;
-            m_Sinks[pdwCookie] = (_IGtqConfigEvents)pUnkSink;
-        }
-
-        public void Unadvise(int dwCookie) { m_Sinks.Remove(dwCookie); }
-        public void EnumConnections(out IEnumConnections ppEnum) { throw NotUsed(); }
 
         #endregion
 
