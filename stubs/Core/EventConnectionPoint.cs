@@ -1,6 +1,6 @@
 // Stand-in for the connection points of the native debugger core's objects (COM IConnectionPointContainer /
-// IConnectionPoint): the session object, the workspace and each debug server keep the sinks advised to them and
-// call them when they fire their events.
+// IConnectionPoint): the session object, the workspace, each debug server and the GTQ configuration server keep the
+// sinks advised to them and call them when they fire their events.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
