@@ -27,12 +27,9 @@ namespace UDENetUtils
         public int Port { get; set; }
 
         /// <summary>
-        /// The authentication mode the account was given with ("Negotiate", "NTLM", ...). The credentials go to
-        /// SmtpClient for every mechanism; it logs on with the one the server offers.
+        /// Logs the mails on to the server with this account; false when no account is given. SmtpClient logs on
+        /// with the mechanism the server offers, whatever authMode ("Negotiate", "NTLM", ...) names.
         /// </summary>
-        public string AuthenticationType { get; private set; }
-
-        /// <summary>Logs the mails on to the server with this account; false when no account is given.</summary>
         public bool CreateClientAccountCredentials(string account, string password, string authMode)
         {
             if (string.IsNullOrEmpty(account))
@@ -40,7 +37,6 @@ namespace UDENetUtils
                 return false;
             }
             _Credentials = new NetworkCredential(account, password);
-            AuthenticationType = authMode;
             return true;
         }
 
