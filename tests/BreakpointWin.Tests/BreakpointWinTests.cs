@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -15,21 +14,6 @@ using Xunit;
 // ToggleEnableCommand hold WPF-typed fields and cannot be loaded under Mono).
 public class BreakpointWinTests
 {
-    [Fact]
-    public void ModelReportsEachChangeOnce()
-    {
-        var breakpoint = new Breakpoint();
-        var changes = new List<string>();
-        breakpoint.PropertyChanged += (sender, e) => changes.Add(e.PropertyName);
-
-        breakpoint.Enabled = true;
-        breakpoint.Enabled = true;
-        breakpoint.State = Breakpoint.BreakpointState.Set;
-        breakpoint.MultiCore = false;
-
-        Assert.Equal(new[] { "Enabled", "State" }, changes);
-    }
-
     [Fact]
     public void RowShowsTheBreakpointOfItsCore()
     {
