@@ -107,7 +107,7 @@ namespace UDEStubs.Gtq
         public IGtqConfigBlock GetInsertedConfigBlock() { return m_InsertedBlock; }
         public IGtqConfigBlock GetRemovedConfigBlock() { return m_RemovedBlock; }
         public IGtqConfigBlockCont GetClearedConfigBlockCont() { return m_ClearedCont; }
-        public IGtqEnumItem GetChangedValue() { return null; }
+        public IGtqEnumItem GetChangedValue() { throw NotUsed(); }
 
         public void FindConnectionPoint(ref Guid riid, out IConnectionPoint ppCP)
         {
@@ -122,7 +122,7 @@ namespace UDEStubs.Gtq
 
         public IGtqLibrary Library() { return this; }
         public IGtqTask Task() { return this; }
-        public void ValidateConfig() { }
+        public void ValidateConfig() { throw NotUsed(); }
 
         #endregion
 
@@ -204,7 +204,7 @@ namespace UDEStubs.Gtq
         public bool IsHelpAvailable(ILtqConfigBlock pConfigBlock) { throw NotUsed(); }
         public int GetVersionMajor() { throw NotUsed(); }
         public int GetVersionMinor() { throw NotUsed(); }
-        public bool Valid { get { return true; } set { throw NotUsed(); } }
+        public bool Valid { get { throw NotUsed(); } set { throw NotUsed(); } }
 
         #endregion
     }
