@@ -111,8 +111,8 @@ namespace UDEStubs.Gtq
         public IIterator Iterator() { return Iterator(false); }
         public IIterator Iterator(bool enabledOnly) { return new GtqIterator(m_Items); }
         public IEnumItem ElementAt(IIterator pIIterator) { return (IEnumItem)pIIterator.ElementAt(); }
-        public IEnumItem GetDefault() { return m_Items.Count > 0 ? m_Items[0] : null; }
-        public bool ItemOnly { get { return true; } }
+        public IEnumItem GetDefault() { throw GtqConfig.NotUsed(); }
+        public bool ItemOnly { get { throw GtqConfig.NotUsed(); } }
 
         // The stand-in's enums have no conditions: every item stays enabled.
         public void EvalConditions() { }
