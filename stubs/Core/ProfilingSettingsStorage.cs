@@ -1,5 +1,5 @@
-// Stand-in for the debugger core's settings storage (DIUDEStorage) that it gives a view server at Init: a tree of
-// named keys and values kept in memory for the session. Values read back as written; a missing value reads as the
+// Stand-in for the debugger core's settings storage (DIUDEStorage) that it gives a view server at Init: named values
+// kept in memory for the session. Values read back as written; a missing value reads as the
 // given default ("" for strings). Members the profiling window does not call throw NotImplementedException.
 using System;
 using System.Collections.Generic;
@@ -12,18 +12,11 @@ namespace UDEStubs
     public class ProfilingSettingsStorage : DIUDEStorage
     {
         private string _strName;
-        private ProfilingSettingsStorage _Parent;
         private Dictionary<string, string> _Values = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        private Dictionary<string, ProfilingSettingsStorage> _Keys = new Dictionary<string, ProfilingSettingsStorage>(StringComparer.OrdinalIgnoreCase);
 
-        public ProfilingSettingsStorage(string strName) : this(strName, null)
-        {
-        }
-
-        private ProfilingSettingsStorage(string strName, ProfilingSettingsStorage parent)
+        public ProfilingSettingsStorage(string strName)
         {
             _strName = strName;
-            _Parent = parent;
         }
 
         private string Read(string strName)
@@ -33,21 +26,6 @@ namespace UDEStubs
         }
 
         public string Name { get { return _strName; } }
-        public DIUDEStorage Parent { get { return _Parent; } }
-        public DIUDEStorage Root { get { return (_Parent == null) ? this : _Parent.Root; } }
-
-        public DIUDEStorage OpenKey(string bstrName, int flCreate)
-        {
-            ProfilingSettingsStorage key;
-            if (!_Keys.TryGetValue(bstrName, out key) && flCreate != 0)
-                _Keys[bstrName] = key = new ProfilingSettingsStorage(bstrName, this);
-            return key;
-        }
-
-        public DIUDEStorage OpenKeyExt(string Name, bool Create, object Options) { return OpenKey(Name, Create ? 1 : 0); }
-        public void RemoveKey(string bstrName) { _Keys.Remove(bstrName); }
-        public int ExistEntry(string bstrName) { return _Values.ContainsKey(bstrName) ? 1 : 0; }
-        public void RemoveEntry(string bstrName) { _Values.Remove(bstrName); }
 
         public void WriteLong(string bstrName, uint ulValue, int flHex, uint ulDigits) { _Values[bstrName] = ulValue.ToString(CultureInfo.InvariantCulture); }
         public uint ReadLong(string bstrName, uint ulDefault)
@@ -73,8 +51,15 @@ namespace UDEStubs
             return (value != null) ? int.Parse(value, CultureInfo.InvariantCulture) : flDefault;
         }
 
+        DIUDEStorage DIUDEStorage.Parent { get { throw new NotImplementedException(); } }
+        DIUDEStorage DIUDEStorage.Root { get { throw new NotImplementedException(); } }
+        DIUDEStorage DIUDEStorage.OpenKey(string bstrName, int flCreate) { throw new NotImplementedException(); }
+        DIUDEStorage DIUDEStorage.OpenKeyExt(string Name, bool Create, object Options) { throw new NotImplementedException(); }
+        void DIUDEStorage.RemoveKey(string bstrName) { throw new NotImplementedException(); }
+        int DIUDEStorage.ExistEntry(string bstrName) { throw new NotImplementedException(); }
+        void DIUDEStorage.RemoveEntry(string bstrName) { throw new NotImplementedException(); }
         DIUDEStorageEnum DIUDEStorage.CreateEnum() { throw new NotImplementedException(); }
-        void DIUDEStorage.Save() { }
+        void DIUDEStorage.Save() { throw new NotImplementedException(); }
         void DIUDEStorage.RenameElement(string OldName, string NewName) { throw new NotImplementedException(); }
         void DIUDEStorage.Copy(object pUnkSrc) { throw new NotImplementedException(); }
         void DIUDEStorage.WritePath(string bstrName, string bstrValue, object RefPath) { throw new NotImplementedException(); }
@@ -87,10 +72,10 @@ namespace UDEStubs
         string DIUDEStorage.ReadStringExt(string bstrName, uint ulMaxLen) { throw new NotImplementedException(); }
         bool DIUDEStorage.Close(bool Force) { throw new NotImplementedException(); }
         object DIUDEStorage.ExecTestFunction(object Param, object Options) { throw new NotImplementedException(); }
-        int DIUDEStorage.ReadOnly { get { return 0; } }
+        int DIUDEStorage.ReadOnly { get { throw new NotImplementedException(); } }
         int DIUDEStorage.Type { get { throw new NotImplementedException(); } }
         string DIUDEStorage.Path { get { throw new NotImplementedException(); } }
-        int DIUDEStorage.Valid { get { return 1; } }
+        int DIUDEStorage.Valid { get { throw new NotImplementedException(); } }
         int DIUDEStorage.FileModified { get { throw new NotImplementedException(); } }
         int DIUDEStorage.SaveOnWrite { get { throw new NotImplementedException(); } set { throw new NotImplementedException(); } }
         string DIUDEStorage.Folder { get { throw new NotImplementedException(); } }
