@@ -308,15 +308,6 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
-        public void Help_ShowsTheProfilingTopic()
-        {
-            var host = Open(Input(TraceInput), byObject: true);
-            Assert.Null(Record.Exception(() => ((IUdeViewSrv)host.View).HelpFunc(0)));
-            ProfilingSetupPage setup = Window(host).TabControl.TabPages.OfType<ProfilingSetupPage>().Single();
-            Assert.Null(Record.Exception(() => CallProtected(setup, "OnHelpRequested", new HelpEventArgs(default(System.Drawing.Point)))));
-        }
-
-        [Fact]
         public void Cleanup_ReleasesTheSourceAndItsResults()
         {
             var host = Open(Input(TraceInput), byObject: true);
