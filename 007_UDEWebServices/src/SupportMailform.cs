@@ -6,6 +6,7 @@ using System.Collections.ObjectModel;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using UDELib;
+using UDEHelpers;
 using UDEWebServices.Properties;
 
 namespace UDEWebServices
