@@ -147,7 +147,7 @@ namespace UDEStubs.Gtq
         }
 
         public IGtqEnum GetActionEnum(string Name) { return FindEnum(Name); }
-        public IEnum FetchEnum(string Name) { return FindEnum(Name); }
+        public IEnum FetchEnum(string Name) { throw NotUsed(); }
         public IEnumCont Enums() { return new GtqEnumCont(this); }
 
         public void SetTask(object pIUnk) { throw NotUsed(); }

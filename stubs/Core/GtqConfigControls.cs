@@ -43,7 +43,7 @@ namespace UDEStubs.Gtq
         public override string ToString() { return GetValue(); }
         public bool HasValue() { return GetValue().Length > 0; }
         public string GetDescription() { return GtqBlock.ChildText(m_Element, "description"); }
-        public IGtqTaskInfo GetTaskInfo() { return m_Config; }
+        public IGtqTaskInfo GetTaskInfo() { throw GtqConfig.NotUsed(); }
 
         public CONTROLTYPE GetControlType()
         {

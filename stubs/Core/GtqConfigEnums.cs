@@ -52,10 +52,7 @@ namespace UDEStubs.Gtq
             return pIUseargItem == null ? m_Name : m_Name + "(" + pIUseargItem.GetName() + ")";
         }
 
-        public string GetFormatedValue(IGtqEnumItem pIUseargItem)
-        {
-            return pIUseargItem == null ? m_Value : m_Value + "(" + pIUseargItem.GetValue() + ")";
-        }
+        public string GetFormatedValue(IGtqEnumItem pIUseargItem) { throw GtqConfig.NotUsed(); }
 
         public string GetAliasValue(string Alias) { throw GtqConfig.NotUsed(); }
 
