@@ -49,7 +49,7 @@ namespace UDETraceUseCasesViewServer
 					// get collection of ranges as data points
 					DataPointCollection dspc = DataCollFromIndex(0);
 					// find data point that references the range
-					DataPoint[] dps = dspc.FindAllByValue(Range.CoverageResultPercent);
+					System.Collections.Generic.IEnumerable<DataPoint> dps = dspc.FindAllByValue(Range.CoverageResultPercent);
 
 					foreach (DataPoint dp in dps)
 					{

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Runtime.InteropServices;
-using NetViewServerHelpId;
+using static UDETraceUseCasesViewServer.NetViewServerHelpId;
 using UDELib;
 using IxmeVex.NetViewSrv;
 using IxmeVex.NetGUI;
@@ -906,7 +906,7 @@ namespace UDETraceUseCasesViewServer
     {
       if (_LastCodeCoverageSampleArgs != null)
       {
-        CodeCoverageResultDataSet dataSet = _LastCodeCoverageSampleArgs.CoverageDataSet;
+        CodeCoverageDataSet dataSet = _LastCodeCoverageSampleArgs.CoverageDataSet;
         return dataSet.FindCoverageRangeFromRangeName(strRangeName);
       }
       return null;
@@ -939,7 +939,7 @@ namespace UDETraceUseCasesViewServer
           _Cookie = null;
         }
 
-        Marshal.ReleaseComObject(pCoverageObject);
+        if (Marshal.IsComObject(pCoverageObject)) Marshal.ReleaseComObject(pCoverageObject);
         pCoverageObject = null;
       }
 
@@ -953,7 +953,7 @@ namespace UDETraceUseCasesViewServer
 
         if (pUECUseCaseCollection != null)
         {
-          Marshal.ReleaseComObject(pUECUseCaseCollection);
+          if (Marshal.IsComObject(pUECUseCaseCollection)) Marshal.ReleaseComObject(pUECUseCaseCollection);
           pUECUseCaseCollection = null;
         }
       }
@@ -1013,7 +1013,7 @@ namespace UDETraceUseCasesViewServer
 						try
 						{
 							_CodeCoverageEvents = new CodeCoverageEvents(this);
-							_Cookie = new AxHost.ConnectionPointCookie(pvaInArray[0], _CodeCoverageEvents, typeof(_UDECodeCoverageEvents));
+							if (Marshal.IsComObject(pvaInArray[0])) _Cookie = new AxHost.ConnectionPointCookie(pvaInArray[0], _CodeCoverageEvents, typeof(_UDECodeCoverageEvents));
 							pCoverageObject = pvaInArray[0] as ICodeCoverageService;
 
 							// increment reference counter to coverage provider
@@ -1028,7 +1028,7 @@ namespace UDETraceUseCasesViewServer
 							{
 								if (pUECUseCaseCollection != null)
 								{
-									Marshal.ReleaseComObject(pUECUseCaseCollection);
+									if (Marshal.IsComObject(pUECUseCaseCollection)) Marshal.ReleaseComObject(pUECUseCaseCollection);
 									pUECUseCaseCollection = null;
 								}
 								pUECUseCaseCollection = pvaInArray[2] as IUECUseCaseTraceTemplateCollection;
@@ -1037,7 +1037,7 @@ namespace UDETraceUseCasesViewServer
 									try
 									{
 										_UECTemplateCollectionEvents = new CoverageUseCaseTemplateCollectionEvents(this);
-										_UECCookie = new AxHost.ConnectionPointCookie(pUECUseCaseCollection, _UECTemplateCollectionEvents, typeof(_UECUseCaseTemplateCollectionEvents));
+										if (Marshal.IsComObject(pUECUseCaseCollection)) _UECCookie = new AxHost.ConnectionPointCookie(pUECUseCaseCollection, _UECTemplateCollectionEvents, typeof(_UECUseCaseTemplateCollectionEvents));
 									}
 									catch (Exception)
 									{
@@ -1069,7 +1069,7 @@ namespace UDETraceUseCasesViewServer
 										// manually fake trigger of event
 										InvokeNewCodeCoverageSamplesAvailable(iCntRanges, false);
 									}
-									Marshal.ReleaseComObject(resultObj);
+									if (Marshal.IsComObject(resultObj)) Marshal.ReleaseComObject(resultObj);
 								}
 							}
 						}

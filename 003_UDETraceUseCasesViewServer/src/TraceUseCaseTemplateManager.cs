@@ -40,7 +40,7 @@ namespace UDETraceUseCasesViewServer
             {
                 if (_pUseCaseTemplateLibMgr != null)
                 {
-                    Marshal.ReleaseComObject(_pUseCaseTemplateLibMgr);
+                    if (Marshal.IsComObject(_pUseCaseTemplateLibMgr)) Marshal.ReleaseComObject(_pUseCaseTemplateLibMgr);
                     _pUseCaseTemplateLibMgr = null;
                 }
                 if (value != null)

@@ -32,12 +32,10 @@ namespace UDELib
         [DispId(0x60010009)]
         uint RangeMaskCount { get; }
         void AddRangeMask([In, MarshalAs(UnmanagedType.BStr)] string wszMask);
-        [IndexerName("RangeMask"), DispId(0x6001000b)]
-        string this[[In] uint uiIndex]
-        {
-            [return: MarshalAs(UnmanagedType.BStr)]
-            get;
-        }
+        [DispId(0x6001000b)]
+        [return: MarshalAs(UnmanagedType.BStr)]
+        [SpecialName]
+        string get_RangeMask([In] uint uiIndex);
         void ClearRangeMaskList();
         void ProcessAvailableSamples([In] int lNoOfSamples, [In] bool bFurtherDataFollow, [In] bool bflForceReportGeneration);
         [DispId(0x6001000e)]

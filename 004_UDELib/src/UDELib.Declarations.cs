@@ -703,7 +703,7 @@ namespace UDELib
     {
     }
 
-    public interface UDECompSetup : _DUDECompSetupEvents_Event
+    public interface UDECompSetup : DIUDECompSetup, _DUDECompSetupEvents_Event
     {
     }
 

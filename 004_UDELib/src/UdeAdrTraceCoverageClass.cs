@@ -137,6 +137,7 @@ namespace UDELib {
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void FreeResultObject([In()] [MarshalAs(UnmanagedType.IUnknown)] object pUnkCodeCoverageObj);
+        public virtual extern object CodeCoverageResultObj { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
         
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ResetResult();

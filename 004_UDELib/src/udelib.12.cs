@@ -188,6 +188,8 @@ namespace UDELib
         void CreateSnapshot([In] uint uiTimeOut);
         [MethodImpl(MethodImplOptions.InternalCall)]
         void CreateReports([In] uint uiTimeOut);
+        [DispId(1610678279)]
+        object CodeCoverageResultObj { [MethodImpl(MethodImplOptions.InternalCall)] [return: MarshalAs(UnmanagedType.IUnknown)] get; }
     }
 
     [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("025FD43B-E1F4-4FDD-B72D-D205AAB39AE7")]

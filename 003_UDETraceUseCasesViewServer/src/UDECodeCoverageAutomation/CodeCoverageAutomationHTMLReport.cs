@@ -11,6 +11,7 @@
 using System;
 using System.Linq;
 using UDELib;
+using UDETraceUseCasesViewServer;
 
 namespace UDECodeCoverageAutomation
 {
@@ -110,12 +111,12 @@ namespace UDECodeCoverageAutomation
                         {
                             CodeCoverageConfig.DecrementCoverageClientRef();
                         }
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(pCoverageObject);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(pCoverageObject)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pCoverageObject);
                         pCoverageObject = null;
                     }
                     if (_Storage != null)
                     {
-                        System.Runtime.InteropServices.Marshal.ReleaseComObject(_Storage);
+                        if (System.Runtime.InteropServices.Marshal.IsComObject(_Storage)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_Storage);
                         _Storage = null;
                     }
                 }
@@ -235,12 +236,12 @@ namespace UDECodeCoverageAutomation
                                     GenHTML.StartHTMLReporting(0, 1);
                                 }
                             }
-                            System.Runtime.InteropServices.Marshal.ReleaseComObject(GenHTML);
+                            if (System.Runtime.InteropServices.Marshal.IsComObject(GenHTML)) System.Runtime.InteropServices.Marshal.ReleaseComObject(GenHTML);
                         }
                     }
                     // CodeRes is released whether or not it had ranges, while GenHTML is released
                     // only in the branch that obtained it.
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(CodeRes);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(CodeRes)) System.Runtime.InteropServices.Marshal.ReleaseComObject(CodeRes);
                 }
             }
         }
@@ -272,7 +273,7 @@ namespace UDECodeCoverageAutomation
                 pCoverageObject = null;
                 if (_ParentObj != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(_ParentObj);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(_ParentObj)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_ParentObj);
                 }
 
                 flIsDisposed = true;
