@@ -72,12 +72,15 @@ namespace UDETraceUseCasesViewServer
     /// </summary>
     public void Apply()
     {
+      // each setting written may come back as a settings change that shows the settings again: read the page first
+      string strReportPath = _ReportPathBox.Text, strFileNameMask = _FileNameMaskBox.Text;
+      bool bIncludeSources = _IncludeSourcesCheck.Checked, bOneFile = _OneFileCheck.Checked;
       ViewServer.MaxSummaryChartDisplayRanges = (int)_MaxRangesBox.Value;
       CoverageHTMLReport report = ViewServer.HTMLReport;
-      report.ReportFilePath = _ReportPathBox.Text;
-      report.ReportFileNameMask = _FileNameMaskBox.Text;
-      report.IncludeSources = _IncludeSourcesCheck.Checked;
-      report.GenAllReportsIntoOneFile = _OneFileCheck.Checked;
+      report.ReportFilePath = strReportPath;
+      report.ReportFileNameMask = strFileNameMask;
+      report.IncludeSources = bIncludeSources;
+      report.GenAllReportsIntoOneFile = bOneFile;
     }
 
     public override NetViewServerHelpId.HelpIdEnum GetHelpTopicId()

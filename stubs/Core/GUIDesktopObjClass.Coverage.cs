@@ -1,0 +1,101 @@
+// Stand-in for the debugger core's View commands that open the code coverage window (view server
+// UDESTK.TraceCoverageWin.5.2) and the trace use-case template manager (UEC.UseCaseTemplateMgrObj.5.2): the core
+// creates the view server, initialises it through IUdeViewSrv/IUdeViewSrv2 with the window's storage, shows it, and
+// attaches its code-coverage service and the template collection through IOleCommandTarget.Exec. Here the service
+// reads the coverage input file the user picks; its events reach the window through the window's own event sink
+// (UDETraceUseCasesViewServer.CodeCoverageEvents), which the core's connection point would call.
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+using UDEStubs;
+
+namespace UDELib
+{
+    public partial class GUIDesktopObjClass
+    {
+        public const string CoverageWindowProgId = "UDESTK.TraceCoverageWin.5.2";
+        public const string TemplateManagerProgId = "UEC.UseCaseTemplateMgrObj.5.2";
+        public static readonly Guid CoverageWindowCmdGroup = new Guid("9d3f5556-566b-40f6-8017-87bca31b2b02");
+        public const uint CoverageWindowAttachCmd = 1;
+
+        /// <summary>Storage of the coverage window, kept for the session.</summary>
+        private ProfilingSettingsStorage _CoverageWindowStorage = new ProfilingSettingsStorage("UDETraceCoverageWin");
+
+        /// <summary>The trace use-case template library of the session.</summary>
+        private TraceTemplateLibrary _TemplateLibrary = TraceTemplateLibrary.CreateDefault();
+
+        /// <summary>A coverage window the core opened, with what it gave the window.</summary>
+        public class CoverageWindowHost
+        {
+            public Form Frame;
+            public Control View;
+            public CodeCoverageService Service;
+            public DIUDEStorage Storage;
+        }
+
+        partial void OpenCoverageWindow()
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = "Open code coverage input file";
+                dialog.Filter = "Code coverage input files (*.txt)|*.txt|All files (*.*)|*.*";
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                try
+                {
+                    HostCoverageWindow(dialog.FileName, _CoverageWindowStorage, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_CodeCoverage));
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show(e.Message, "Code coverage window", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
+
+        partial void OpenTemplateManager()
+        {
+            IUECUseCaseTraceTemplateManagement manager = (IUECUseCaseTraceTemplateManagement)CreateByProgId(TemplateManagerProgId);
+            manager.TemplateLibraryObject = _TemplateLibrary;
+            Form owner = Form.ActiveForm;
+            manager.ShowTemplateManagementDialog((owner != null) ? owner.Handle.ToInt32() : 0);
+        }
+
+        /// <summary>
+        /// Opens the coverage window over the code-coverage service of the input file, as the core does: create,
+        /// Init, InitFuncServerIntf, RestoreSettings, show, attach the service and the template collection; closing
+        /// the frame stores the settings and cleans the view server up.
+        /// </summary>
+        public static CoverageWindowHost HostCoverageWindow(string strInputFile, DIUDEStorage storage, IUECUseCaseTraceTemplateCollection templates)
+        {
+            CoverageWindowHost host = new CoverageWindowHost();
+            host.Service = new CodeCoverageService(strInputFile);
+            host.Storage = storage;
+            host.View = (Control)CreateByProgId(CoverageWindowProgId);
+
+            IUdeViewSrv2 viewSrv = (IUdeViewSrv2)host.View;
+            viewSrv.Init(null, storage);
+            Guid cmdGroup = CoverageWindowCmdGroup;
+            viewSrv.InitFuncServerIntf(host.Service, ref cmdGroup, CoverageWindowAttachCmd);
+            viewSrv.RestoreSettings();
+            host.Frame = ShowHosted(host.View, viewSrv.GetTitle());
+
+            Type sinkType = host.View.GetType().Assembly.GetType("UDETraceUseCasesViewServer.CodeCoverageEvents");
+            _UDECodeCoverageEvents sink = (_UDECodeCoverageEvents)Activator.CreateInstance(sinkType, host.View);
+            host.Service.Advise(sink);
+
+            object pvaIn = new object[] { host.Service, Path.GetFileName(strInputFile), templates };
+            object pvaOut = null;
+            ((IOleCommandTarget)host.View).Exec(ref cmdGroup, CoverageWindowAttachCmd, 0, ref pvaIn, ref pvaOut);
+            host.Frame.Text = viewSrv.GetTitle();
+
+            host.Frame.FormClosing += delegate
+            {
+                viewSrv.StoreSettings();
+                viewSrv.Cleanup();
+                host.Service.Unadvise(sink);
+            };
+            return host;
+        }
+    }
+}
