@@ -245,7 +245,7 @@ namespace UDEStubs
         private string _strInputFile;
         private CoverageInput _Input;
         private int _iClientRefs;
-        private int _iLiveResults;
+        private int _iFreedResults;
         private List<_UDECodeCoverageEvents> _Sinks = new List<_UDECodeCoverageEvents>();
         private CoverageComponentSetup _Setup = new CoverageComponentSetup();
 
@@ -265,8 +265,7 @@ namespace UDEStubs
 
         public CoverageComponentSetup Setup { get { return _Setup; } }
         public int ClientRefs { get { return _iClientRefs; } }
-        public int LiveResults { get { return _iLiveResults; } }
-        public int RangeCount { get { return _Input.Ranges.Count; } }
+        public int FreedResults { get { return _iFreedResults; } }
 
         public void Advise(_UDECodeCoverageEvents sink) { _Sinks.Add(sink); }
         public void Unadvise(_UDECodeCoverageEvents sink) { _Sinks.Remove(sink); }
@@ -287,16 +286,12 @@ namespace UDEStubs
         // ICodeCoverageService
         public object CodeCoverageResultObj
         {
-            get
-            {
-                _iLiveResults++;
-                return new CoverageResult(this, _Input.Ranges.ToArray());
-            }
+            get { return new CoverageResult(this, _Input.Ranges.ToArray()); }
         }
         public void FreeResultObject(object pUnkCodeCoverageObj)
         {
             if (pUnkCodeCoverageObj is CoverageResult)
-                _iLiveResults--;
+                _iFreedResults++;
         }
         public void ShowCodePosition(ulong dwCodeLocation, tagTypeOfCodePos ePos)
         {
