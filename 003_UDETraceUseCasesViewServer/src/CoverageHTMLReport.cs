@@ -181,7 +181,8 @@ namespace UDETraceUseCasesViewServer
           object setup;
           provider.RemoteQueryService(ref iid, ref iid, out setup);
           _CompSetup = setup as DIUDECompSetup;
-          ReadReportSettings();
+          // the pages show the settings of the new service
+          _ViewServer.NotifyCodeCoverageSettingsChanged();
         }
       }
       catch (COMException exc)

@@ -102,6 +102,8 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Equal(1, host.Service.ClientRefs);
             Assert.Equal(2, Window(host).UECUseCaseCollection.Count);
             Assert.Equal(new[] { "Summary Chart", "Code Coverage Setup" }, Window(host).TabControl.TabPages.Cast<TabPage>().Select(p => p.Text));
+            host.Service.Setup.SetItem("ReportFileNameMask", "cov_$(RANGE).htm");
+            Assert.Contains("cov_$(RANGE).htm", Find<CoverageSetupPage>(host.View).Controls.OfType<TextBox>().Select(t => t.Text));
         }
 
         [Fact]
@@ -121,6 +123,21 @@ namespace UDETraceUseCasesViewServer.Tests
             CodeCoverageChartRangePage page = Window(host).FindRangePage("main");
             Assert.Same(page, Window(host).TabControl.SelectedTab);
             Assert.Equal(new[] { "Line 12=100", "Line 15=75" }, Bars(page));
+        }
+
+        [Fact]
+        public void AddRemoveRangePages_CheckingARangeOpensItsPageUncheckingClosesIt()
+        {
+            var host = Open();
+            CoverageChartPageCtrl chart = Find<CoverageChartPageCtrl>(host.View);
+            using (var dialog = new AddRemoveCoverageChartPages(DataSet(chart)))
+            {
+                CheckedListBox list = Find<CheckedListBox>(dialog);
+                list.SetItemChecked(1, true);
+                Assert.NotNull(Window(host).FindRangePage("can_rx_isr"));
+                list.SetItemChecked(1, false);
+                Assert.Null(Window(host).FindRangePage("can_rx_isr"));
+            }
         }
 
         [Fact]
