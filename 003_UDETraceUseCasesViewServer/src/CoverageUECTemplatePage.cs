@@ -2,25 +2,27 @@ using System;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
+using IxmeVex.UEC;
 using UDELib;
 
 namespace UDETraceUseCasesViewServer
 {
   /// <summary>
-  /// Tab page of the trace use-case (UEC) template the code coverage is configured with
+  /// Tab page of the trace use-case (UEC) template the code coverage is configured with: the template's GTQ
+  /// configuration in the trace-configuration editor
   /// </summary>
   [ComVisible(false)]
   public class CoverageUECTemplatePage : CoverageCtrlBaseTabPage
   {
     private string _strTemplateName = "";
-    private Label _TemplateLabel;
+    private GtqConfigRootPanel _Editor;
+    private IGtqConfig _GtqConfig;
 
     public CoverageUECTemplatePage()
     {
-      _TemplateLabel = new Label();
-      _TemplateLabel.Dock = DockStyle.Fill;
-      _TemplateLabel.Padding = new Padding(8);
-      Controls.Add(_TemplateLabel);
+      _Editor = new GtqConfigRootPanel();
+      _Editor.Dock = DockStyle.Fill;
+      Controls.Add(_Editor);
     }
 
     /// <summary>
@@ -51,18 +53,38 @@ namespace UDETraceUseCasesViewServer
     }
 
     /// <summary>
-    /// Shows the template and the templates of the use-case collection with their descriptions
+    /// Shows the GTQ configuration of the template of the use-case collection (a new one, or its blocks again)
     /// </summary>
     public override void RefreshPage()
     {
-      string strText = String.Format("Trace use-case template: {0}", _strTemplateName);
+      IGtqConfig gtqConfig = null;
       IUECUseCaseTraceTemplateCollection collection = (ViewServer != null) ? ViewServer.UECUseCaseCollection : null;
       if (collection != null)
       {
         for (int i = 0; i < collection.Count; i++)
-          strText += Environment.NewLine + collection.get_Description(i);
+        {
+          if (collection.get_Description(i) != _strTemplateName)
+            continue;
+          IUseCaseTemplateGTQInterface template = collection[i] as IUseCaseTemplateGTQInterface;
+          if (template != null && template.IsParameterConfigObjAvailable)
+            gtqConfig = template.GetUEC() as IGtqConfig;
+        }
       }
-      _TemplateLabel.Text = strText;
+
+      if (gtqConfig == null)
+        _Editor.ClearGtqConfig();
+      else if (gtqConfig != _GtqConfig)
+        _Editor.SetGtqConfig(gtqConfig, new UDEInstInfoHelper().HelpRootPath);
+      else
+        _Editor.UpdateConfigBlockPanel();
+      _GtqConfig = gtqConfig;
+    }
+
+    public override void ClearPage()
+    {
+      _Editor.ClearGtqConfig();
+      _GtqConfig = null;
+      base.ClearPage();
     }
 
     public override void FillContextMenu(ContextMenuStrip tabContextMenu)
@@ -74,7 +96,7 @@ namespace UDETraceUseCasesViewServer
 
     private void ViewServer_ConfigBlockRefresh(string strCfgBlockname, uint uiCfgBlockIndex)
     {
-      RefreshPage();
+      _Editor.UpdateControlsOfConfigBlock(strCfgBlockname, uiCfgBlockIndex);
     }
 
     private void ViewServer_SetupDisconnect()

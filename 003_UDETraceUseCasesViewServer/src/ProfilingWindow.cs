@@ -1244,7 +1244,7 @@ namespace UDETraceUseCasesViewServer
                         {
                             if (pUECUseCaseCollection != null)
                             {
-                                System.Runtime.InteropServices.Marshal.ReleaseComObject(pUECUseCaseCollection);
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(pUECUseCaseCollection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pUECUseCaseCollection);
                                 pUECUseCaseCollection = null;
                             }
                             pUECUseCaseCollection = paraArray[2] as IUECUseCaseTraceTemplateCollection;
@@ -1362,7 +1362,7 @@ namespace UDETraceUseCasesViewServer
                 }                
                 if (pUECUseCaseCollection != null)
                 {
-                    System.Runtime.InteropServices.Marshal.ReleaseComObject(pUECUseCaseCollection);
+                    if (System.Runtime.InteropServices.Marshal.IsComObject(pUECUseCaseCollection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pUECUseCaseCollection);
                     pUECUseCaseCollection = null;
                 }
             }

@@ -1,7 +1,8 @@
 // Stand-in for the debugger core's View commands that open the code coverage window (view server
 // UDESTK.TraceCoverageWin.5.2) and the trace use-case template manager (UEC.UseCaseTemplateMgrObj.5.2): the core
 // creates the view server, initialises it through IUdeViewSrv/IUdeViewSrv2 with the window's storage, shows it, and
-// attaches its code-coverage service and the template collection through IOleCommandTarget.Exec. Here the service
+// attaches its code-coverage service and the template collection through IOleCommandTarget.Exec, then opens the
+// parameter view (UEC template page) of the collection's first template. Here the service
 // reads the coverage input file the user picks; its events reach the window through the window's own event sink
 // (UDETraceUseCasesViewServer.CodeCoverageEvents), which the core's connection point would call.
 using System;
@@ -88,6 +89,7 @@ namespace UDELib
             object pvaOut = null;
             ((IOleCommandTarget)host.View).Exec(ref cmdGroup, CoverageWindowAttachCmd, 0, ref pvaIn, ref pvaOut);
             host.Frame.Text = viewSrv.GetTitle();
+            OpenTemplateParameterView(host.View, templates);
 
             host.Frame.FormClosing += delegate
             {
@@ -96,6 +98,16 @@ namespace UDELib
                 host.Service.Unadvise(sink);
             };
             return host;
+        }
+
+        /// <summary>
+        /// Opens the parameter view of the collection's first template in the trace window (its UEC template page),
+        /// as the core does once the window has the template collection.
+        /// </summary>
+        public static void OpenTemplateParameterView(Control view, IUECUseCaseTraceTemplateCollection templates)
+        {
+            if (templates != null && templates.Count > 0)
+                view.GetType().GetMethod("AddUECTemplatePagePage").Invoke(view, new object[] { templates.get_Description(0) });
         }
     }
 }

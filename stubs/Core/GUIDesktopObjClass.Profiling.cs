@@ -40,7 +40,7 @@ namespace UDELib
                     return;
                 try
                 {
-                    HostProfilingWindow(dialog.FileName, _ProfilingWindowStorage, false);
+                    HostProfilingWindow(dialog.FileName, _ProfilingWindowStorage, true, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling));
                 }
                 catch (Exception e)
                 {
@@ -51,10 +51,11 @@ namespace UDELib
 
         /// <summary>
         /// Opens the profiling window over the profiling source of the input file, as the core does: create, Init,
-        /// InitFuncServerIntf, RestoreSettings, show, attach the source (by its name, or by the object itself);
+        /// InitFuncServerIntf, RestoreSettings, show, attach the source (by its name, or by the object itself with the
+        /// trace use-case templates) and open the first template's page;
         /// closing the frame stores the settings and cleans the view server up.
         /// </summary>
-        public static ProfilingWindowHost HostProfilingWindow(string strInputFile, DIUDEStorage storage, bool bAttachByObject)
+        public static ProfilingWindowHost HostProfilingWindow(string strInputFile, DIUDEStorage storage, bool bAttachByObject, IUECUseCaseTraceTemplateCollection templates = null)
         {
             ProfilingWindowHost host = new ProfilingWindowHost();
             host.Source = new ProfilingSupport(strInputFile);
@@ -70,10 +71,11 @@ namespace UDELib
             host.Frame = ShowHosted(host.View, viewSrv.GetTitle());
 
             string strTitle = Path.GetFileName(strInputFile);
-            object pvaIn = bAttachByObject ? new object[] { host.Source, strTitle, null } : new object[] { host.Source.ProfilingSourceName, strTitle };
+            object pvaIn = bAttachByObject ? new object[] { host.Source, strTitle, templates } : new object[] { host.Source.ProfilingSourceName, strTitle };
             object pvaOut = null;
             ((IOleCommandTarget)host.View).Exec(ref cmdGroup, ProfilingWindowAttachCmd, 0, ref pvaIn, ref pvaOut);
             host.Frame.Text = viewSrv.GetTitle();
+            OpenTemplateParameterView(host.View, templates);
 
             Type sinkType = host.View.GetType().Assembly.GetType("UDETraceUseCasesViewServer.ProfilingStateEvents");
             _UDEProfilingStateEvents sink = (_UDEProfilingStateEvents)Activator.CreateInstance(sinkType, host.View);

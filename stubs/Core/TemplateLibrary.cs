@@ -1,6 +1,7 @@
 // Stand-in for the debugger core's trace use-case template library and the template collections it hands to the
-// trace windows: templates (description, trace type, MCU family, supported use cases, XML content) kept in memory
-// for the session; the default library holds a few templates. Deleting removes a template from the library;
+// trace windows: templates (description, trace type, MCU family, supported use cases, XML content, and the GTQ
+// trace configuration of their parameters, kept by the GTQ configuration server stand-in) kept in memory for the
+// session; the default library holds a few templates. Deleting removes a template from the library;
 // exporting writes its XML content into the library's export directory (the core would ask for the file).
 using System;
 using System.Collections.Generic;
@@ -8,11 +9,12 @@ using System.IO;
 using System.Text;
 
 using UDELib;
+using UDEStubs.Gtq;
 
 namespace UDEStubs
 {
     /// <summary>One template of the library.</summary>
-    public class TraceTemplate : IUECUseCaseTraceTemplateInfo
+    public class TraceTemplate : IUECUseCaseTraceTemplateInfo, IUseCaseTemplateGTQInterface
     {
         private TraceTemplateLibrary _Library;
 
@@ -23,6 +25,7 @@ namespace UDEStubs
         public tagTraceUseCaseType UseCases;
         public string[] MCUTypes = new string[0];
         public string Xml;
+        public GtqConfig Config;
 
         public TraceTemplate(TraceTemplateLibrary library)
         {
@@ -53,6 +56,11 @@ namespace UDEStubs
                 DeleteTemplate();
             return true;
         }
+
+        // the template's parameters as a GTQ configuration, shown in the trace windows' template pages
+        public object GetUEC() { return Config; }
+        public bool IsParameterConfigObjAvailable { get { return Config != null; } }
+        IGtqConfigBlockCont IUseCaseTemplateGTQInterface.GetParameterConfigBlockCont() { throw new NotImplementedException(); }
 
         bool IUECUseCaseTraceTemplateInfo.AddTemplateToLibrary(bool bDeleteTemplateStorage) { throw new NotImplementedException(); }
         bool IUECUseCaseTraceTemplateInfo.SaveAsTemplate(int WindowHandle, string wszNewTemplatePath, bool bAskUser) { throw new NotImplementedException(); }
@@ -87,6 +95,7 @@ namespace UDEStubs
         public TraceTemplate Add(string strName, string strTrace, string strFamily, tagTraceUseCaseType eUseCases)
         {
             TraceTemplate template = new TraceTemplate(this) { Name = strName, Trace = strTrace, Family = strFamily, UseCases = eUseCases, Created = DateTime.Now.ToString("yyyy-MM-dd") };
+            template.Config = GtqConfig.Sample();
             template.Xml = String.Format("<UECTemplate name=\"{0}\" trace=\"{1}\" family=\"{2}\" usecases=\"{3}\" />", strName, strTrace, strFamily, (int)eUseCases);
             Templates.Add(template);
             return template;

@@ -101,7 +101,7 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Equal("Code Coverage cov.txt", host.Frame.Text);
             Assert.Equal(1, host.Service.ClientRefs);
             Assert.Equal(2, Window(host).UECUseCaseCollection.Count);
-            Assert.Equal(new[] { "Summary Chart", "Code Coverage Setup" }, Window(host).TabControl.TabPages.Cast<TabPage>().Select(p => p.Text));
+            Assert.Equal(new[] { "Summary Chart", "Code Coverage Setup", "Trace Use-Case UEC Configuration" }, Window(host).TabControl.TabPages.Cast<TabPage>().Select(p => p.Text));
             host.Service.Setup.SetItem("ReportFileNameMask", "cov_$(RANGE).htm");
             Assert.Contains("cov_$(RANGE).htm", Find<CoverageSetupPage>(host.View).Controls.OfType<TextBox>().Select(t => t.Text));
         }
