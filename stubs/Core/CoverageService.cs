@@ -100,23 +100,15 @@ namespace UDEStubs
                 string kind = (space > 0) ? line.Substring(0, space) : line;
                 if (fields.Length != 4 || (kind != "range" && kind != "line") || (kind == "line" && input.Ranges.Count == 0))
                     throw new FormatException(String.Format("{0}({1}): expected 'range <name>, <address>, <length>, <coverage %>' or 'line <number>, <address>, <length>, <coverage %>' after a range", strPath, lineNo));
-                ulong address = ParseNumber(fields[1]);
-                uint length = (uint)ParseNumber(fields[2]);
+                ulong address = ProfilingInput.ParseNumber(fields[1]);
+                uint length = (uint)ProfilingInput.ParseNumber(fields[2]);
                 double percent = double.Parse(fields[3].Trim(), CultureInfo.InvariantCulture);
                 if (kind == "range")
                     input.Ranges.Add(new CoverageRange { Name = fields[0].Trim(), Address = address, Length = length, Percent = percent });
                 else
-                    input.Ranges[input.Ranges.Count - 1].Lines.Add(new CoverageSrcLine { Line = (int)ParseNumber(fields[0]), Address = address, Length = length, Percent = percent });
+                    input.Ranges[input.Ranges.Count - 1].Lines.Add(new CoverageSrcLine { Line = (int)ProfilingInput.ParseNumber(fields[0]), Address = address, Length = length, Percent = percent });
             }
             return input;
-        }
-
-        private static ulong ParseNumber(string text)
-        {
-            text = text.Trim();
-            if (text.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
-                return ulong.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
-            return ulong.Parse(text, CultureInfo.InvariantCulture);
         }
     }
 
@@ -171,12 +163,7 @@ namespace UDEStubs
         {
             foreach (Request request in _Requests)
             {
-                // the core takes Windows paths; here they are turned into paths of this system
-                string strPath = (Path.DirectorySeparatorChar == '\\') ? request.Path : request.Path.Replace('\\', Path.DirectorySeparatorChar);
-                string strDir = Path.GetDirectoryName(strPath);
-                if (!String.IsNullOrEmpty(strDir))
-                    Directory.CreateDirectory(strDir);
-                File.WriteAllText(strPath, Html(request), Encoding.UTF8);
+                string strPath = HtmlReportFile.Write(request.Path, Html(request));
                 _Service.WrittenReports.Add(strPath);
                 if (request.Propagate)
                     _Service.FireHTMLReportAvailable(strPath);
@@ -195,7 +182,7 @@ namespace UDEStubs
             {
                 if (!names.Contains(range.Name))
                     continue;
-                html.AppendFormat(CultureInfo.InvariantCulture, "<tr><td>{0}</td><td>0x{1:X8}</td><td>{2}</td><td>{3}</td></tr>\n", Encode(range.Name), range.Address, range.Length, range.Percent);
+                html.AppendFormat(CultureInfo.InvariantCulture, "<tr><td>{0}</td><td>0x{1:X8}</td><td>{2}</td><td>{3}</td></tr>\n", HtmlReportFile.Encode(range.Name), range.Address, range.Length, range.Percent);
                 if (request.IncludeSources)
                 {
                     foreach (CoverageSrcLine line in range.Lines)
@@ -204,11 +191,6 @@ namespace UDEStubs
             }
             html.Append("</table>\n</body></html>\n");
             return html.ToString();
-        }
-
-        private static string Encode(string text)
-        {
-            return text.Replace("&", "&amp;").Replace("<", "&lt;").Replace(">", "&gt;");
         }
     }
 

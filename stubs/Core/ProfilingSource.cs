@@ -88,7 +88,8 @@ namespace UDEStubs
             return input;
         }
 
-        private static ulong ParseNumber(string strValue)
+        /// <summary>A number of an input file: decimal or 0x-hex.</summary>
+        internal static ulong ParseNumber(string strValue)
         {
             strValue = strValue.Trim();
             if (strValue.StartsWith("0x", StringComparison.OrdinalIgnoreCase))
@@ -160,27 +161,41 @@ namespace UDEStubs
                 wszReportPath = Path.ChangeExtension(_Source.InputFile, ".htm");
             List<string> filter = String.IsNullOrEmpty(wszRangeFilter) ? null : new List<string>(wszRangeFilter.Split(';'));
             StringBuilder html = new StringBuilder();
-            html.AppendLine("<html><head><title>Profiling report " + Encode(_Source.ProfilingSourceName) + "</title></head><body>");
-            html.AppendLine("<h1>Profiling report " + Encode(_Source.ProfilingSourceName) + "</h1>");
-            html.AppendLine("<table border=\"1\"><tr><th>Range</th><th>Address</th><th>Length</th><th>Hits</th><th>Time (" + Encode(_Input.TimeUnit) + ")</th><th>Calls</th></tr>");
+            html.AppendLine("<html><head><title>Profiling report " + HtmlReportFile.Encode(_Source.ProfilingSourceName) + "</title></head><body>");
+            html.AppendLine("<h1>Profiling report " + HtmlReportFile.Encode(_Source.ProfilingSourceName) + "</h1>");
+            html.AppendLine("<table border=\"1\"><tr><th>Range</th><th>Address</th><th>Length</th><th>Hits</th><th>Time (" + HtmlReportFile.Encode(_Input.TimeUnit) + ")</th><th>Calls</th></tr>");
             for (int i = _Ranges.Count - 1; i >= 0; i--)
             {
                 ProfilingRange r = _Ranges[i];
                 if (filter != null && !filter.Contains(r.Name))
                     continue;
                 html.AppendFormat(CultureInfo.InvariantCulture, "<tr><td>{0}</td><td>0x{1:X8}</td><td>{2}</td><td>{3}</td><td>{4}</td><td>{5}</td></tr>\n",
-                                  Encode(r.Name), r.Address, r.Length, r.Hits, r.Time, r.Calls >= 0 ? r.Calls.ToString() : "");
+                                  HtmlReportFile.Encode(r.Name), r.Address, r.Length, r.Hits, r.Time, r.Calls >= 0 ? r.Calls.ToString() : "");
             }
             html.AppendLine("</table></body></html>");
-            string strFile = (Path.DirectorySeparatorChar == '\\') ? wszReportPath : wszReportPath.Replace('\\', Path.DirectorySeparatorChar);
+            HtmlReportFile.Write(wszReportPath, html.ToString());
+            _Source.FireNewHTMLReport(wszReportPath);
+        }
+    }
+
+    /// <summary>The HTML report files the stand-ins write (profiling and code coverage).</summary>
+    internal static class HtmlReportFile
+    {
+        /// <summary>
+        /// Writes a report (its folder made if need be) and gives its path; the core takes Windows paths, here they
+        /// are turned into paths of this system.
+        /// </summary>
+        public static string Write(string strReportPath, string strHtml)
+        {
+            string strFile = (Path.DirectorySeparatorChar == '\\') ? strReportPath : strReportPath.Replace('\\', Path.DirectorySeparatorChar);
             string strDir = Path.GetDirectoryName(strFile);
             if (!String.IsNullOrEmpty(strDir))
                 Directory.CreateDirectory(strDir);
-            File.WriteAllText(strFile, html.ToString());
-            _Source.FireNewHTMLReport(wszReportPath);
+            File.WriteAllText(strFile, strHtml);
+            return strFile;
         }
 
-        private static string Encode(string text)
+        public static string Encode(string text)
         {
             return System.Security.SecurityElement.Escape(text ?? "");
         }
