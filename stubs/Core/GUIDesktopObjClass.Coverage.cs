@@ -37,21 +37,8 @@ namespace UDELib
 
         partial void OpenCoverageWindow()
         {
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Title = "Open code coverage input file";
-                dialog.Filter = "Code coverage input files (*.txt)|*.txt|All files (*.*)|*.*";
-                if (dialog.ShowDialog() != DialogResult.OK)
-                    return;
-                try
-                {
-                    HostCoverageWindow(dialog.FileName, _CoverageWindowStorage, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_CodeCoverage));
-                }
-                catch (Exception e)
-                {
-                    MessageBox.Show(e.Message, "Code coverage window", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            OpenOverInputFile("Open code coverage input file", "Code coverage input files (*.txt)|*.txt|All files (*.*)|*.*", "Code coverage window",
+                file => HostCoverageWindow(file, _CoverageWindowStorage, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_CodeCoverage)));
         }
 
         partial void OpenTemplateManager()

@@ -32,21 +32,8 @@ namespace UDELib
 
         partial void OpenProfilingWindow()
         {
-            using (OpenFileDialog dialog = new OpenFileDialog())
-            {
-                dialog.Title = "Open profiling input file";
-                dialog.Filter = "Profiling input files (*.txt;*.csv)|*.txt;*.csv|All files (*.*)|*.*";
-                if (dialog.ShowDialog() != DialogResult.OK)
-                    return;
-                try
-                {
-                    HostProfilingWindow(dialog.FileName, _ProfilingWindowStorage, true, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling));
-                }
-                catch (Exception e)
-                {
-                    MessageBox.Show(e.Message, "Profiling window", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                }
-            }
+            OpenOverInputFile("Open profiling input file", "Profiling input files (*.txt;*.csv)|*.txt;*.csv|All files (*.*)|*.*", "Profiling window",
+                file => HostProfilingWindow(file, _ProfilingWindowStorage, true, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling)));
         }
 
         /// <summary>

@@ -49,5 +49,25 @@ namespace UDELib
             form.Show();
             return form;
         }
+
+        /// <summary>Asks for the input file of a trace window and opens the window over it; a failure is shown.</summary>
+        private static void OpenOverInputFile(string strTitle, string strFilter, string strCaption, Action<string> open)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = strTitle;
+                dialog.Filter = strFilter;
+                if (dialog.ShowDialog() != DialogResult.OK)
+                    return;
+                try
+                {
+                    open(dialog.FileName);
+                }
+                catch (Exception e)
+                {
+                    MessageBox.Show(e.Message, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
+            }
+        }
     }
 }
