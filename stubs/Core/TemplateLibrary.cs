@@ -23,7 +23,6 @@ namespace UDEStubs
         public string Family;
         public string Created;
         public tagTraceUseCaseType UseCases;
-        public string[] MCUTypes = new string[0];
         public string Xml;
         public GtqConfig Config;
 
@@ -33,15 +32,10 @@ namespace UDEStubs
         }
 
         public string Description { get { return Name; } }
-        public string FileName { get { return UniqueIdentifier + ".xml"; } }
-        public string UniqueIdentifier { get { return Name.Replace(' ', '_'); } }
+        public string FileName { get { return Name.Replace(' ', '_') + ".xml"; } }
         public string CreationDate { get { return Created; } }
         public string traceType { get { return Trace; } }
         public string MCUFamily { get { return Family; } }
-        public tagTraceUseCaseType SupportedUseCases { get { return UseCases; } }
-        public int NoOfSupportedMCUTypes { get { return MCUTypes.Length; } }
-        string IUECUseCaseTraceTemplateInfo.this[int lIndex] { get { return MCUTypes[lIndex]; } }
-        public bool TemplateFromLibrary { get { return _Library.Templates.Contains(this); } }
 
         public bool DeleteTemplate()
         {
@@ -62,6 +56,11 @@ namespace UDEStubs
         public bool IsParameterConfigObjAvailable { get { return Config != null; } }
         IGtqConfigBlockCont IUseCaseTemplateGTQInterface.GetParameterConfigBlockCont() { throw new NotImplementedException(); }
 
+        string IUECUseCaseTraceTemplateInfo.UniqueIdentifier { get { throw new NotImplementedException(); } }
+        tagTraceUseCaseType IUECUseCaseTraceTemplateInfo.SupportedUseCases { get { throw new NotImplementedException(); } }
+        int IUECUseCaseTraceTemplateInfo.NoOfSupportedMCUTypes { get { throw new NotImplementedException(); } }
+        string IUECUseCaseTraceTemplateInfo.this[int lIndex] { get { throw new NotImplementedException(); } }
+        bool IUECUseCaseTraceTemplateInfo.TemplateFromLibrary { get { throw new NotImplementedException(); } }
         bool IUECUseCaseTraceTemplateInfo.AddTemplateToLibrary(bool bDeleteTemplateStorage) { throw new NotImplementedException(); }
         bool IUECUseCaseTraceTemplateInfo.SaveAsTemplate(int WindowHandle, string wszNewTemplatePath, bool bAskUser) { throw new NotImplementedException(); }
         object IUECUseCaseTraceTemplateInfo.MCUFamilyMemberSelectObj { get { throw new NotImplementedException(); } }
@@ -129,16 +128,7 @@ namespace UDEStubs
         public int Count { get { return _Templates.Count; } }
         object IUECUseCaseTraceTemplateCollection.this[int lIndex] { get { return _Templates[lIndex]; } }
         public string get_Description(int lIndex) { return _Templates[lIndex].Description; }
-        public int FindTemplatesOfUseCase(tagTraceUseCaseType eUseCasetypes)
-        {
-            int count = 0;
-            foreach (TraceTemplate template in _Templates)
-            {
-                if ((template.UseCases & eUseCasetypes) != 0)
-                    count++;
-            }
-            return count;
-        }
+        int IUECUseCaseTraceTemplateCollection.FindTemplatesOfUseCase(tagTraceUseCaseType eUseCasetypes) { throw new NotImplementedException(); }
         object IUECUseCaseTraceTemplateCollection._NewEnum { get { throw new NotImplementedException(); } }
     }
 }
