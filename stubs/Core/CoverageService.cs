@@ -300,7 +300,7 @@ namespace UDEStubs
 
         // IAdrTraceProxyClientRefresh: a refresh reads the input file again
         public int ManualRefreshRequiredByHW { get { return _Input.ManualRefresh ? 1 : 0; } }
-        public int AllowAutomaticTraceResultProcessing { get { return 1; } }
+        public int AllowAutomaticTraceResultProcessing { get { return _Input.ManualRefresh ? 0 : 1; } }
         public void StartClientRefresh()
         {
             _Input = CoverageInput.Read(_strInputFile);
