@@ -104,26 +104,12 @@ namespace UDETraceUseCasesViewServer
     }
 
     /// <summary>
-    /// Splits a trailing extension of at most four characters off the mask, defaulting to ".htm"
+    /// Splits a trailing extension of at most four characters off the mask, defaulting to ".htm" (as the report
+    /// automation does)
     /// </summary>
     public string CalculateFileExtension(ref string strReportFileNameMask)
     {
-      string strExtension = ".htm";
-      strReportFileNameMask = strReportFileNameMask.TrimEnd(new char[] { '.' });
-      int iLastDot = strReportFileNameMask.LastIndexOf('.');
-      if (-1 != iLastDot)
-      {
-        string strLastPart = strReportFileNameMask.Substring(iLastDot + 1);
-        if (strLastPart.Length <= 4)
-        {
-          if (0 < strLastPart.Length)
-          {
-            strExtension = strReportFileNameMask.Substring(iLastDot);
-          }
-          strReportFileNameMask = strReportFileNameMask.Substring(0, iLastDot);
-        }
-      }
-      return strExtension;
+      return CodeCoverageAutomationHTMLReport.CalculateFileExtension(ref strReportFileNameMask);
     }
 
     /// <summary>

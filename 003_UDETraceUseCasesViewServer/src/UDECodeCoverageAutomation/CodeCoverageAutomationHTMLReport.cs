@@ -593,7 +593,7 @@ namespace UDECodeCoverageAutomation
         /// "cov.html" gives mask "cov" and ".html"; "cov.report" keeps the whole mask and gives
         /// ".htm"; "cov." becomes "cov" with ".htm".
         /// </summary>
-        private string CalculateFileExtension(ref string strReportFileNameMask)
+        internal static string CalculateFileExtension(ref string strReportFileNameMask)
         {
             string strExtension = ".htm";
             strReportFileNameMask = strReportFileNameMask.TrimEnd(new char[] { '.' });
