@@ -57,27 +57,7 @@ namespace UDETraceUseCasesViewServer
     /// </summary>
     public override void RefreshPage()
     {
-      IGtqConfig gtqConfig = null;
-      IUECUseCaseTraceTemplateCollection collection = (ViewServer != null) ? ViewServer.UECUseCaseCollection : null;
-      if (collection != null)
-      {
-        for (int i = 0; i < collection.Count; i++)
-        {
-          if (collection.get_Description(i) != _strTemplateName)
-            continue;
-          IUseCaseTemplateGTQInterface template = collection[i] as IUseCaseTemplateGTQInterface;
-          if (template != null && template.IsParameterConfigObjAvailable)
-            gtqConfig = template.GetUEC() as IGtqConfig;
-        }
-      }
-
-      if (gtqConfig == null)
-        _Editor.ClearGtqConfig();
-      else if (gtqConfig != _GtqConfig)
-        _Editor.SetGtqConfig(gtqConfig, new UDEInstInfoHelper().HelpRootPath);
-      else
-        _Editor.UpdateConfigBlockPanel();
-      _GtqConfig = gtqConfig;
+      _GtqConfig = UECTemplateEditor.Show(_Editor, (ViewServer != null) ? ViewServer.UECUseCaseCollection : null, _strTemplateName, _GtqConfig);
     }
 
     public override void ClearPage()
