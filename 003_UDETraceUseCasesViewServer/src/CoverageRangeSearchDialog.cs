@@ -29,11 +29,6 @@ namespace UDETraceUseCasesViewServer
       FindRanges("*");
     }
 
-    public ListBox FoundRanges
-    {
-      get { return _FoundList; }
-    }
-
     /// <summary>
     /// Lists the ranges whose names match the mask (a plain text matches names containing it)
     /// </summary>

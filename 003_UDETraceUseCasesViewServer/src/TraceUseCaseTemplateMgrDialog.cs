@@ -27,11 +27,6 @@ namespace UDETraceUseCasesViewServer
       RefreshTemplates();
     }
 
-    public ListView TemplateList
-    {
-      get { return _TemplateList; }
-    }
-
     /// <summary>
     /// Lists the templates of the library
     /// </summary>

@@ -171,7 +171,7 @@ namespace UDETraceUseCasesViewServer.Tests
             using (var dialog = new CoverageRangeSearchDialog(DataSet(chart), chart))
             {
                 dialog.FindRanges("_");
-                Assert.Equal(new[] { "can_rx_isr", "filter_step", "idle_loop" }, dialog.FoundRanges.Items.Cast<string>());
+                Assert.Equal(new[] { "can_rx_isr", "filter_step", "idle_loop" }, Find<ListBox>(dialog).Items.Cast<string>());
                 dialog.FindRanges("i*_loop");
                 dialog.ShowSelectedRange();
             }
@@ -264,8 +264,8 @@ namespace UDETraceUseCasesViewServer.Tests
                 TraceUseCaseTemplateMgrDialog dialog = System.Windows.Forms.Application.OpenForms.OfType<TraceUseCaseTemplateMgrDialog>().FirstOrDefault();
                 if (dialog == null) return;
                 timer.Stop();
-                listed = dialog.TemplateList.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
-                dialog.TemplateList.Items[0].Selected = true;
+                listed = Find<ListView>(dialog).Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+                Find<ListView>(dialog).Items[0].Selected = true;
                 Assert.True(dialog.ExportSelectedTemplate());
                 Assert.True(dialog.DeleteSelectedTemplate());
                 dialog.Close();
