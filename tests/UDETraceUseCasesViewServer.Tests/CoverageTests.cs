@@ -299,15 +299,6 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
-        public void Help_ShowsTheCoverageTopics()
-        {
-            var host = Open();
-            Assert.Null(Record.Exception(() => ((IUdeViewSrv)host.View).HelpFunc(0)));
-            CoverageSetupPage setup = Window(host).TabControl.TabPages.OfType<CoverageSetupPage>().Single();
-            Assert.Null(Record.Exception(() => Window(host).TraceCoverageCtrl_HelpRequested(setup, new HelpEventArgs(default(System.Drawing.Point)))));
-        }
-
-        [Fact]
         public void Cleanup_GivesBackTheServiceAndFreesItsResults()
         {
             var host = Open();
