@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -19,31 +17,15 @@ namespace UDETraceUseCasesViewServer.Tests
     /// The code coverage window as the stand-in core opens it (GUIDesktopObjClass.HostCoverageWindow), the coverage
     /// report automation object and the template manager, all created by their ProgIds.
     /// </summary>
-    public class CoverageTests : IDisposable
+    public class CoverageTests : TraceWindowTestBase
     {
         private const string Input = "range main, 0x80000000, 0x40, 87.5\nline 12, 0x80000000, 0x10, 100\nline 15, 0x80000010, 0x30, 75\n" +
             "range can_rx_isr, 0x80000200, 0x80, 50\nline 40, 0x80000200, 0x80, 50\n" +
             "range filter_step, 0x80000280, 0x120, 66.7\nrange idle_loop, 0x80000440, 0x20, 0\n";
 
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "h008-" + Guid.NewGuid().ToString("N"));
-        private readonly List<Form> _frames = new List<Form>();
         private readonly TraceTemplateLibrary _library = TraceTemplateLibrary.CreateDefault();
 
-        public CoverageTests() { Directory.CreateDirectory(_dir); }
-
-        public void Dispose()
-        {
-            foreach (Form frame in _frames)
-                frame.Dispose();
-            Directory.Delete(_dir, true);
-        }
-
-        private string File(string text, string name = "cov.txt")
-        {
-            string path = Path.Combine(_dir, name);
-            System.IO.File.WriteAllText(path, text);
-            return path;
-        }
+        private string File(string text, string name = "cov.txt") { return WriteFile(text, name); }
 
         private GUIDesktopObjClass.CoverageWindowHost Open(string text = Input, DIUDEStorage storage = null)
         {
@@ -54,22 +36,7 @@ namespace UDETraceUseCasesViewServer.Tests
             return host;
         }
 
-        private static void Pump()
-        {
-            for (int i = 0; i < 10; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(5); }
-        }
-
         private static TraceCoverageCtrl Window(GUIDesktopObjClass.CoverageWindowHost host) { return (TraceCoverageCtrl)host.View; }
-
-        private static T Find<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                T found = (c as T) ?? Find<T>(c);
-                if (found != null) return found;
-            }
-            return null;
-        }
 
         private static string[] Bars(Control chartCtrl)
         {
@@ -79,12 +46,6 @@ namespace UDETraceUseCasesViewServer.Tests
         private static CodeCoverageDataSet DataSet(CoverageChartPageCtrl chart)
         {
             return (CodeCoverageDataSet)typeof(CoverageChartCtrlBase).GetField("_LastDataSet", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(chart);
-        }
-
-        private static void Click(ToolStrip menu, string text)
-        {
-            menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == text).PerformClick();
-            Pump();
         }
 
         private static ContextMenuStrip ChartMenu(CoverageChartPageCtrl chart)

@@ -1,9 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
@@ -19,7 +17,7 @@ namespace UDETraceUseCasesViewServer.Tests
     /// The profiling window as the stand-in core opens it (GUIDesktopObjClass.HostProfilingWindow): created by its
     /// ProgId, initialised through IUdeViewSrv, its profiling source attached through IOleCommandTarget.Exec.
     /// </summary>
-    public class ProfilingWindowTests : IDisposable
+    public class ProfilingWindowTests : TraceWindowTestBase
     {
         private const string TraceInput = "source=DemoTrace\napplication=C:\\apps\\demo.elf\n" +
             "# name, address, length, hits, time, calls\n" +
@@ -28,24 +26,7 @@ namespace UDETraceUseCasesViewServer.Tests
             "init_io, 0x80000180, 0x40, 100, 10.0, 2\n";
         private const string IPInput = "source=DemoIP\nmain, 0x1000, 16, 30, 3.0\nisr, 0x2000, 8, 70, 7.0\n";
 
-        private readonly string _dir = Path.Combine(Path.GetTempPath(), "h003p-" + Guid.NewGuid().ToString("N"));
-        private readonly List<Form> _frames = new List<Form>();
-
-        public ProfilingWindowTests() { Directory.CreateDirectory(_dir); }
-
-        public void Dispose()
-        {
-            foreach (Form frame in _frames)
-                frame.Dispose();
-            Directory.Delete(_dir, true);
-        }
-
-        private string Input(string text, string name = "demo.txt")
-        {
-            string path = Path.Combine(_dir, name);
-            File.WriteAllText(path, text);
-            return path;
-        }
+        private string Input(string text, string name = "demo.txt") { return WriteFile(text, name); }
 
         private GUIDesktopObjClass.ProfilingWindowHost Open(string inputFile, bool byObject = false, DIUDEStorage storage = null)
         {
@@ -55,20 +36,6 @@ namespace UDETraceUseCasesViewServer.Tests
             return host;
         }
 
-        private static void Pump()
-        {
-            for (int i = 0; i < 10; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(5); }
-        }
-
-        private static IEnumerable<T> All<T>(Control root) where T : Control
-        {
-            foreach (Control c in root.Controls)
-            {
-                if (c is T t) yield return t;
-                foreach (T inner in All<T>(c)) yield return inner;
-            }
-        }
-
         private static ProfilingWindow Window(GUIDesktopObjClass.ProfilingWindowHost host) { return (ProfilingWindow)host.View; }
 
         private static object CallProtected(object target, string method, params object[] args)
@@ -76,12 +43,6 @@ namespace UDETraceUseCasesViewServer.Tests
             MethodInfo m = target.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                 .First(x => x.Name == method && x.GetParameters().Length == args.Length);
             return m.Invoke(target, args);
-        }
-
-        private static void Click(ContextMenuStrip menu, string text)
-        {
-            menu.Items.OfType<ToolStripMenuItem>().First(i => i.Text == text).PerformClick();
-            Pump();
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using System;
-using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -16,39 +15,27 @@ namespace UDETraceUseCasesViewServer.Tests
     /// The UEC template page of a trace window, as the stand-in core opens it after attaching the template collection:
     /// the trace-configuration editor over the template's GTQ configuration.
     /// </summary>
-    public class UecTemplatePageTests
+    public class UecTemplatePageTests : TraceWindowTestBase
     {
-        private static T[] All<T>(Control c) where T : Control
-        {
-            return c.Controls.Cast<Control>().SelectMany(x => (x is T ? new[] { (T)x } : new T[0]).Concat(All<T>(x))).ToArray();
-        }
-
         [Fact]
         public void TheProfilingWindowShowsAndEditsTheTemplatesConfiguration()
         {
-            string input = Path.GetTempFileName();
-            File.WriteAllText(input, "source=DemoTrace\nmain, 0x80000000, 0x100, 600, 60.0, 1\n");
+            string input = WriteFile("source=DemoTrace\nmain, 0x80000000, 0x100, 600, 60.0, 1\n", "demo.txt");
             TraceTemplateLibrary library = TraceTemplateLibrary.CreateDefault();
             var host = GUIDesktopObjClass.HostProfilingWindow(input, new ProfilingSettingsStorage("test"), true,
                 new TraceTemplateCollection(library, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling));
-            try
-            {
-                ProfilingUECTemplatePage page = ((ProfilingWindow)host.View).FindSpecificUECTemplatePage("Function profiling");
-                GtqConfigRootPanel editor = page.Controls.OfType<GtqConfigRootPanel>().Single();
-                Assert.Equal(new[] { "Data Access", "Code Range", "Trace Stop" }, editor.Controls.OfType<GtqConfigBlock>().Select(b => b.AccessibleName));
+            _frames.Add(host.Frame);
 
-                Control count = All<Control>(editor).Single(c => c.GetType().Name == "EditControl" && c.AccessibleName == "count").Controls[0];
-                count.Text = "25";
-                typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(count, new object[] { EventArgs.Empty });
-                XmlDocument script = new XmlDocument();
-                script.LoadXml(library.Templates.Single(t => t.Name == "Function profiling").Config.GetScript());
-                Assert.Equal("25", script.SelectSingleNode("//configblock/edit[@name='count']/@value").Value);
-            }
-            finally
-            {
-                host.Frame.Dispose();
-                File.Delete(input);
-            }
+            ProfilingUECTemplatePage page = ((ProfilingWindow)host.View).FindSpecificUECTemplatePage("Function profiling");
+            GtqConfigRootPanel editor = page.Controls.OfType<GtqConfigRootPanel>().Single();
+            Assert.Equal(new[] { "Data Access", "Code Range", "Trace Stop" }, editor.Controls.OfType<GtqConfigBlock>().Select(b => b.AccessibleName));
+
+            Control count = All<Control>(editor).Single(c => c.GetType().Name == "EditControl" && c.AccessibleName == "count").Controls[0];
+            count.Text = "25";
+            typeof(Control).GetMethod("OnLostFocus", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(count, new object[] { EventArgs.Empty });
+            XmlDocument script = new XmlDocument();
+            script.LoadXml(library.Templates.Single(t => t.Name == "Function profiling").Config.GetScript());
+            Assert.Equal("25", script.SelectSingleNode("//configblock/edit[@name='count']/@value").Value);
         }
     }
 }
