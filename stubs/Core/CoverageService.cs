@@ -83,13 +83,8 @@ namespace UDEStubs
         public static CoverageInput Read(string strPath)
         {
             CoverageInput input = new CoverageInput();
-            int lineNo = 0;
-            foreach (string rawLine in File.ReadAllLines(strPath))
+            foreach (var (lineNo, line) in ProfilingInput.ContentLines(strPath))
             {
-                lineNo++;
-                string line = rawLine.Trim();
-                if (line.Length == 0 || line.StartsWith("#"))
-                    continue;
                 if (line.Replace(" ", "").Equals("refresh=manual", StringComparison.OrdinalIgnoreCase))
                 {
                     input.ManualRefresh = true;

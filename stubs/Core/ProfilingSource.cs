@@ -4,7 +4,8 @@
 // (address and length decimal or 0x-hex; lines starting with '#' are comments) and optional settings lines
 //     source=<name>  type=ip|trace|cft  unit=<time unit>  application=<program path>  refresh=manual
 // The profiling type is trace when a range has calls, else IP polling, unless type= says otherwise.
-// HTML reports, written by the core in the product, are written here as a plain HTML table of the ranges.
+// HTML reports, written by the core in the product, are written here as a plain HTML table of the ranges
+// (HtmlReportFile writes the code-coverage service's reports too).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -44,13 +45,8 @@ namespace UDEStubs
             input.ApplicationPath = strPath;
             input.FileTime = File.GetLastWriteTime(strPath);
             string strType = null;
-            int lineNo = 0;
-            foreach (string rawLine in File.ReadAllLines(strPath))
+            foreach (var (lineNo, line) in ContentLines(strPath))
             {
-                lineNo++;
-                string line = rawLine.Trim();
-                if (line.Length == 0 || line.StartsWith("#"))
-                    continue;
                 int eq = line.IndexOf('=');
                 if (eq > 0 && line.IndexOf(',') < 0)
                 {
@@ -86,6 +82,19 @@ namespace UDEStubs
             else if (strType != null && strType != "ip")
                 throw new FormatException(String.Format("{0}: unknown profiling type '{1}'", strPath, strType));
             return input;
+        }
+
+        /// <summary>The lines of an input file with their numbers, trimmed, without empty lines and '#' comments.</summary>
+        internal static IEnumerable<(int, string)> ContentLines(string strPath)
+        {
+            int lineNo = 0;
+            foreach (string rawLine in File.ReadAllLines(strPath))
+            {
+                lineNo++;
+                string line = rawLine.Trim();
+                if (line.Length > 0 && !line.StartsWith("#"))
+                    yield return (lineNo, line);
+            }
         }
 
         /// <summary>A number of an input file: decimal or 0x-hex.</summary>
