@@ -86,10 +86,10 @@ namespace UDEStubs
     {
         public List<TraceTemplate> Templates = new List<TraceTemplate>();
         public string ExportDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "UECTemplates");
-        public bool ReadOnly;
 
         public object TemplateInfoCollection { get { return new TraceTemplateInfoCollection(Templates); } }
-        public bool LibraryReadOnly { get { return ReadOnly; } }
+        /// <summary>The library kept in memory can always be changed.</summary>
+        public bool LibraryReadOnly { get { return false; } }
 
         public TraceTemplate Add(string strName, string strTrace, string strFamily, tagTraceUseCaseType eUseCases)
         {
