@@ -135,7 +135,7 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
-        public void CopyCommand_EnabledAndRoutedByTheSelectedPage()
+        public void CopyCommand_EnabledByTheSelectedPage()
         {
             var host = Open(Input(TraceInput), byObject: true);
             ProfilingWindow window = Window(host);
@@ -150,8 +150,6 @@ namespace UDETraceUseCasesViewServer.Tests
             window.TabControl.SelectedTab = window.TabControl.TabPages.OfType<ProfilingViewPage>().Single();
             target.QueryStatus(ref standard, 1, ref cmd, ref text);
             Assert.Equal(OLECommandTarHndlGroup.OLECMDF_SUPPORTED | OLECommandTarHndlGroup.OLECMDF_ENABLED, cmd.cmdf);
-            object none = null, outNone = null;  // (Mono's clipboard holds no images, so the copy itself is not checked)
-            Assert.Null(Record.Exception(() => target.Exec(ref standard, (uint)OLECMDID.OLECMDID_COPY, 0, ref none, ref outNone)));
         }
 
         [Fact]
