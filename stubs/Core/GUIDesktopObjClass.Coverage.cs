@@ -32,7 +32,6 @@ namespace UDELib
             public Form Frame;
             public Control View;
             public CodeCoverageService Service;
-            public DIUDEStorage Storage;
         }
 
         partial void OpenCoverageWindow()
@@ -58,7 +57,6 @@ namespace UDELib
         {
             CoverageWindowHost host = new CoverageWindowHost();
             host.Service = new CodeCoverageService(strInputFile);
-            host.Storage = storage;
             host.View = (Control)CreateByProgId(CoverageWindowProgId);
 
             IUdeViewSrv2 viewSrv = (IUdeViewSrv2)host.View;

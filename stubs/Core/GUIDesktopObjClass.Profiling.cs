@@ -27,7 +27,6 @@ namespace UDELib
             public Control View;
             public ProfilingSupport Source;
             public CoreDebugServer DebugServer;
-            public DIUDEStorage Storage;
         }
 
         partial void OpenProfilingWindow()
@@ -47,7 +46,6 @@ namespace UDELib
             ProfilingWindowHost host = new ProfilingWindowHost();
             host.Source = new ProfilingSupport(strInputFile);
             host.DebugServer = new CoreDebugServer("Core0", host.Source);
-            host.Storage = storage;
             host.View = (Control)CreateByProgId(ProfilingWindowProgId);
 
             IUdeViewSrv2 viewSrv = (IUdeViewSrv2)host.View;
