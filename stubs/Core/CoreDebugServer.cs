@@ -68,6 +68,7 @@ namespace UDEStubs
                 if (nCmdID != CMDIDSYMBSRV_USER_POS)
                     throw new COMException("Command not supported", OLECMDERR_E_NOTSUPPORTED);
                 ShownCodePosition = (ulong)args[0];
+                GUIDesktopObjClass.ShowCode(ShownCodePosition.Value);
             }
             else if (pguidCmdGroup == OLECMDID_FVDEBUG_GROUPID)
             {

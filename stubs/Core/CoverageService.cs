@@ -226,7 +226,6 @@ namespace UDEStubs
         private List<_UDECodeCoverageEvents> _Sinks = new List<_UDECodeCoverageEvents>();
         private CoverageComponentSetup _Setup = new CoverageComponentSetup();
 
-        public ulong LastShownCodePosition;
         public List<string> WrittenReports = new List<string>();
 
         public CodeCoverageService(string strInputFile)
@@ -272,7 +271,7 @@ namespace UDEStubs
         }
         public void ShowCodePosition(ulong dwCodeLocation, tagTypeOfCodePos ePos)
         {
-            LastShownCodePosition = dwCodeLocation;
+            GUIDesktopObjClass.ShowCode(dwCodeLocation);
         }
         public void ResetResult()
         {

@@ -19,6 +19,7 @@ namespace UDELib
     {
         // menu categories and toolbar
         public const uint CatFile = 1, CatViews = 2, CatConfig = 3, CatHelp = 4, ToolbarStandard = 1;
+        public const uint CatEdit = 6;
 
         // commands
         public const uint IdOpenWorkspace = 100, IdSaveWorkspace = 101, IdSaveWorkspaceAs = 102, IdCloseWorkspace = 103, IdExit = 104;
@@ -26,6 +27,7 @@ namespace UDELib
         public const uint IdVisibilityGroupPopup = 210, IdGroupDebug = 211, IdGroupTrace = 212, IdVisibilityGroups = 213;
         public const uint IdShowTime = 300, IdPanelTooltips = 301, IdTitleFullPath = 302, IdMinTabWidth = 303;
         public const uint IdSupportRequest = 400;
+        public const uint IdCopy = 600, IdPrint = 601, IdViewHelp = 602; // commands of the active view (HostedViews.cs)
 
         // status panels (panel 0 is the platform's message panel)
         public const uint PanelWorkspace = 500, PanelTime = 501;
@@ -79,7 +81,12 @@ namespace UDELib
             AddMenu(CatFile, IdSaveWorkspaceAs, "SaveWorkspaceAs", "Save Workspace &As...", null, "Saves the window layout into a new workspace file");
             AddMenu(CatFile, IdCloseWorkspace, "CloseWorkspace", "&Close Workspace", null, "Closes the workspace and returns to the default desktop");
             _platform.AddMenu(CatFile, uint.MaxValue, null, null, null);
+            AddMenu(CatFile, IdPrint, "Print", "&Print...", "Ctrl+P", "Prints the active view");
+            _platform.AddMenu(CatFile, uint.MaxValue, null, null, null);
             AddMenu(CatFile, IdExit, "Exit", "E&xit", "Ctrl+Q", "Quits the application");
+
+            _platform.MenuCategory(CatEdit, 0, "EditSubMenu", "&Edit");
+            AddMenu(CatEdit, IdCopy, "Copy", "&Copy", null, "Copies the active view to the clipboard");
 
             _platform.MenuCategory(CatViews, 0, "ViewsSubMenu", "&Views");
             AddMenu(CatViews, IdProfiling, "Profiling", "&Profiling...", null, "Opens the profiling window");
@@ -98,6 +105,7 @@ namespace UDELib
             AddMenu(CatConfig, IdMinTabWidth, "MinTabWidth", "Wider &tabs", null, "Widens the minimum width of the document tabs");
 
             _platform.MenuCategory(CatHelp, 0, "HelpSubMenu", "&Help");
+            AddMenu(CatHelp, IdViewHelp, "ViewHelp", "&Help on active view", null, "Shows the help of the active view");
             AddMenu(CatHelp, IdSupportRequest, "SupportRequest", "&Support request...", null, "Prepares a support request");
 
             _platform.Toolbar(ToolbarStandard, 0, "Standard", "Standard");
@@ -113,10 +121,12 @@ namespace UDELib
             Add(PanelWorkspace, "Workspace", null, "The open workspace");
             _platform.StatusBarPanel(PanelTime, 0, 80, "Time");
             Add(PanelTime, "Time", null, "The time of the last status update");
+            StatusMessage += ShowMessage;
         }
 
         public void CleanupSession()
         {
+            StatusMessage -= ShowMessage;
             _platform = null;
         }
 
@@ -170,6 +180,11 @@ namespace UDELib
                 case IdSupportRequest:
                     OpenSupportRequestForm();
                     break;
+                case IdCopy:
+                case IdPrint:
+                case IdViewHelp:
+                    ExecViewCommand(uiCmdID);
+                    break;
                 case IdVisibilityGroups:
                     _visibilityGroupsEnabled = !_visibilityGroupsEnabled;
                     Fire(sink => sink.NotifyVisibilityGroupModeChanged(_visibilityGroupsEnabled));
@@ -211,6 +226,10 @@ namespace UDELib
                     return (_visibilityGroupsEnabled ? 1u : 0u) | (Find(uiCmdID).Name == _visibilityGroup ? 2u : 0u);
                 case IdTitleFullPath:
                     return _titleFullPath ? 3u : 1u;
+                case IdCopy:
+                case IdPrint:
+                case IdViewHelp:
+                    return UpdateViewCommand(uiCmdID);
             }
             return Find(uiCmdID) != null ? 1u : 0u;
         }

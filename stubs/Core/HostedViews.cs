@@ -1,6 +1,8 @@
 // Stand-in for the native debugger core's hosting of .NET view servers and forms: the core creates them by their
 // ProgId and shows them inside one of its frames. Here they are found by their [ProgId] among the assemblies beside
-// the program and shown in a plain Form.
+// the program and shown in a plain Form. The core routes its Copy, Print and help commands to the view that has the
+// focus (through its IOleCommandTarget and IUdeViewSrv.HelpFunc), and shows in its status message the code positions
+// its services are asked to show (the core would show the source there).
 using System;
 using System.IO;
 using System.Linq;
@@ -17,6 +19,59 @@ namespace UDELib
         partial void OpenCoverageWindow();
         partial void OpenTemplateManager();
         partial void OpenSupportRequestForm();
+
+        // standard OLE commands (docobj.h) of the views' default command group, and the enabled flag of QueryStatus
+        private const uint OLECMDID_PRINT = 6, OLECMDID_COPY = 12, OLECMDF_ENABLED = 2;
+
+        /// <summary>The hosted view that has the focus: the one shown last or whose control got the focus last.</summary>
+        private static Control _ActiveView;
+
+        /// <summary>Shows a text in the status message of the running sessions.</summary>
+        private static event Action<string> StatusMessage;
+
+        /// <summary>Shows the code at an address, as the core's services are asked to: here the address is shown.</summary>
+        internal static void ShowCode(ulong address)
+        {
+            if (StatusMessage != null)
+                StatusMessage(string.Format("Show code at 0x{0:X8}", address));
+        }
+
+        /// <summary>Enabled state of a view command: the active view's QueryStatus (help: any view server).</summary>
+        private uint UpdateViewCommand(uint uiCmdID)
+        {
+            if (_ActiveView == null || _ActiveView.IsDisposed)
+                return 0;
+            if (uiCmdID == IdViewHelp)
+                return (_ActiveView is IUdeViewSrv) ? 1u : 0u;
+            IOleCommandTarget target = _ActiveView as IOleCommandTarget;
+            if (target == null)
+                return 0;
+            Guid group = Guid.Empty;
+            _tagOLECMD cmd = new _tagOLECMD { cmdID = (uiCmdID == IdCopy) ? OLECMDID_COPY : OLECMDID_PRINT };
+            _tagOLECMDTEXT text = new _tagOLECMDTEXT();
+            target.QueryStatus(ref group, 1, ref cmd, ref text);
+            return ((cmd.cmdf & OLECMDF_ENABLED) != 0) ? 1u : 0u;
+        }
+
+        /// <summary>Executes a view command on the active view; a failure is shown in the status message.</summary>
+        private void ExecViewCommand(uint uiCmdID)
+        {
+            try
+            {
+                if (uiCmdID == IdViewHelp)
+                {
+                    ((IUdeViewSrv)_ActiveView).HelpFunc(0);
+                    return;
+                }
+                Guid group = Guid.Empty;
+                object pvaIn = null, pvaOut = null;
+                ((IOleCommandTarget)_ActiveView).Exec(ref group, (uiCmdID == IdCopy) ? OLECMDID_COPY : OLECMDID_PRINT, 0, ref pvaIn, ref pvaOut);
+            }
+            catch (Exception e)
+            {
+                ShowMessage(e.Message);
+            }
+        }
 
         /// <summary>Creates the class whose [ProgId] is progId, from the assemblies beside the program.</summary>
         internal static object CreateByProgId(string progId)
@@ -46,8 +101,19 @@ namespace UDELib
             var form = new Form { Text = title, ClientSize = new System.Drawing.Size(Math.Max(900, view.Width), Math.Max(600, view.Height)) };
             view.Dock = DockStyle.Fill;
             form.Controls.Add(view);
+            FollowFocus(view, view);
+            _ActiveView = view;
             form.Show();
             return form;
+        }
+
+        /// <summary>Makes the view the active one whenever one of its controls gets the focus.</summary>
+        private static void FollowFocus(Control control, Control view)
+        {
+            control.GotFocus += delegate { _ActiveView = view; };
+            control.ControlAdded += delegate(object sender, ControlEventArgs e) { FollowFocus(e.Control, view); };
+            foreach (Control child in control.Controls)
+                FollowFocus(child, view);
         }
 
         /// <summary>Asks for the input file of a trace window and opens the window over it; a failure is shown.</summary>

@@ -233,10 +233,6 @@ namespace UDEStubs
         public int ClientRefs { get { return _iClientRefs; } }
         public int ReleasedResults { get { return _iReleasedResults; } }
 
-        /// <summary>Code position the core was asked to show last (address, kind).</summary>
-        public ulong LastShownCodePosition;
-        public tagTypeOfProfCodePos LastShownCodePositionKind;
-
         public void Advise(_UDEProfilingStateEvents sink) { _Sinks.Add(sink); }
         public void Unadvise(_UDEProfilingStateEvents sink) { _Sinks.Remove(sink); }
 
@@ -280,8 +276,7 @@ namespace UDEStubs
         }
         public void ShowCodePosition(ulong CodeLocation, tagTypeOfProfCodePos ePos)
         {
-            LastShownCodePosition = CodeLocation;
-            LastShownCodePositionKind = ePos;
+            GUIDesktopObjClass.ShowCode(CodeLocation);
         }
         void IUDEProfilingSupport2.CallbackProfilingStateChange(string CallbackFunc, int lNewState, object pDispSupp) { throw new NotImplementedException(); }
         void IUDEProfilingSupport2.Cleanup() { throw new NotImplementedException(); }

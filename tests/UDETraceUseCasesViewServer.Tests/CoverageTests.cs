@@ -75,7 +75,7 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
-        public void RangeMenu_ShowsTheRangesSourceLineChartAndItsCode()
+        public void RangeMenu_ShowsTheRangesSourceLineChart()
         {
             var host = Open();
             var menu = new ContextMenuStrip();
@@ -84,8 +84,6 @@ namespace UDETraceUseCasesViewServer.Tests
             CodeCoverageChartRangePage page = Window(host).FindRangePage("main");
             Assert.Same(page, Window(host).TabControl.SelectedTab);
             Assert.Equal(new[] { "Line 12=100", "Line 15=75" }, Bars(page));
-            Click(menu, "Show code of main");
-            Assert.Equal(0x80000000UL, host.Service.LastShownCodePosition);
         }
 
         [Fact]

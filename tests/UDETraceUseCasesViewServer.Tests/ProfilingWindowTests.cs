@@ -124,17 +124,6 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
-        public void ChartDoubleClick_ShowsTheCodeOfTheRange()
-        {
-            var host = Open(Input(TraceInput), byObject: true);
-            ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
-            DataPoint filter = All<Chart>(chart).Single().Series[0].Points.Single(p => p.AxisLabel == "filter");
-            CallProtected(chart, "OnMouseDblClick", filter);
-            Assert.Equal(0x80000100UL, host.Source.LastShownCodePosition);
-            Assert.Equal(tagTypeOfProfCodePos.PROFCODEPOS_RANGE, host.Source.LastShownCodePositionKind);
-        }
-
-        [Fact]
         public void CopyCommand_EnabledByTheSelectedPage()
         {
             var host = Open(Input(TraceInput), byObject: true);

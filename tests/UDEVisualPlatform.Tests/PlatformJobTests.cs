@@ -1,12 +1,16 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using IxmeVex.Framework.Windows.Forms.Controls;
 using UDELib;
+using UDEStubs;
+using UDETraceUseCasesViewServer;
 using Xunit;
 using Application = System.Windows.Forms.Application;
 
@@ -104,6 +108,21 @@ namespace UDEVisualPlatform.Tests
             Pump();
         }
 
+        private const string ProfilingInput = "main, 0x80000000, 0x100, 600, 60.0, 1\nfilter, 0x80000100, 0x80, 300, 30.0, 10\n";
+
+        private string Input(string name, string text)
+        {
+            string path = Path.Combine(_dir, name);
+            File.WriteAllText(path, text);
+            return path;
+        }
+
+        private static void DoubleClickBar(Control chartCtrl, string label)
+        {
+            DataPoint bar = Find<Chart>(chartCtrl).Series[0].Points.Single(p => p.AxisLabel == label);
+            Invoke(chartCtrl, chartCtrl.GetType(), "OnMouseDblClick", bar);
+        }
+
         private string SaveWorkspace(Form1 form, string name)
         {
             string path = Path.Combine(_dir, name);
@@ -119,7 +138,7 @@ namespace UDEVisualPlatform.Tests
             Form1 form = Start();
             Assert.Equal(FormWindowState.Normal, form.WindowState);
             Assert.Equal("UDE STK 5.2", form.Text);
-            Assert.Equal(new[] { "File", "Views", "Config", "Help" },
+            Assert.Equal(new[] { "File", "Edit", "Views", "Config", "Help" },
                 form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Where(i => i.Visible).Select(i => Plain(i.Text)));
             Assert.True(Toolbar(form).Visible);
             Assert.True(Find<ToolStripContainer>(form).TopToolStripPanel.Height >= Toolbar(form).Bounds.Bottom);
@@ -178,6 +197,40 @@ namespace UDEVisualPlatform.Tests
         }
 
         [Fact]
+        public void CopyPrintAndHelpGoToTheActiveViewEnabledByItsCommandState()
+        {
+            Form1 form = Start();
+            Assert.False(OpenMenu(form, "Edit", "Copy").Enabled);
+            var host = GUIDesktopObjClass.HostProfilingWindow(Input("prof.txt", ProfilingInput), new ProfilingSettingsStorage("test"), true);
+            TabControl tabs = ((ProfilingWindow)host.View).TabControl;
+            tabs.SelectedTab = tabs.TabPages.OfType<ProfilingSetupPage>().Single();
+            Assert.False(OpenMenu(form, "Edit", "Copy").Enabled);
+            Assert.False(OpenMenu(form, "File", "Print...").Enabled);
+            Assert.True(OpenMenu(form, "Help", "Help on active view").Enabled);
+            tabs.SelectedTab = tabs.TabPages.OfType<ProfilingViewPage>().Single();
+            Assert.True(OpenMenu(form, "Edit", "Copy").Enabled);
+            ToolStripMenuItem print = OpenMenu(form, "File", "Print...");
+            Assert.True(print.Enabled);
+
+            var dialogs = new List<string>();  // the view's print dialogs, cancelled
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                foreach (Form dialog in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                {
+                    dialogs.Add(dialog.Text);
+                    dialog.Close();
+                }
+            };
+            timer.Start();
+            print.PerformClick();
+            timer.Stop();
+            Assert.Contains("Print", dialogs);
+            host.Frame.Close();
+            Assert.False(OpenMenu(form, "Help", "Help on active view").Enabled);
+        }
+
+        [Fact]
         public void ToolbarContextMenuHidesAToolbarAndOffersSavingTheLayoutOnceAWorkspaceIsLoaded()
         {
             string path;
@@ -205,6 +258,20 @@ namespace UDEVisualPlatform.Tests
             Assert.Equal("Closes the workspace and returns to the default desktop", Panel(form, 0));
             Invoke(Menu(form, "File", "Close Workspace"), typeof(ToolStripItem), "OnMouseLeave", EventArgs.Empty);
             Assert.Equal("Ready", Panel(form, 0));
+        }
+
+        [Fact]
+        public void ShowCodeFromTheTraceChartsIsShownInTheStatusMessage()
+        {
+            Form1 form = Start();
+            var profiling = GUIDesktopObjClass.HostProfilingWindow(Input("prof.txt", ProfilingInput), new ProfilingSettingsStorage("test"), true);
+            Pump();
+            DoubleClickBar(Find<ProfilingChartCtrl>(profiling.View), "filter");
+            Assert.Equal("Show code at 0x80000100", Panel(form, 0));
+            var coverage = GUIDesktopObjClass.HostCoverageWindow(Input("cov.txt", "range main, 0x80000200, 0x40, 87.5\n"), new ProfilingSettingsStorage("test"), null);
+            Pump();
+            DoubleClickBar(Find<CoverageChartPageCtrl>(coverage.View), "main");
+            Assert.Equal("Show code at 0x80000200", Panel(form, 0));
         }
 
         [Fact]
