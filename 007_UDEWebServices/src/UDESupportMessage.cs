@@ -95,6 +95,14 @@ namespace UDEWebServices
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing)
+            {
+                // closes the files opened for the attachments, which Mono's MailMessage.Dispose leaves open
+                foreach (Attachment attachment in Attachments)
+                {
+                    attachment.Dispose();
+                }
+            }
             base.Dispose(disposing);
             if (disposing)
             {

@@ -78,6 +78,7 @@ namespace UDEWebServices.Tests
         [InlineData("s3cret")]
         public void SupportRequest_FilledFromWorkspace_EditedAndSavedAsZip(string password)
         {
+            Write("UDE.ini", "[Support]\nPhoneNumber=42");
             using (var form = new SupportMailform())
             {
                 ((ISupportMailform)form).WorkspaceObject = _workspace;
@@ -99,7 +100,7 @@ namespace UDEWebServices.Tests
 
                 using (var zip = new ZipFile(zipPath))
                 {
-                    Assert.Equal(new[] { "My.wsx", "Target.cfg", "UDE Support Request.html", "UDEStatusReport.txt" },
+                    Assert.Equal(new[] { "My.wsx", "Target.cfg", "UDE Support Request.html", "UDE.ini", "UDEStatusReport.txt" },
                                  zip.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n, StringComparer.Ordinal));
                     Assert.All(zip.Cast<ZipEntry>(), e => Assert.Equal(password.Length > 0, e.IsCrypted));
                     if (password.Length > 0)
@@ -111,6 +112,10 @@ namespace UDEWebServices.Tests
                     Assert.Contains("<pre>ACME Embedded</pre>", ReadEntry(zip, "UDE Support Request.html"));
                 }
             }
+            // closing the form keeps the edits in UDE.ini, which the ZIP's attachment had open
+            string[] ini = File.ReadAllLines(_workspace.PersonalUDEIniPath);
+            Assert.Contains("PhoneNumber=42", ini);
+            Assert.Contains("Company=ACME Embedded", ini);
         }
 
         [Fact]
