@@ -223,6 +223,11 @@ namespace UDEStubs
 
         public IEnumerator GetEnumerator() { return _Sources.GetEnumerator(); }
 
+        /// <summary>A profiling source comes into the object model while a window is open over it.</summary>
+        public void Add(IUDEProfilingSupport source) { _Sources.Add(source); }
+
+        public void Remove(IUDEProfilingSupport source) { _Sources.Remove(source); }
+
         public string get_Name(object Idx) { return _Sources[Convert.ToInt32(Idx)].ProfilingSourceName; }
     }
 }

@@ -32,20 +32,24 @@ namespace UDELib
         partial void OpenProfilingWindow()
         {
             OpenOverInputFile("Open profiling input file", "Profiling input files (*.txt;*.csv)|*.txt;*.csv|All files (*.*)|*.*", "Profiling window",
-                file => HostProfilingWindow(file, _ProfilingWindowStorage, true, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling)));
+                file => HostProfilingWindow(file, _ProfilingWindowStorage, _workspace, new TraceTemplateCollection(_TemplateLibrary, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling)));
         }
 
         /// <summary>
-        /// Opens the profiling window over the profiling source of the input file, as the core does: create, Init,
-        /// InitFuncServerIntf, RestoreSettings, show, attach the source (by its name, or by the object itself with the
-        /// trace use-case templates) and open the first template's page;
-        /// closing the frame stores the settings and cleans the view server up.
+        /// Opens the profiling window over the profiling source of the input file, as the core does: the source goes
+        /// into the object model of the workspace's active core (of a core of the window's own without a workspace);
+        /// create, Init, InitFuncServerIntf, RestoreSettings, show, attach the source (an IP-polling one by its name,
+        /// a trace one by the object itself with the trace use-case templates) and open the first template's page;
+        /// closing the frame stores the settings, cleans the view server up and takes the source out of the core.
         /// </summary>
-        public static ProfilingWindowHost HostProfilingWindow(string strInputFile, DIUDEStorage storage, bool bAttachByObject, IUECUseCaseTraceTemplateCollection templates = null)
+        public static ProfilingWindowHost HostProfilingWindow(string strInputFile, DIUDEStorage storage, Workspace workspace, IUECUseCaseTraceTemplateCollection templates = null)
         {
             ProfilingWindowHost host = new ProfilingWindowHost();
             host.Source = new ProfilingSupport(strInputFile);
-            host.DebugServer = new CoreDebugServer("Core0", host.Source);
+            host.DebugServer = workspace != null ? (CoreDebugServer)workspace.ActiveDebugServer : new CoreDebugServer("Core0");
+            ProfilingSourceList sources = (ProfilingSourceList)host.DebugServer.Debugger.ProfilingSources;
+            sources.Add(host.Source);
+            bool bAttachByObject = host.Source.TypeOfProfiling != tagTypeOfFunctionProfiling.TYPEOFFUNCPROF_IP_POLLING;
             host.View = (Control)CreateByProgId(ProfilingWindowProgId);
 
             IUdeViewSrv2 viewSrv = (IUdeViewSrv2)host.View;
@@ -60,7 +64,7 @@ namespace UDELib
             object pvaOut = null;
             ((IOleCommandTarget)host.View).Exec(ref cmdGroup, ProfilingWindowAttachCmd, 0, ref pvaIn, ref pvaOut);
             host.Frame.Text = viewSrv.GetTitle();
-            OpenTemplateParameterView(host.View, templates);
+            OpenTemplateParameterView(host.View, bAttachByObject ? templates : null);
 
             Type sinkType = host.View.GetType().Assembly.GetType("UDETraceUseCasesViewServer.ProfilingStateEvents");
             _UDEProfilingStateEvents sink = (_UDEProfilingStateEvents)Activator.CreateInstance(sinkType, host.View);
@@ -71,6 +75,7 @@ namespace UDELib
                 viewSrv.StoreSettings();
                 viewSrv.Cleanup();
                 host.Source.Unadvise(sink);
+                sources.Remove(host.Source);
             };
             return host;
         }

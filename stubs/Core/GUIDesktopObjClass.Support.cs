@@ -1,6 +1,7 @@
 // Stand-in for the native debugger core's Help menu command that shows the support request form: the core creates
 // the form by its ProgId, hands it its workspace object and shows it as a dialog. Here the workspace object is
-// UDEStubs.SupportRequestWorkspace over the personal UDE directory, and the form is shown in a plain Form.
+// the session's workspace while a workspace is open, else a UDEStubs.SupportRequestWorkspace over the personal UDE
+// directory, and the form is shown in a plain Form.
 using System.Windows.Forms;
 using UDEStubs;
 
@@ -11,7 +12,7 @@ namespace UDELib
         partial void OpenSupportRequestForm()
         {
             var form = (Control)CreateByProgId("UDESTK.SupportMailform.5.2");
-            ((ISupportMailform)form).WorkspaceObject = new SupportRequestWorkspace(SupportRequestWorkspace.DefaultPersonalUDEDir);
+            ((ISupportMailform)form).WorkspaceObject = (object)_workspace ?? new SupportRequestWorkspace(SupportRequestWorkspace.DefaultPersonalUDEDir);
             ShowHosted(form, "UDE Support Request");
         }
     }

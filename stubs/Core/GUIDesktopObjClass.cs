@@ -47,6 +47,7 @@ namespace UDELib
         private Dictionary<string, string> _desktopNodes;
         private Dictionary<string, string> _workspaceNodes;
         private string _workspacePath;
+        private Workspace _workspace; // the session's workspace object, while a workspace is open
         private bool _workspaceSequence;
 
         private bool _visibilityGroupsEnabled;
@@ -306,6 +307,7 @@ namespace UDELib
 
             _workspacePath = path;
             _workspaceNodes = nodes;
+            _workspace = new Workspace(this) { WorkspaceFile = path };
             _platform.ApplyLayoutChanges(0);
             FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_START, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_SETTINGS,
                 tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_FRAME, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_TOOLBARS,
@@ -324,6 +326,8 @@ namespace UDELib
             if (_workspaceNodes == null || renamed)
                 _workspaceNodes = new Dictionary<string, string>(_workspaceNodes ?? _desktopNodes);
             _workspacePath = path;
+            _workspace = _workspace ?? new Workspace(this);
+            _workspace.WorkspaceFile = path;
             FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_STORE_SETTINGS);
             WriteNodes(path, _workspaceNodes);
             if (renamed)
@@ -340,6 +344,7 @@ namespace UDELib
             WriteNodes(path, _workspaceNodes);
             _workspacePath = null;
             _workspaceNodes = null;
+            _workspace = null;
             _platform.WorkspaceStateChange(tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_COMPLETE);
             _platform.ApplyLayoutChanges(1);
 

@@ -1,23 +1,35 @@
 // Stand-in for the native debugger core's workspace (IUDEWorkspace, IUDEWspManager): it holds the loaded core
 // debuggers (debug servers), names the active one, and fires the workspace events (_IIUDEWorkspaceEvents) when a
-// debugger is loaded.
+// debugger is loaded. The session's workspace, which the core creates while a workspace is open, is also the
+// ISupportRequestHelper of the support forms (its file is the open workspace; SaveWorkspace saves it through the core).
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Runtime.InteropServices;
 using System.Runtime.InteropServices.ComTypes;
 using UDELib;
 
 namespace UDEStubs
 {
-    public class Workspace : IUDEWorkspace, IUDEWspManager, IConnectionPointContainer
+    public class Workspace : SupportRequestWorkspace, IUDEWorkspace, IUDEWspManager, IConnectionPointContainer
     {
         private const int E_INVALIDARG = unchecked((int)0x80070057);
 
         private readonly List<CoreDebugServer> _debuggers = new List<CoreDebugServer>();
 
-        public Workspace()
+        private readonly GUIDesktopObjClass _core;
+
+        public Workspace() : this(null)
         {
+        }
+
+        /// <summary>The session's workspace of the core, with its one core debugger; the personal UDE directory is the desktop layout's.</summary>
+        public Workspace(GUIDesktopObjClass core) : base(Path.GetDirectoryName(GUIDesktopObjClass.DesktopStateFile))
+        {
+            _core = core;
             WorkspaceEvents = new EventConnectionPoint(typeof(_IIUDEWorkspaceEvents).GUID, this);
+            if (core != null)
+                _debuggers.Add(new CoreDebugServer("Core0"));
         }
 
         public EventConnectionPoint WorkspaceEvents { get; }
@@ -52,6 +64,12 @@ namespace UDEStubs
             EventConnectionPoint.Find(riid, out ppCP, WorkspaceEvents);
         }
 
+        public bool SaveWorkspace()
+        {
+            _core.SaveWorkspace(WorkspaceFile);
+            return true;
+        }
+
         public void EnumConnectionPoints(out IEnumConnectionPoints ppEnum) => throw new NotImplementedException();
         public object GetDbgSvr(IUDECoreInfo pICoreInfo) => throw new NotImplementedException();
         public IUDECoreInfo GetCoreInfoObj(object pDbgSvr) => throw new NotImplementedException();
@@ -60,7 +78,6 @@ namespace UDEStubs
         public int VisibleNameInstances(string wszCoreName) => throw new NotImplementedException();
         public void ShowRunControlManagerDialog(ref _RemotableHandle hParent) => throw new NotImplementedException();
         public bool OpenWorkspace(string pszWspFile, bool bEnableUserInput, bool bReseved) => throw new NotImplementedException();
-        public bool SaveWorkspace() => throw new NotImplementedException();
         public bool CreateNewWorkspace(string pszWspFile, bool bEnableUserInput, bool bReseved) => throw new NotImplementedException();
         public bool CloseWorkspace() => throw new NotImplementedException();
         public bool SaveWorkspaceAs(string pszNewSavedWspName) => throw new NotImplementedException();

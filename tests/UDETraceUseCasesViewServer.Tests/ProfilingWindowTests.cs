@@ -28,9 +28,9 @@ namespace UDETraceUseCasesViewServer.Tests
 
         private string Input(string text, string name = "demo.txt") { return WriteFile(text, name); }
 
-        private GUIDesktopObjClass.ProfilingWindowHost Open(string inputFile, bool byObject = false, DIUDEStorage storage = null)
+        private GUIDesktopObjClass.ProfilingWindowHost Open(string inputFile, DIUDEStorage storage = null, Workspace workspace = null)
         {
-            var host = GUIDesktopObjClass.HostProfilingWindow(inputFile, storage ?? new ProfilingSettingsStorage("test"), byObject);
+            var host = GUIDesktopObjClass.HostProfilingWindow(inputFile, storage ?? new ProfilingSettingsStorage("test"), workspace);
             _frames.Add(host.Frame);
             Pump();
             return host;
@@ -48,7 +48,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void AttachByObject_TraceSourceIsAttachedAndTitled()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             ProfilingWindow window = Window(host);
             Assert.Same(host.Source, window.ProfilingSource);
             Assert.True(window.IsTraceProfiling);
@@ -57,10 +57,15 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
-        public void AttachByName_FindsTheSourceInTheObjectModel()
+        public void AttachByName_FindsTheSourceInTheObjectModelOfTheWorkspacesActiveCore()
         {
-            var host = Open(Input(IPInput));
+            var workspace = new Workspace();
+            workspace.LoadDebugger(new CoreDebugServer("TC0"));
+            workspace.LoadDebugger(new CoreDebugServer("TC1"));
+            workspace.ActiveIndex = 1;
+            var host = Open(Input(IPInput), workspace: workspace);
             ProfilingWindow window = Window(host);
+            Assert.Same(workspace.ActiveDebugServer, window.GetDbgServer());
             Assert.Same(host.Source, window.ProfilingSource);
             Assert.Equal("DemoIP", window.ProfilingSourceName);
             Assert.True(window.IsIPPollProfiling);
@@ -88,7 +93,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void ViewModeSwitch_SeparateTabsAndBackToSplitView()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             ProfilingWindow window = Window(host);
             var menu = new ContextMenuStrip();
             window.FillViewModeContextMenu(menu);
@@ -110,7 +115,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void ChartSort_OrdersTheBarsByPercent()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
             var menu = new ContextMenuStrip();
             CallProtected(chart, "FillContextMenu", menu, null);
@@ -126,7 +131,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void ChartDoubleClick_ShowsTheCodeOfTheRange()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
             DataPoint filter = All<Chart>(chart).Single().Series[0].Points.Single(p => p.AxisLabel == "filter");
             CallProtected(chart, "OnMouseDblClick", filter);
@@ -137,7 +142,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void CopyCommand_EnabledByTheSelectedPage()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             ProfilingWindow window = Window(host);
             var target = (IOleCommandTarget)window;
             Guid standard = Guid.Empty;
@@ -155,7 +160,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void ChartZoom_KeysZoomAndResetTheRangeAxis()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
             Chart chart1 = All<Chart>(chart).Single();
             chart1.ChartAreas[0].CursorX.Position = 0;  // where the user clicked
@@ -171,7 +176,7 @@ namespace UDETraceUseCasesViewServer.Tests
         public void ManualRefresh_OfferedWhenTheSourceAsksAndReadsNewResults()
         {
             string file = Input("refresh=manual\n" + TraceInput);
-            var host = Open(file, byObject: true);
+            var host = Open(file);
             ProfilingWindow window = Window(host);
             Assert.True(window.ManualTraceDataRefreshEnabled);
             File.WriteAllText(file, "refresh=manual\nmain, 0x80000000, 0x100, 5, 1.0, 1\n");
@@ -180,14 +185,14 @@ namespace UDETraceUseCasesViewServer.Tests
             Click(menu, "Refresh profiling data");
             ListView table = All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single();
             Assert.Equal("main", table.Items.Cast<ListViewItem>().Single().Text);
-            Assert.False(Window(Open(Input(TraceInput, "auto.txt"), byObject: true)).ManualTraceDataRefreshEnabled);
+            Assert.False(Window(Open(Input(TraceInput, "auto.txt"))).ManualTraceDataRefreshEnabled);
         }
 
         [Fact]
         public void FullReport_IsWrittenAndShownOnAReportPage()
         {
             string file = Input(TraceInput);
-            var host = Open(file, byObject: true);
+            var host = Open(file);
             ProfilingWindow window = Window(host);
             var menu = new ContextMenuStrip();
             window.HTMLReport.FillContextMenu(menu);
@@ -208,7 +213,7 @@ namespace UDETraceUseCasesViewServer.Tests
         public void ReportDialog_ReportsOnlyTheCheckedRanges()
         {
             string file = Input(TraceInput);
-            var host = Open(file, byObject: true);
+            var host = Open(file);
             ProfilingWindow window = Window(host);
             using (var dialog = new ProfilingReportDialog(window.HTMLReport.LastDataSet, window.HTMLReport))
             {
@@ -225,7 +230,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void AutomaticReport_AtTheEndForTheMatchingRanges()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             ProfilingWindow window = Window(host);
             ProfilingSetupPage setup = window.TabControl.TabPages.OfType<ProfilingSetupPage>().Single();
             window.TabControl.SelectedTab = setup;
@@ -252,7 +257,7 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             string file = Input(TraceInput);
             var storage = new ProfilingSettingsStorage("session");
-            var host = Open(file, byObject: true, storage: storage);
+            var host = Open(file, storage);
             ProfilingWindow window = Window(host);
             window.ProfViewMode = ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels;
             window.HTMLReport.RangeMaskCollection.Add("ma*");
@@ -260,7 +265,7 @@ namespace UDETraceUseCasesViewServer.Tests
             host.Frame.Close();
             Assert.Equal(0, host.Source.ClientRefs);
 
-            ProfilingWindow again = Window(Open(file, byObject: true, storage: storage));
+            ProfilingWindow again = Window(Open(file, storage));
             Assert.Equal(ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels, again.ProfViewMode);
             Assert.Equal(new[] { "ma*" }, again.HTMLReport.RangeMaskCollection);
             Assert.Equal(Path.Combine(_dir, "old.htm"), again.TabControl.TabPages.OfType<ProfilingReportPage>().Single().CurrentReportPage);
@@ -269,7 +274,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void Cleanup_ReleasesTheSourceAndItsResults()
         {
-            var host = Open(Input(TraceInput), byObject: true);
+            var host = Open(Input(TraceInput));
             host.Frame.Close();
             Assert.Equal(0, host.Source.ClientRefs);
             Assert.Equal(1, host.Source.ReleasedResults);

@@ -22,7 +22,7 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             string input = WriteFile("source=DemoTrace\nmain, 0x80000000, 0x100, 600, 60.0, 1\n", "demo.txt");
             TraceTemplateLibrary library = TraceTemplateLibrary.CreateDefault();
-            var host = GUIDesktopObjClass.HostProfilingWindow(input, new ProfilingSettingsStorage("test"), true,
+            var host = GUIDesktopObjClass.HostProfilingWindow(input, new ProfilingSettingsStorage("test"), null,
                 new TraceTemplateCollection(library, tagTraceUseCaseType.TRACEUSECASETYPE_Profiling));
             _frames.Add(host.Frame);
 

@@ -119,6 +119,34 @@ namespace UDEWebServices.Tests
         }
 
         [Fact]
+        public void SupportRequest_FromTheProgramWithAWorkspaceOpen_SavesTheWorkspaceIntoTheZip()
+        {
+            GUIDesktopObjClass.DesktopStateFile = Path.Combine(_dir, "UDEDesktop.xml");
+            using (var program = new UDEVisualPlatform.Form1(new string[0]))
+            {
+                program.Show();
+                System.Windows.Forms.Application.DoEvents(); // the core starts after the window
+                var core = (GUIDesktopObjClass)program.UDEFrameworkObject;
+                string wsx = Path.Combine(_dir, "my.wsx");
+                core.SaveWorkspace(wsx);
+                File.Delete(wsx);
+                core.ExecCommand(GUIDesktopObjClass.IdSupportRequest);
+                Form host = System.Windows.Forms.Application.OpenForms.Cast<Form>().Last();
+                var form = host.Controls.OfType<SupportMailform>().Single();
+                Assert.Equal(wsx, Find<TextBox>(form, "Workspace").Text);
+
+                string zipPath = Path.Combine(_dir, "request.zip");
+                Find<TextBox>(form, "ZIPPath").Text = zipPath;
+                ClickAndAnswer(form, "SaveZIPButton");
+                using (var zip = new ZipFile(zipPath))
+                {
+                    Assert.Contains("PersistanceNode", ReadEntry(zip, "my.wsx"));
+                }
+                host.Close();
+            }
+        }
+
+        [Fact]
         public void SupportRequest_EmptyZipPath_ReportsFailureAndWritesNothing()
         {
             using (var form = new SupportMailform())
