@@ -19,10 +19,12 @@ namespace UDELib
     {
         // menu categories and toolbar
         public const uint CatFile = 1, CatViews = 2, CatConfig = 3, CatHelp = 4, ToolbarStandard = 1;
+        public const uint CatWindow = 5; // filled by the platform's MDI container
 
         // commands
         public const uint IdOpenWorkspace = 100, IdSaveWorkspace = 101, IdSaveWorkspaceAs = 102, IdCloseWorkspace = 103, IdExit = 104;
         public const uint IdProfiling = 200, IdCoverage = 201, IdTemplates = 202;
+        public const uint IdBreakpoints = 203;
         public const uint IdVisibilityGroupPopup = 210, IdGroupDebug = 211, IdGroupTrace = 212, IdVisibilityGroups = 213;
         public const uint IdShowTime = 300, IdPanelTooltips = 301, IdTitleFullPath = 302, IdMinTabWidth = 303;
         public const uint IdSupportRequest = 400;
@@ -86,11 +88,14 @@ namespace UDELib
             AddMenu(CatViews, IdProfiling, "Profiling", "&Profiling...", null, "Opens the profiling window");
             AddMenu(CatViews, IdCoverage, "Coverage", "Code &coverage...", null, "Opens the code coverage window");
             AddMenu(CatViews, IdTemplates, "Templates", "&Use-case templates...", null, "Opens the use-case template manager");
+            AddMenu(CatViews, IdBreakpoints, "Breakpoints", "&Breakpoints", null, "Opens the breakpoint window");
             _platform.AddMenu(CatViews, uint.MaxValue, null, null, null);
             AddMenu(CatViews, IdVisibilityGroups, "VisibilityGroups", "Visibility &groups", null, "Switches the visibility groups on or off");
             AddPopup(CatViews, IdVisibilityGroupPopup, uint.MaxValue, "VisibilityGroup", "&Visibility group", "Selects the visibility group");
             AddPopup(CatViews, IdVisibilityGroupPopup, IdGroupDebug, "Debug", "&Debug", "Shows the windows of the Debug group");
             AddPopup(CatViews, IdVisibilityGroupPopup, IdGroupTrace, "Trace", "&Trace", "Shows the windows of the Trace group");
+
+            _platform.MenuCategory(CatWindow, 0, "WindowSubMenu", "&Window");
 
             _platform.MenuCategory(CatConfig, 0, "ConfigSubMenu", "&Config");
             AddMenu(CatConfig, IdShowTime, "ShowTime", "Show &time in status bar", "F7", "Shows the current time in the status bar");
@@ -167,6 +172,9 @@ namespace UDELib
                     break;
                 case IdTemplates:
                     OpenTemplateManager();
+                    break;
+                case IdBreakpoints:
+                    OpenBreakpointWindow();
                     break;
                 case IdSupportRequest:
                     OpenSupportRequestForm();

@@ -119,7 +119,7 @@ namespace UDEVisualPlatform.Tests
             Form1 form = Start();
             Assert.Equal(FormWindowState.Normal, form.WindowState);
             Assert.Equal("UDE STK 5.2", form.Text);
-            Assert.Equal(new[] { "File", "Views", "Config", "Help" },
+            Assert.Equal(new[] { "File", "Views", "Window", "Config", "Help" },
                 form.MainMenuStrip.Items.OfType<ToolStripMenuItem>().Where(i => i.Visible).Select(i => Plain(i.Text)));
             Assert.True(Toolbar(form).Visible);
             Assert.True(Find<ToolStripContainer>(form).TopToolStripPanel.Height >= Toolbar(form).Bounds.Bottom);
@@ -137,6 +137,39 @@ namespace UDEVisualPlatform.Tests
             Assert.Equal(new[] { "Debug", "Trace" },
                 Menu(form, "Views", "Visibility group").DropDownItems.Cast<ToolStripItem>().Select(i => Plain(i.Text)));
             Assert.Contains(Menu(form, "Config").DropDownItems.Cast<ToolStripItem>(), i => Plain(i.Text) == "Customize Toolbars");
+        }
+
+        [Fact]
+        public void WindowMenuSwitchesBetweenTabbedAndMDIMode()
+        {
+            Form1 form = Start();
+            InnerPanel inner = Find<InnerPanel>(form);
+            OpenMenu(form, "Window", "Multiple Document Interface").PerformClick();
+            Assert.True(inner.ActiveMDIContainer);
+            OpenMenu(form, "Window", "Tabbed Document Interface").PerformClick();
+            Assert.False(inner.ActiveMDIContainer);
+        }
+
+        [Fact]
+        public void ViewsBreakpointsReportsThatMonoCannotLoadTheWindowAndTheProgramGoesOn()
+        {
+            Form1 form = Start();
+            string text = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box == null)
+                    return;
+                timer.Dispose();
+                text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+                box.Close();
+            };
+            timer.Start();
+            Menu(form, "Views", "Breakpoints").PerformClick();
+            Pump();
+            Assert.Contains("WindowsFormsIntegration", text);
+            Assert.False(form.IsDisposed);
         }
 
         [Fact]
