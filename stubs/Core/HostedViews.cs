@@ -18,33 +18,6 @@ namespace UDELib
         partial void OpenTemplateManager();
         partial void OpenSupportRequestForm();
 
-        /// <summary>
-        /// Opens the breakpoint window over the session's workspace, as the core initialises its view servers: create,
-        /// Init, InitFuncServerIntf, RestoreSettings, show; closing the frame stores the settings and cleans it up.
-        /// A window that cannot be created (Mono has no WPF) is reported and the program goes on.
-        /// </summary>
-        private void OpenBreakpointWindow()
-        {
-            try
-            {
-                var view = (Control)CreateByProgId("UDESTK.BreakpointWin.5.2");
-                var viewSrv = (IUdeViewSrv2)view;
-                viewSrv.Init(_workspace, new UDEStubs.ProfilingSettingsStorage("UDEBreakpointWin"));
-                Guid cmdGroup = Guid.Empty;
-                viewSrv.InitFuncServerIntf(_workspace, ref cmdGroup, 0);
-                viewSrv.RestoreSettings();
-                ShowHosted(view, viewSrv.GetTitle()).FormClosing += delegate
-                {
-                    viewSrv.StoreSettings();
-                    viewSrv.Cleanup();
-                };
-            }
-            catch (Exception e)
-            {
-                MessageBox.Show(e.Message, "Breakpoints", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-        }
-
         /// <summary>Creates the class whose [ProgId] is progId, from the assemblies beside the program.</summary>
         internal static object CreateByProgId(string progId)
         {
@@ -94,6 +67,33 @@ namespace UDELib
                 {
                     MessageBox.Show(e.Message, strCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Opens the breakpoint window over the session's workspace, as the core initialises its view servers: create,
+        /// Init, InitFuncServerIntf, RestoreSettings, show; closing the frame stores the settings and cleans it up.
+        /// A window that cannot be created (Mono has no WPF) is reported and the program goes on.
+        /// </summary>
+        private void OpenBreakpointWindow()
+        {
+            try
+            {
+                var view = (Control)CreateByProgId("UDESTK.BreakpointWin.5.2");
+                var viewSrv = (IUdeViewSrv2)view;
+                viewSrv.Init(_workspace, new UDEStubs.ProfilingSettingsStorage("UDEBreakpointWin"));
+                Guid cmdGroup = Guid.Empty;
+                viewSrv.InitFuncServerIntf(_workspace, ref cmdGroup, 0);
+                viewSrv.RestoreSettings();
+                ShowHosted(view, viewSrv.GetTitle()).FormClosing += delegate
+                {
+                    viewSrv.StoreSettings();
+                    viewSrv.Cleanup();
+                };
+            }
+            catch (Exception e)
+            {
+                MessageBox.Show(e.Message, "Breakpoints", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
