@@ -19,11 +19,13 @@ namespace UDELib
     {
         // menu categories and toolbar
         public const uint CatFile = 1, CatViews = 2, CatConfig = 3, CatHelp = 4, ToolbarStandard = 1;
+        public const uint CatWindow = 5; // filled by the platform's MDI container
         public const uint CatEdit = 6;
 
         // commands
         public const uint IdOpenWorkspace = 100, IdSaveWorkspace = 101, IdSaveWorkspaceAs = 102, IdCloseWorkspace = 103, IdExit = 104;
         public const uint IdProfiling = 200, IdCoverage = 201, IdTemplates = 202;
+        public const uint IdBreakpoints = 203;
         public const uint IdVisibilityGroupPopup = 210, IdGroupDebug = 211, IdGroupTrace = 212, IdVisibilityGroups = 213;
         public const uint IdShowTime = 300, IdPanelTooltips = 301, IdTitleFullPath = 302, IdMinTabWidth = 303;
         public const uint IdSupportRequest = 400;
@@ -49,6 +51,7 @@ namespace UDELib
         private Dictionary<string, string> _desktopNodes;
         private Dictionary<string, string> _workspaceNodes;
         private string _workspacePath;
+        private Workspace _workspace; // the session's workspace object, while a workspace is open
         private bool _workspaceSequence;
 
         private bool _visibilityGroupsEnabled;
@@ -92,11 +95,14 @@ namespace UDELib
             AddMenu(CatViews, IdProfiling, "Profiling", "&Profiling...", null, "Opens the profiling window");
             AddMenu(CatViews, IdCoverage, "Coverage", "Code &coverage...", null, "Opens the code coverage window");
             AddMenu(CatViews, IdTemplates, "Templates", "&Use-case templates...", null, "Opens the use-case template manager");
+            AddMenu(CatViews, IdBreakpoints, "Breakpoints", "&Breakpoints", null, "Opens the breakpoint window");
             _platform.AddMenu(CatViews, uint.MaxValue, null, null, null);
             AddMenu(CatViews, IdVisibilityGroups, "VisibilityGroups", "Visibility &groups", null, "Switches the visibility groups on or off");
             AddPopup(CatViews, IdVisibilityGroupPopup, uint.MaxValue, "VisibilityGroup", "&Visibility group", "Selects the visibility group");
             AddPopup(CatViews, IdVisibilityGroupPopup, IdGroupDebug, "Debug", "&Debug", "Shows the windows of the Debug group");
             AddPopup(CatViews, IdVisibilityGroupPopup, IdGroupTrace, "Trace", "&Trace", "Shows the windows of the Trace group");
+
+            _platform.MenuCategory(CatWindow, 0, "WindowSubMenu", "&Window");
 
             _platform.MenuCategory(CatConfig, 0, "ConfigSubMenu", "&Config");
             AddMenu(CatConfig, IdShowTime, "ShowTime", "Show &time in status bar", "F7", "Shows the current time in the status bar");
@@ -176,6 +182,9 @@ namespace UDELib
                     break;
                 case IdTemplates:
                     OpenTemplateManager();
+                    break;
+                case IdBreakpoints:
+                    OpenBreakpointWindow();
                     break;
                 case IdSupportRequest:
                     OpenSupportRequestForm();
@@ -325,6 +334,7 @@ namespace UDELib
 
             _workspacePath = path;
             _workspaceNodes = nodes;
+            _workspace = new Workspace(this) { WorkspaceFile = path };
             _platform.ApplyLayoutChanges(0);
             FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_START, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_SETTINGS,
                 tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_FRAME, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_TOOLBARS,
@@ -343,6 +353,8 @@ namespace UDELib
             if (_workspaceNodes == null || renamed)
                 _workspaceNodes = new Dictionary<string, string>(_workspaceNodes ?? _desktopNodes);
             _workspacePath = path;
+            _workspace = _workspace ?? new Workspace(this);
+            _workspace.WorkspaceFile = path;
             FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_STORE_SETTINGS);
             WriteNodes(path, _workspaceNodes);
             if (renamed)
@@ -359,6 +371,7 @@ namespace UDELib
             WriteNodes(path, _workspaceNodes);
             _workspacePath = null;
             _workspaceNodes = null;
+            _workspace = null;
             _platform.WorkspaceStateChange(tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_COMPLETE);
             _platform.ApplyLayoutChanges(1);
 

@@ -78,6 +78,7 @@ namespace UDEWebServices.Tests
         [InlineData("s3cret")]
         public void SupportRequest_FilledFromWorkspace_EditedAndSavedAsZip(string password)
         {
+            Write("UDE.ini", "[Support]\nPhoneNumber=42");
             using (var form = new SupportMailform())
             {
                 ((ISupportMailform)form).WorkspaceObject = _workspace;
@@ -99,7 +100,7 @@ namespace UDEWebServices.Tests
 
                 using (var zip = new ZipFile(zipPath))
                 {
-                    Assert.Equal(new[] { "My.wsx", "Target.cfg", "UDE Support Request.html", "UDEStatusReport.txt" },
+                    Assert.Equal(new[] { "My.wsx", "Target.cfg", "UDE Support Request.html", "UDE.ini", "UDEStatusReport.txt" },
                                  zip.Cast<ZipEntry>().Select(e => e.Name).OrderBy(n => n, StringComparer.Ordinal));
                     Assert.All(zip.Cast<ZipEntry>(), e => Assert.Equal(password.Length > 0, e.IsCrypted));
                     if (password.Length > 0)
@@ -110,6 +111,38 @@ namespace UDEWebServices.Tests
                     Assert.Equal("[Target]", ReadEntry(zip, "Target.cfg"));
                     Assert.Contains("<pre>ACME Embedded</pre>", ReadEntry(zip, "UDE Support Request.html"));
                 }
+            }
+            // closing the form keeps the edits in UDE.ini, which the ZIP's attachment had open
+            string[] ini = File.ReadAllLines(_workspace.PersonalUDEIniPath);
+            Assert.Contains("PhoneNumber=42", ini);
+            Assert.Contains("Company=ACME Embedded", ini);
+        }
+
+        [Fact]
+        public void SupportRequest_FromTheProgramWithAWorkspaceOpen_SavesTheWorkspaceIntoTheZip()
+        {
+            GUIDesktopObjClass.DesktopStateFile = Path.Combine(_dir, "UDEDesktop.xml");
+            using (var program = new UDEVisualPlatform.Form1(new string[0]))
+            {
+                program.Show();
+                System.Windows.Forms.Application.DoEvents(); // the core starts after the window
+                var core = (GUIDesktopObjClass)program.UDEFrameworkObject;
+                string wsx = Path.Combine(_dir, "my.wsx");
+                core.SaveWorkspace(wsx);
+                File.Delete(wsx);
+                core.ExecCommand(GUIDesktopObjClass.IdSupportRequest);
+                Form host = System.Windows.Forms.Application.OpenForms.Cast<Form>().Last();
+                var form = host.Controls.OfType<SupportMailform>().Single();
+                Assert.Equal(wsx, Find<TextBox>(form, "Workspace").Text);
+
+                string zipPath = Path.Combine(_dir, "request.zip");
+                Find<TextBox>(form, "ZIPPath").Text = zipPath;
+                ClickAndAnswer(form, "SaveZIPButton");
+                using (var zip = new ZipFile(zipPath))
+                {
+                    Assert.Contains("PersistanceNode", ReadEntry(zip, "my.wsx"));
+                }
+                host.Close();
             }
         }
 
