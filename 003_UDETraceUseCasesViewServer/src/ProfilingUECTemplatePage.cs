@@ -24,6 +24,8 @@ namespace UDETraceUseCasesViewServer
             _Editor = new GtqConfigRootPanel();
             _Editor.Dock = DockStyle.Fill;
             Controls.Add(_Editor);
+            _Editor.LibraryList.Dock = DockStyle.Right;
+            Controls.Add(_Editor.LibraryList);
         }
 
         /// <summary>

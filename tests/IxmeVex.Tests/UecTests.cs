@@ -125,12 +125,15 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
-        public void DropsALibraryBlockIn()
+        public void DropsABlockOfTheLibraryListIn()
         {
-            DragAndDrop(new LtqConfigBlock(_config.Library().ElementAt(0)), Blocks(_root)[1], true);
+            Assert.Equal(new[] { "1: Data Access", "2: Code Range", "3: Counter" }, _root.LibraryList.Items.Cast<object>().Select(i => i.ToString()));
+            DragAndDrop(_root.LibraryList.Items[0], Blocks(_root)[1], true);
             string[] order = { "Data Access", "Data Access", "Code Range", "Trace Stop" };
             Assert.Equal(order, Blocks(_root).Select(b => b.AccessibleName));
             Assert.Equal(order, ServerBlockNames());
+            _root.ClearGtqConfig();
+            Assert.Empty(_root.LibraryList.Items);
         }
 
         [Fact]

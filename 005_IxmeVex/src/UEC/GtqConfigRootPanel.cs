@@ -11,7 +11,7 @@ namespace IxmeVex.UEC
     /// <summary>
     /// The editor of a GTQ configuration: shows the configuration blocks of the configuration's task, one
     /// GtqConfigBlock each, and follows the configuration server's events (_IGtqConfigEvents).
-    /// A host adds it to a page (Dock = Fill) and hands it the configuration with SetGtqConfig.
+    /// A host adds it to a page (Dock = Fill), places its LibraryList beside it and hands it the configuration with SetGtqConfig.
     /// </summary>
     public class GtqConfigRootPanel : GtqConfigPanelBase, _IGtqConfigEvents
     {
@@ -23,6 +23,7 @@ namespace IxmeVex.UEC
         private string m_HelpFilePath;
         private ActionCollection m_ActionCollection = new ActionCollection();
         private List<GTQCONFIGEVENT> m_LockedEvents = new List<GTQCONFIGEVENT>();
+        private ListBox m_LibraryList = new ListBox();
 
         public GtqConfigRootPanel()
         {
@@ -31,6 +32,15 @@ namespace IxmeVex.UEC
             FlowDirection = FlowDirection.TopDown;
             WrapContents = false;
             AllowDrop = true;
+            m_LibraryList.MouseDown += LibraryList_MouseDown;
+        }
+
+        /// <summary>
+        /// The blocks of the configuration's library (LtqConfigBlock each), dragged from here into the configuration.
+        /// </summary>
+        public ListBox LibraryList
+        {
+            get { return m_LibraryList; }
         }
 
         /// <summary>
@@ -57,6 +67,7 @@ namespace IxmeVex.UEC
             }
 
             UpdateConfigBlockPanel();
+            FillLibraryList();
         }
 
         /// <summary>
@@ -85,13 +96,43 @@ namespace IxmeVex.UEC
             }
             m_IGtqTaskInfo = null;
             m_IGtqConfig = null;
+            FillLibraryList();
         }
 
         protected override void Dispose(bool disposing)
         {
             if (disposing)
+            {
                 ClearGtqConfig();
+                m_LibraryList.Dispose();
+            }
             base.Dispose(disposing);
+        }
+
+        /// <summary>
+        /// Lists the blocks of the configuration's library, none without a configuration.
+        /// </summary>
+        private void FillLibraryList()
+        {
+            foreach (LtqConfigBlock item in m_LibraryList.Items)
+                item.Dispose();
+            m_LibraryList.Items.Clear();
+            if (m_IGtqConfig == null)
+                return;
+
+            using (new LifeTimeScope())
+            {
+                IGtqLibrary iLibrary = RefCounting.AddRef(m_IGtqConfig.Library());
+                for (uint i = 0; i < iLibrary.Size(); i++)
+                    m_LibraryList.Items.Add(new LtqConfigBlock(iLibrary.ElementAt(i)));
+            }
+        }
+
+        private void LibraryList_MouseDown(object sender, MouseEventArgs e)
+        {
+            int index = m_LibraryList.IndexFromPoint(e.Location);
+            if (e.Button == MouseButtons.Left && index >= 0)
+                m_LibraryList.DoDragDrop(m_LibraryList.Items[index], DragDropEffects.Move | DragDropEffects.Scroll);
         }
 
         public override GtqConfigRootPanel RootPanel
@@ -221,6 +262,8 @@ namespace IxmeVex.UEC
 
         void _IGtqConfigEvents.GtqLibraryChanged()
         {
+            if (!IsLocked(GTQCONFIGEVENT.GTQCONFIGEVENT_LibraryChanged))
+                FillLibraryList();
         }
 
         void _IGtqConfigEvents.GtqLibraryValidStateChanged()

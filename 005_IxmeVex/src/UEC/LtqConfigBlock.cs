@@ -27,7 +27,7 @@ namespace IxmeVex.UEC
         {
             if (m_IsDisposing == false)
             {
-                Marshal.ReleaseComObject(m_ILtqConfigBlock);
+                if (Marshal.IsComObject(m_ILtqConfigBlock)) Marshal.ReleaseComObject(m_ILtqConfigBlock);
                 m_ILtqConfigBlock = null;
             }
             m_IsDisposing = true;
