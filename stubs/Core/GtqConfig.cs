@@ -98,6 +98,16 @@ namespace UDEStubs.Gtq
             Fire(sink => sink.GtqConfigChanged());
         }
 
+        /// <summary>Raised with the name and index of the top-level block when a value of it or of its children is set.</summary>
+        internal event Action<string, uint> ConfigBlockValueSet;
+
+        internal void FireValueSet(GtqBlock block)
+        {
+            GtqBlock holder = m_Blocks.HolderOf(block);
+            if (holder != null && ConfigBlockValueSet != null)
+                ConfigBlockValueSet(holder.GetName(), (uint)m_Blocks.GetIndexOf(holder, false));
+        }
+
         private void Fire(Action<_IGtqConfigEvents> evt)
         {
             foreach (_IGtqConfigEvents sink in m_Events.Sinks<_IGtqConfigEvents>())

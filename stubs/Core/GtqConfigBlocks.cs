@@ -40,6 +40,7 @@ namespace UDEStubs.Gtq
         private readonly XmlElement m_Element;
         private readonly List<GtqCntrl> m_Controls = new List<GtqCntrl>();
         private readonly GtqBlockCont m_Childs;
+        private CONFIGBLOCKVALIDSTATE m_ValidState;
 
         public GtqBlock(GtqConfig config, GtqBlockCont parentCont, XmlElement element)
         {
@@ -49,7 +50,8 @@ namespace UDEStubs.Gtq
 
             foreach (XmlNode node in element.ChildNodes)
                 if (node.Name == "text" || node.Name == "edit" || node.Name == "action")
-                    m_Controls.Add(new GtqCntrl(config, (XmlElement)node));
+                    m_Controls.Add(new GtqCntrl(config, this, (XmlElement)node));
+            m_ValidState = GetValidState();
 
             XmlElement childs = element["childs"];
             if (childs != null)
@@ -103,6 +105,18 @@ namespace UDEStubs.Gtq
         internal bool Contains(GtqBlock block)
         {
             return m_Childs != null && m_Childs.Contains(block);
+        }
+
+        /// <summary>After a value of the block is set: a change of the block's valid state changes the configuration.</summary>
+        internal void ValueSet()
+        {
+            CONFIGBLOCKVALIDSTATE state = GetValidState();
+            if (state != m_ValidState)
+            {
+                m_ValidState = state;
+                m_Config.FireChanged();
+            }
+            m_Config.FireValueSet(this);
         }
 
         public string GetName() { return m_Element.GetAttribute("name"); }
@@ -200,6 +214,12 @@ namespace UDEStubs.Gtq
         {
             foreach (GtqBlock block in m_Blocks)
                 block.WriteXml(parent);
+        }
+
+        /// <summary>The block of this container that is or holds block, null if none.</summary>
+        internal GtqBlock HolderOf(GtqBlock block)
+        {
+            return m_Blocks.Find(b => b == block || b.Contains(block));
         }
 
         public IIterator Iterator(bool recursive) { return new GtqIterator(recursive ? Flatten() : m_Blocks); }

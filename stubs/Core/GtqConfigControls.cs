@@ -19,12 +19,14 @@ namespace UDEStubs.Gtq
         private static readonly Regex s_Symbol = new Regex(@"^([A-Za-z_][A-Za-z0-9_.]*|0[xX][0-9a-fA-F]+|[0-9]+)$");
 
         private readonly GtqConfig m_Config;
+        private readonly GtqBlock m_Block;
         private readonly XmlElement m_Element;
         private GtqActionCont m_Actions;
 
-        public GtqCntrl(GtqConfig config, XmlElement element)
+        public GtqCntrl(GtqConfig config, GtqBlock block, XmlElement element)
         {
             m_Config = config;
+            m_Block = block;
             m_Element = element;
         }
 
@@ -118,6 +120,7 @@ namespace UDEStubs.Gtq
         {
             if (!GetValid())
                 m_Config.FireInvalidParameterValues();
+            m_Block.ValueSet();
         }
 
         public void SelectValue(IEnumItem pIItem)

@@ -74,19 +74,22 @@ namespace IxmeVex.Tests
             Assert.Equal("g_Counter", edits[0].Controls[0].Text);
         }
     
-        [Fact]
-        public void AWrongValueMarksItsControlInvalid()
+        // Types the text into the edit control and leaves it; the block's frame state as the block shows it.
+        CONFIGBLOCKVALIDSTATE Enter(string edit, string text)
         {
-            EditControl count = Edit("count");
-            count.Controls[0].Text = "ten";
-            Raise(count.Controls[0], "OnLostFocus", EventArgs.Empty);
-            Assert.Equal(Color.LightSalmon, count.Controls[0].BackColor);
-            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_ValueConflict, Blocks(_root)[0].IGtqConfigBlock.GetValidState());
+            Edit(edit).Controls[0].Text = text;
+            Raise(Edit(edit).Controls[0], "OnLostFocus", EventArgs.Empty);
+            return (CONFIGBLOCKVALIDSTATE)typeof(GtqConfigBlock).GetField("m_ValidState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Blocks(_root)[0]);
+        }
 
-            count.Controls[0].Text = "0x20";
-            Raise(count.Controls[0], "OnLostFocus", EventArgs.Empty);
-            Assert.Equal(SystemColors.Window, count.Controls[0].BackColor);
-            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_Valid, Blocks(_root)[0].IGtqConfigBlock.GetValidState());
+        [Fact]
+        public void AWrongValueMarksItsControlAndItsBlockInvalid()
+        {
+            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_ValueConflict, Enter("count", "ten"));
+            Assert.Equal(Color.LightSalmon, Edit("count").Controls[0].BackColor);
+
+            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_Valid, Enter("count", "0x20"));
+            Assert.Equal(SystemColors.Window, Edit("count").Controls[0].BackColor);
         }
 
         [Fact]
