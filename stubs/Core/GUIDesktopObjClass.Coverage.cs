@@ -4,7 +4,8 @@
 // attaches its code-coverage service and the template collection through IOleCommandTarget.Exec, then opens the
 // parameter view (UEC template page) of the collection's first template. Here the service
 // reads the coverage input file the user picks; its events reach the window through the window's own event sink
-// (UDETraceUseCasesViewServer.CodeCoverageEvents), which the core's connection point would call.
+// (UDETraceUseCasesViewServer.CodeCoverageEvents), which the core's connection point would call, and the template
+// collection's events through the window's CoverageUseCaseTemplateCollectionEvents.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -69,6 +70,7 @@ namespace UDELib
             Type sinkType = host.View.GetType().Assembly.GetType("UDETraceUseCasesViewServer.CodeCoverageEvents");
             _UDECodeCoverageEvents sink = (_UDECodeCoverageEvents)Activator.CreateInstance(sinkType, host.View);
             host.Service.Advise(sink);
+            AdviseTemplateCollectionSink(host.Frame, host.View, "CoverageUseCaseTemplateCollectionEvents", templates);
 
             object pvaIn = new object[] { host.Service, Path.GetFileName(strInputFile), templates };
             object pvaOut = null;
@@ -92,7 +94,26 @@ namespace UDELib
         public static void OpenTemplateParameterView(Control view, IUECUseCaseTraceTemplateCollection templates)
         {
             if (templates != null && templates.Count > 0)
+            {
                 view.GetType().GetMethod("AddUECTemplatePagePage").Invoke(view, new object[] { templates.get_Description(0) });
+                if (templates is TraceTemplateCollection)
+                    ((TraceTemplateCollection)templates).ParameterView = templates.get_Description(0);
+            }
+        }
+
+        /// <summary>
+        /// Advises the trace window's template-collection sink (its class strSinkClass) to the collection, as the
+        /// window's other sinks; closing the frame unadvises it.
+        /// </summary>
+        internal static void AdviseTemplateCollectionSink(Form frame, Control view, string strSinkClass, IUECUseCaseTraceTemplateCollection templates)
+        {
+            TraceTemplateCollection collection = templates as TraceTemplateCollection;
+            if (collection == null)
+                return;
+            Type sinkType = view.GetType().Assembly.GetType("UDETraceUseCasesViewServer." + strSinkClass);
+            _UECUseCaseTemplateCollectionEvents sink = (_UECUseCaseTemplateCollectionEvents)Activator.CreateInstance(sinkType, view);
+            collection.Advise(sink);
+            frame.FormClosing += delegate { collection.Unadvise(sink); };
         }
     }
 }

@@ -65,6 +65,7 @@ namespace UDELib
             Type sinkType = host.View.GetType().Assembly.GetType("UDETraceUseCasesViewServer.ProfilingStateEvents");
             _UDEProfilingStateEvents sink = (_UDEProfilingStateEvents)Activator.CreateInstance(sinkType, host.View);
             host.Source.Advise(sink);
+            AdviseTemplateCollectionSink(host.Frame, host.View, "UseCaseTemplateCollectionEvents", templates);
 
             host.Frame.FormClosing += delegate
             {

@@ -1,12 +1,14 @@
 // Stand-in for the debugger core's trace use-case template library and the template collections it hands to the
 // trace windows: templates (description, trace type, MCU family, supported use cases, XML content, and the GTQ
 // trace configuration of their parameters, kept by the GTQ configuration server stand-in) kept in memory for the
-// session; the default library holds a few templates. Deleting removes a template from the library;
-// exporting writes its XML content into the library's export directory (the core would ask for the file).
+// session; the default library holds a few templates. Deleting removes a template from the library and from the
+// collections handed out; exporting writes the template with its present GTQ configuration into the library's export
+// directory (the core would ask for the file). The collections tell the sinks advised to them (the trace windows'
+// _UECUseCaseTemplateCollectionEvents) of a deleted template and of the values set in a template's configuration.
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Text;
+using System.Xml;
 
 using UDELib;
 using UDEStubs.Gtq;
@@ -23,7 +25,6 @@ namespace UDEStubs
         public string Family;
         public string Created;
         public tagTraceUseCaseType UseCases;
-        public string Xml;
         public GtqConfig Config;
 
         public TraceTemplate(TraceTemplateLibrary library)
@@ -39,13 +40,24 @@ namespace UDEStubs
 
         public bool DeleteTemplate()
         {
-            return _Library.Templates.Remove(this);
+            return _Library.Delete(this);
         }
 
+        /// <summary>Writes the template, its GTQ configuration as it stands inside.</summary>
         public bool ExportTemplateFromLibrary(int WindowHandle, bool bDeleteFromLib)
         {
+            XmlDocument doc = new XmlDocument();
+            XmlElement root = doc.CreateElement("UECTemplate");
+            root.SetAttribute("name", Name);
+            root.SetAttribute("trace", Trace);
+            root.SetAttribute("family", Family);
+            root.SetAttribute("usecases", ((int)UseCases).ToString());
+            doc.AppendChild(root);
+            XmlDocument script = new XmlDocument();
+            script.LoadXml(Config.GetScript());
+            root.AppendChild(doc.ImportNode(script.DocumentElement, true));
             Directory.CreateDirectory(_Library.ExportDirectory);
-            File.WriteAllText(Path.Combine(_Library.ExportDirectory, FileName), Xml, Encoding.UTF8);
+            doc.Save(Path.Combine(_Library.ExportDirectory, FileName));
             if (bDeleteFromLib)
                 DeleteTemplate();
             return true;
@@ -85,6 +97,7 @@ namespace UDEStubs
     public class TraceTemplateLibrary : IUECUseCaseTraceTemplateLibrary
     {
         public List<TraceTemplate> Templates = new List<TraceTemplate>();
+        internal List<TraceTemplateCollection> Collections = new List<TraceTemplateCollection>();
         public string ExportDirectory = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "UECTemplates");
 
         public object TemplateInfoCollection { get { return new TraceTemplateInfoCollection(Templates); } }
@@ -95,9 +108,17 @@ namespace UDEStubs
         {
             TraceTemplate template = new TraceTemplate(this) { Name = strName, Trace = strTrace, Family = strFamily, UseCases = eUseCases, Created = DateTime.Now.ToString("yyyy-MM-dd") };
             template.Config = GtqConfig.Sample();
-            template.Xml = String.Format("<UECTemplate name=\"{0}\" trace=\"{1}\" family=\"{2}\" usecases=\"{3}\" />", strName, strTrace, strFamily, (int)eUseCases);
+            template.Config.ConfigBlockValueSet += (strBlockName, uiBlockIndex) => Collections.ForEach(c => c.ConfigBlockValueSet(template, strBlockName, uiBlockIndex));
             Templates.Add(template);
             return template;
+        }
+
+        internal bool Delete(TraceTemplate template)
+        {
+            if (!Templates.Remove(template))
+                return false;
+            Collections.ForEach(c => c.TemplateDeleted(template));
+            return true;
         }
 
         /// <summary>A library with a few templates.</summary>
@@ -115,6 +136,10 @@ namespace UDEStubs
     public class TraceTemplateCollection : IUECUseCaseTraceTemplateCollection
     {
         private List<TraceTemplate> _Templates = new List<TraceTemplate>();
+        private List<_UECUseCaseTemplateCollectionEvents> _Sinks = new List<_UECUseCaseTemplateCollectionEvents>();
+
+        /// <summary>The template whose parameter view the core opened in the window of the collection.</summary>
+        internal string ParameterView;
 
         public TraceTemplateCollection(TraceTemplateLibrary library, tagTraceUseCaseType eUseCase)
         {
@@ -123,6 +148,34 @@ namespace UDEStubs
                 if ((template.UseCases & eUseCase) != 0)
                     _Templates.Add(template);
             }
+            library.Collections.Add(this);
+        }
+
+        public void Advise(_UECUseCaseTemplateCollectionEvents sink) { _Sinks.Add(sink); }
+        public void Unadvise(_UECUseCaseTemplateCollectionEvents sink) { _Sinks.Remove(sink); }
+
+        /// <summary>A deleted template leaves the collection; its parameter view closes and its setup is disconnected.</summary>
+        internal void TemplateDeleted(TraceTemplate template)
+        {
+            if (!_Templates.Remove(template))
+                return;
+            foreach (_UECUseCaseTemplateCollectionEvents sink in _Sinks.ToArray())
+            {
+                if (template.Description == ParameterView)
+                {
+                    sink.NotifyTraceUseCaseTemplateCloseParameterView();
+                    sink.NotifyTraceUseCaseTemplateSetupDisconnect();
+                }
+                sink.NotifyTraceUseCaseTemplateCollectionSettingsChanged();
+            }
+        }
+
+        /// <summary>A value of a block of the template's configuration was set: the parameter view of it refreshes the block.</summary>
+        internal void ConfigBlockValueSet(TraceTemplate template, string strBlockName, uint uiBlockIndex)
+        {
+            if (template.Description == ParameterView)
+                foreach (_UECUseCaseTemplateCollectionEvents sink in _Sinks.ToArray())
+                    sink.NotifyTraceUseCaseTemplateConfigBlockRefresh(strBlockName, uiBlockIndex);
         }
 
         public int Count { get { return _Templates.Count; } }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
+using System.Xml;
 
 using UDECodeCoverageAutomation;
 using UDELib;
@@ -220,6 +221,7 @@ namespace UDETraceUseCasesViewServer.Tests
             var manager = new TraceUseCaseTemplateManager();
             manager.TemplateLibraryObject = _library;
             _library.ExportDirectory = _dir;
+            SetFirstBlockValue(_library.Templates[0].Config, "count", "30");
             string[] listed = null;
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += delegate
@@ -238,7 +240,9 @@ namespace UDETraceUseCasesViewServer.Tests
             timer.Dispose();
 
             Assert.Equal(new[] { "Code coverage of all functions", "Function profiling", "Coverage and profiling of the application" }, listed);
-            Assert.True(System.IO.File.Exists(Path.Combine(_dir, "Code_coverage_of_all_functions.xml")));
+            var exported = new XmlDocument();
+            exported.Load(Path.Combine(_dir, "Code_coverage_of_all_functions.xml"));
+            Assert.Equal("30", exported.SelectSingleNode("/UECTemplate/gtqconfig/configblocks/configblock/edit[@name='count']/@value").Value);
             Assert.Equal(2, _library.Templates.Count);
         }
 

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
+using UDELib;
 
 namespace UDETraceUseCasesViewServer.Tests
 {
@@ -47,6 +48,16 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         protected static T Find<T>(Control root) where T : Control { return All<T>(root).FirstOrDefault(); }
+
+        /// <summary>Sets the value of a control of the configuration's first block, as an editor does.</summary>
+        protected static void SetFirstBlockValue(IGtqConfig config, string strControl, string strValue)
+        {
+            IGtqConfigBlockCont blocks = config.Task().GetConfigBlockCont();
+            IConfigBlockCntrlCont controls = (IConfigBlockCntrlCont)blocks.ElementAt(blocks.Iterator(false));
+            for (uint i = 0; i < controls.Size(); i++)
+                if (controls.ElementAt(i).GetName() == strControl)
+                    controls.ElementAt(i).SetValue(strValue);
+        }
 
         protected static void Click(ToolStrip menu, string text)
         {

@@ -37,5 +37,20 @@ namespace UDETraceUseCasesViewServer.Tests
             script.LoadXml(library.Templates.Single(t => t.Name == "Function profiling").Config.GetScript());
             Assert.Equal("25", script.SelectSingleNode("//configblock/edit[@name='count']/@value").Value);
         }
+
+        [Fact]
+        public void TheCoverageWindowFollowsItsTemplatesValuesAndItsDeletion()
+        {
+            TraceTemplateLibrary library = TraceTemplateLibrary.CreateDefault();
+            var host = GUIDesktopObjClass.HostCoverageWindow(WriteFile("range main, 0x80000000, 0x40, 87.5\n", "cov.txt"), new ProfilingSettingsStorage("test"),
+                new TraceTemplateCollection(library, tagTraceUseCaseType.TRACEUSECASETYPE_CodeCoverage));
+            _frames.Add(host.Frame);
+
+            SetFirstBlockValue(library.Templates[0].Config, "count", "30");
+            Assert.Equal("30", All<Control>(host.View).Single(c => c.GetType().Name == "EditControl" && c.AccessibleName == "count").Controls[0].Text);
+            library.Templates[0].DeleteTemplate();
+            Pump();
+            Assert.Null(((TraceCoverageCtrl)host.View).FindUECTemplatePage());
+        }
     }
 }
