@@ -4,6 +4,7 @@
 // <help href idx>, <description>, <statelabel>, <text>/<edit>/<action> controls, <childs>).
 using System;
 using System.Collections.Generic;
+using System.Threading;
 using System.Xml;
 
 namespace UDEStubs.Gtq
@@ -107,14 +108,20 @@ namespace UDEStubs.Gtq
             return m_Childs != null && m_Childs.Contains(block);
         }
 
-        /// <summary>After a value of the block is set: a change of the block's valid state changes the configuration.</summary>
+        /// <summary>
+        /// After a value of the block is set: a change of the block's valid state changes the configuration, sent once
+        /// the editor's call has returned (the editor builds its blocks anew on it).
+        /// </summary>
         internal void ValueSet()
         {
             CONFIGBLOCKVALIDSTATE state = GetValidState();
             if (state != m_ValidState)
             {
                 m_ValidState = state;
-                m_Config.FireChanged();
+                if (SynchronizationContext.Current != null)
+                    SynchronizationContext.Current.Post(delegate { m_Config.FireChanged(); }, null);
+                else
+                    m_Config.FireChanged();
             }
             m_Config.FireValueSet(this);
         }

@@ -79,6 +79,7 @@ namespace IxmeVex.Tests
         {
             Edit(edit).Controls[0].Text = text;
             Raise(Edit(edit).Controls[0], "OnLostFocus", EventArgs.Empty);
+            System.Windows.Forms.Application.DoEvents();
             return (CONFIGBLOCKVALIDSTATE)typeof(GtqConfigBlock).GetField("m_ValidState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Blocks(_root)[0]);
         }
 
