@@ -2,7 +2,8 @@
 // library IGtqLibrary and its events _IGtqConfigEvents with IGtqConfigEventsInfo). It reads a GTQ configuration
 // (<gtqconfig> with <enums> and <configblocks>, GtqXml vocabulary) and a library (<gtqconfiglib> with <configblock>s),
 // keeps the blocks, their controls' values, the enums and the validity as the editor sets them, tells its event sinks
-// (advised through IConnectionPointContainer) what changed, and writes the configuration back as a GTQ script.
+// (advised through IConnectionPointContainer) what changed (a block's new valid state as GtqConfigChanged) and its owner
+// which block's values were set, and writes the configuration back as a GTQ script.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
