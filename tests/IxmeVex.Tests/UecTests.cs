@@ -74,19 +74,23 @@ namespace IxmeVex.Tests
             Assert.Equal("g_Counter", edits[0].Controls[0].Text);
         }
     
-        [Fact]
-        public void AWrongValueMarksItsControlInvalid()
+        // Types the text into the edit control and leaves it; the block's frame state as the block shows it.
+        CONFIGBLOCKVALIDSTATE Enter(string edit, string text)
         {
-            EditControl count = Edit("count");
-            count.Controls[0].Text = "ten";
-            Raise(count.Controls[0], "OnLostFocus", EventArgs.Empty);
-            Assert.Equal(Color.LightSalmon, count.Controls[0].BackColor);
-            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_ValueConflict, Blocks(_root)[0].IGtqConfigBlock.GetValidState());
+            Edit(edit).Controls[0].Text = text;
+            Raise(Edit(edit).Controls[0], "OnLostFocus", EventArgs.Empty);
+            System.Windows.Forms.Application.DoEvents();
+            return (CONFIGBLOCKVALIDSTATE)typeof(GtqConfigBlock).GetField("m_ValidState", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Blocks(_root)[0]);
+        }
 
-            count.Controls[0].Text = "0x20";
-            Raise(count.Controls[0], "OnLostFocus", EventArgs.Empty);
-            Assert.Equal(SystemColors.Window, count.Controls[0].BackColor);
-            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_Valid, Blocks(_root)[0].IGtqConfigBlock.GetValidState());
+        [Fact]
+        public void AWrongValueMarksItsControlAndItsBlockInvalid()
+        {
+            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_ValueConflict, Enter("count", "ten"));
+            Assert.Equal(Color.LightSalmon, Edit("count").Controls[0].BackColor);
+
+            Assert.Equal(CONFIGBLOCKVALIDSTATE.CONFIGBLOCKVALIDSTATE_Valid, Enter("count", "0x20"));
+            Assert.Equal(SystemColors.Window, Edit("count").Controls[0].BackColor);
         }
 
         [Fact]
@@ -125,12 +129,15 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
-        public void DropsALibraryBlockIn()
+        public void DropsABlockOfTheLibraryListIn()
         {
-            DragAndDrop(new LtqConfigBlock(_config.Library().ElementAt(0)), Blocks(_root)[1], true);
+            Assert.Equal(new[] { "1: Data Access", "2: Code Range", "3: Counter" }, _root.LibraryList.Items.Cast<object>().Select(i => i.ToString()));
+            DragAndDrop(_root.LibraryList.Items[0], Blocks(_root)[1], true);
             string[] order = { "Data Access", "Data Access", "Code Range", "Trace Stop" };
             Assert.Equal(order, Blocks(_root).Select(b => b.AccessibleName));
             Assert.Equal(order, ServerBlockNames());
+            _root.ClearGtqConfig();
+            Assert.Empty(_root.LibraryList.Items);
         }
 
         [Fact]
