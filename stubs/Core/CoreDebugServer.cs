@@ -38,9 +38,6 @@ namespace UDEStubs
         public BreakpointContainer Breakpoints { get; }
         public EventConnectionPoint BreakpointListEvents { get; }
 
-        /// <summary>The code position last shown (CLSID_UDESymbol / CMDIDSYMBSRV_USER_POS); null before.</summary>
-        public ulong? ShownCodePosition { get; private set; }
-
         public object ObjectModelRoot => Debugger;
 
         public string GetCoreName(tagCoreNameOption Option)
@@ -67,8 +64,7 @@ namespace UDEStubs
             {
                 if (nCmdID != CMDIDSYMBSRV_USER_POS)
                     throw new COMException("Command not supported", OLECMDERR_E_NOTSUPPORTED);
-                ShownCodePosition = (ulong)args[0];
-                GUIDesktopObjClass.ShowCode(ShownCodePosition.Value);
+                GUIDesktopObjClass.ShowCode((ulong)args[0]);
             }
             else if (pguidCmdGroup == OLECMDID_FVDEBUG_GROUPID)
             {

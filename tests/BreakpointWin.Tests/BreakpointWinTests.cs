@@ -80,6 +80,9 @@ public class BreakpointWinTests
     [Fact]
     public void ShowCodeShowsTheAddressOfCodeBreakpointsOnly()
     {
+        using var program = new UDEVisualPlatform.Form1(new string[0]);
+        program.Show();
+        System.Windows.Forms.Application.DoEvents(); // the core starts after the window
         var core = new CoreDebugServer("TC0");
         var code = new UdeBreakpointWrap(core.Breakpoints.CreateCodeBreakpoint("main", "0x80000100", 0));
         var data = new UdeBreakpointWrap(core.Breakpoints.Add(tagBREAKPOINTTYPE.BREAKPOINTTYPE_Data));
@@ -89,7 +92,8 @@ public class BreakpointWinTests
         Assert.True(command.CanExecute(code));
         command.Execute(null);
 
-        Assert.Equal(0x80000100UL, core.ShownCodePosition);
+        Control status = program.Controls.OfType<ToolStripContainer>().Single().BottomToolStripPanel;
+        Assert.Equal("Show code at 0x80000100", status.Controls.OfType<IxmeVex.Framework.Windows.Forms.Controls.UDEStatusBar>().Single().FindPanel(0).Text);
     }
 
     [Fact]
