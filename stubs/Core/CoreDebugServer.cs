@@ -25,10 +25,10 @@ namespace UDEStubs
         private const int OLECMDERR_E_UNKNOWNGROUP = unchecked((int)0x80040104);
         private const int E_NOINTERFACE = unchecked((int)0x80004002);
 
-        public CoreDebugServer(string coreName, params IUDEProfilingSupport[] profilingSources)
+        public CoreDebugServer(string coreName)
         {
             CoreName = coreName;
-            Debugger = new ObjectModelDebugger(this, new ProfilingSourceList(profilingSources));
+            Debugger = new ObjectModelDebugger(this, new ProfilingSourceList());
             Breakpoints = new BreakpointContainer(this);
             BreakpointListEvents = new EventConnectionPoint(typeof(_UdeUserBrpListEvents).GUID, this);
         }
@@ -213,9 +213,9 @@ namespace UDEStubs
     {
         private readonly List<IUDEProfilingSupport> _Sources;
 
-        public ProfilingSourceList(IUDEProfilingSupport[] sources)
+        public ProfilingSourceList()
         {
-            _Sources = new List<IUDEProfilingSupport>(sources);
+            _Sources = new List<IUDEProfilingSupport>();
         }
 
         public IEnumerator GetEnumerator() { return _Sources.GetEnumerator(); }
