@@ -61,7 +61,7 @@ namespace UDETraceUseCasesViewServer
     /// Used in <see cref="RestoreSetting"/> and <see cref="StoreSetting"/> to identify the value to be
     /// Restored to or Stored from a storage parameter list.
     /// </summary>
-    private const string c_ZoomRangeKey = "RangeSortOrder";
+    private const string c_ZoomRangeKey = "RangeZoomRange";
     #endregion
 
     #region Private variables

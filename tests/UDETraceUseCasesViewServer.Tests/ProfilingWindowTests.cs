@@ -250,13 +250,16 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void Settings_StoredAtCloseAndRestoredAtNextOpen()
         {
-            string file = Input(TraceInput);
+            string file = Input("init_io, 0x80000180, 0x40, 100, 10.0, 2\nmain, 0x80000000, 0x100, 600, 60.0, 1\n");
             var storage = new ProfilingSettingsStorage("session");
             var host = Open(file, byObject: true, storage: storage);
             ProfilingWindow window = Window(host);
             window.ProfViewMode = ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels;
             window.HTMLReport.RangeMaskCollection.Add("ma*");
             window.NotifyProfilingNewHTMLReport(Input("<html></html>", "old.htm"));
+            var menu = new ContextMenuStrip();
+            CallProtected(All<ProfilingFunctionExecCtrl>(host.View).Single(), "FillContextMenu", menu, null);
+            Click(menu, "Sort ranges descending");
             host.Frame.Close();
             Assert.Equal(0, host.Source.ClientRefs);
 
@@ -264,6 +267,7 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Equal(ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels, again.ProfViewMode);
             Assert.Equal(new[] { "ma*" }, again.HTMLReport.RangeMaskCollection);
             Assert.Equal(Path.Combine(_dir, "old.htm"), again.TabControl.TabPages.OfType<ProfilingReportPage>().Single().CurrentReportPage);
+            Assert.Equal(new[] { "main", "init_io" }, All<Chart>(All<ProfilingFunctionExecCtrl>(again).Single()).Single().Series[0].Points.Select(p => p.AxisLabel));
         }
 
         [Fact]
