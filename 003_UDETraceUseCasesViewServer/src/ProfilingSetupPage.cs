@@ -7,7 +7,8 @@ namespace UDETraceUseCasesViewServer
 {
     /// <summary>
     /// First tab of the profiling window: the attached profiling source and the settings of the HTML reports
-    /// (automatic report at the end of processing, report root path, file name mask, range masks)
+    /// (automatic report at the end of processing, report root path, file name mask, range masks) with the ranges the
+    /// masks match
     /// </summary>
     [ComVisible(false)]
     public class ProfilingSetupPage : SetupPage
@@ -19,6 +20,7 @@ namespace UDETraceUseCasesViewServer
         private TextBox _FileNameMaskBox;
         private TextBox _RangeMasksBox;
         private Button _ApplyButton;
+        private ListView _PreviewList;
         private bool _bFilling;
 
         public ProfilingSetupPage()
@@ -66,6 +68,7 @@ namespace UDETraceUseCasesViewServer
             _ReportPathBox.Text = report.ReportFilePath ?? "";
             _FileNameMaskBox.Text = report.ReportFileNameMask ?? "";
             _RangeMasksBox.Lines = new System.Collections.Generic.List<string>(report.RangeMaskCollection).ToArray();
+            report.GenerateHTMLReportsPreview(_PreviewList);
             _bFilling = false;
             SettingsModified = false;
         }
@@ -83,6 +86,7 @@ namespace UDETraceUseCasesViewServer
                 if (strMask.Trim().Length > 0)
                     report.RangeMaskCollection.Add(strMask.Trim());
             }
+            report.GenerateHTMLReportsPreview(_PreviewList);
         }
 
         public override NetViewServerHelpId.HelpIdEnum GetHelpTopicId()
@@ -116,6 +120,7 @@ namespace UDETraceUseCasesViewServer
             _FileNameMaskBox = new TextBox();
             _RangeMasksBox = new TextBox();
             _ApplyButton = new Button();
+            _PreviewList = new ListView();
             SuspendLayout();
 
             _SourceLabel.Location = new Point(8, 8);
@@ -140,6 +145,15 @@ namespace UDETraceUseCasesViewServer
             _ApplyButton.Text = "Apply";
             _ApplyButton.Location = new Point(425, 236);
             _ApplyButton.Size = new Size(75, 23);
+            Label previewLabel = new Label { Text = "Ranges in the report:", Location = new Point(8, 266), Size = new Size(120, 32) };
+            _PreviewList.View = View.Details;
+            _PreviewList.Location = new Point(130, 266);
+            _PreviewList.Size = new Size(370, 120);
+            _PreviewList.Columns.Add("Range", 110);
+            _PreviewList.Columns.Add("Type", 60);
+            _PreviewList.Columns.Add("Address", 80);
+            _PreviewList.Columns.Add("Length", 70);
+            _PreviewList.Columns.Add("CPU time %", 50);
 
             _GenReportCheck.CheckedChanged += new EventHandler(Settings_Changed);
             _ShowReportCheck.CheckedChanged += new EventHandler(Settings_Changed);
@@ -149,7 +163,7 @@ namespace UDETraceUseCasesViewServer
             _ApplyButton.Click += new EventHandler(ApplyButton_Click);
 
             Controls.AddRange(new Control[] { _SourceLabel, _GenReportCheck, _ShowReportCheck, pathLabel, _ReportPathBox,
-                                              maskLabel, _FileNameMaskBox, rangesLabel, _RangeMasksBox, _ApplyButton });
+                                              maskLabel, _FileNameMaskBox, rangesLabel, _RangeMasksBox, _ApplyButton, previewLabel, _PreviewList });
             Name = "ProfilingSetupPage";
             ResumeLayout(false);
         }

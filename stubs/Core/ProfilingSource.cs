@@ -1,9 +1,13 @@
 // Stand-in for the debugger core's profiling source (the IP-polling / trace profiling support add-on) and its result
 // object. The ranges come from a profiling input file that the user gives: one range per line
-//     name, address, length, hits, time[, calls]
-// (address and length decimal or 0x-hex; lines starting with '#' are comments) and optional settings lines
+//     name, address, length, hits, time[, calls[, min, max]][, type]
+// (address and length decimal or 0x-hex; min and max: shortest and longest execution of one call, else the average;
+// type: function (default), section, other, label, userdefined; lines starting with '#' are comments) and optional
+// settings lines
 //     source=<name>  type=ip|trace|cft  unit=<time unit>  application=<program path>  refresh=manual
 // The profiling type is trace when a range has calls, else IP polling, unless type= says otherwise.
+// The source watches its input file: a new version is a new profiling result (unless refresh=manual, where the user
+// asks for it); the clients get the new-data state and then the end of processing (PRS_SAVECOMPLETED).
 // HTML reports, written by the core in the product, are written here as a plain HTML table of the ranges
 // (HtmlReportFile writes the code-coverage service's reports too).
 using System;
@@ -11,6 +15,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 
 using UDELib;
 
@@ -25,6 +30,8 @@ namespace UDEStubs
         public int Hits;
         public double Time;
         public int Calls = -1;
+        public double? Min, Max;
+        public tagRangeType Type = tagRangeType.PRT_FUNCTION;
     }
 
     /// <summary>The profiling input file: settings and ranges.</summary>
@@ -63,16 +70,28 @@ namespace UDEStubs
                     continue;
                 }
                 string[] fields = line.Split(',');
-                if (fields.Length < 5 || fields.Length > 6)
-                    throw new FormatException(String.Format("{0}({1}): expected name, address, length, hits, time[, calls]", strPath, lineNo));
                 ProfilingRange range = new ProfilingRange();
+                int n = fields.Length;
+                tagRangeType eType;
+                if (n > 5 && Enum.TryParse("PRT_" + fields[n - 1].Trim().ToUpperInvariant(), out eType))
+                {
+                    range.Type = eType;
+                    n--;
+                }
+                if (n < 5 || n == 7 || n > 8)
+                    throw new FormatException(String.Format("{0}({1}): expected name, address, length, hits, time[, calls[, min, max]][, type]", strPath, lineNo));
                 range.Name = fields[0].Trim();
                 range.Address = ParseNumber(fields[1]);
                 range.Length = (int)ParseNumber(fields[2]);
                 range.Hits = (int)ParseNumber(fields[3]);
                 range.Time = double.Parse(fields[4].Trim(), CultureInfo.InvariantCulture);
-                if (fields.Length == 6)
+                if (n >= 6)
                     range.Calls = (int)ParseNumber(fields[5]);
+                if (n == 8)
+                {
+                    range.Min = double.Parse(fields[6].Trim(), CultureInfo.InvariantCulture);
+                    range.Max = double.Parse(fields[7].Trim(), CultureInfo.InvariantCulture);
+                }
                 input.Ranges.Add(range);
             }
             if (strType == "cft")
@@ -134,13 +153,13 @@ namespace UDEStubs
         public int get_RangeLength(int lIndex) { return _Ranges[lIndex].Length; }
         public int get_RangeHits(int lIndex) { return _Ranges[lIndex].Hits; }
         public double get_RangeExecutionTime(int lIndex) { return _Ranges[lIndex].Time; }
-        public tagRangeType get_RangeType(int lIndex) { return tagRangeType.PRT_FUNCTION; }
+        public tagRangeType get_RangeType(int lIndex) { return _Ranges[lIndex].Type; }
         public void set_RangeType(int lIndex, tagRangeType peRangeType) { throw new NotImplementedException(); }
         public int get_RangeCalled(int lIndex) { return Calls(lIndex); }
         public int get_NoOfRangeReturns(int lIndex) { return Calls(lIndex); }
         public double get_ApproximatedRangeExecutionTime(int lIndex) { return Calls(lIndex) > 0 ? _Ranges[lIndex].Time / Calls(lIndex) : _Ranges[lIndex].Time; }
-        public double get_MinRangeExecutionTime(int lIndex) { return get_ApproximatedRangeExecutionTime(lIndex); }
-        public double get_MaxRangeExecutionTime(int lIndex) { return get_ApproximatedRangeExecutionTime(lIndex); }
+        public double get_MinRangeExecutionTime(int lIndex) { return _Ranges[lIndex].Min ?? get_ApproximatedRangeExecutionTime(lIndex); }
+        public double get_MaxRangeExecutionTime(int lIndex) { return _Ranges[lIndex].Max ?? get_ApproximatedRangeExecutionTime(lIndex); }
 
         public int AllHits
         {
@@ -162,12 +181,25 @@ namespace UDEStubs
 
         /// <summary>
         /// Writes the ranges named in wszRangeFilter (';'-separated; all if null or empty) as an HTML table to
-        /// wszReportPath (beside the input file if none is given) and tells the clients about the new report.
+        /// wszReportPath (beside the input file if none is given; unless bDoNotAskUser, the user picks the file with
+        /// that as proposal) and tells the clients about the new report.
         /// </summary>
         public void CreateHTMLReport(string wszRangeFilter, string wszReportPath, int WindowHandle, bool bDoNotAskUser)
         {
             if (String.IsNullOrEmpty(wszReportPath))
                 wszReportPath = Path.ChangeExtension(_Source.InputFile, ".htm");
+            if (!bDoNotAskUser)
+            {
+                using (SaveFileDialog dialog = new SaveFileDialog())
+                {
+                    dialog.Title = "Save profiling report";
+                    dialog.Filter = "HTML files (*.htm)|*.htm|All files (*.*)|*.*";
+                    dialog.FileName = HtmlReportFile.LocalPath(wszReportPath);
+                    if (dialog.ShowDialog(Control.FromHandle(new IntPtr(WindowHandle))) != DialogResult.OK)
+                        return;
+                    wszReportPath = dialog.FileName;
+                }
+            }
             List<string> filter = String.IsNullOrEmpty(wszRangeFilter) ? null : new List<string>(wszRangeFilter.Split(';'));
             StringBuilder html = new StringBuilder();
             html.AppendLine("<html><head><title>Profiling report " + HtmlReportFile.Encode(_Source.ProfilingSourceName) + "</title></head><body>");
@@ -196,12 +228,17 @@ namespace UDEStubs
         /// </summary>
         public static string Write(string strReportPath, string strHtml)
         {
-            string strFile = (Path.DirectorySeparatorChar == '\\') ? strReportPath : strReportPath.Replace('\\', Path.DirectorySeparatorChar);
+            string strFile = LocalPath(strReportPath);
             string strDir = Path.GetDirectoryName(strFile);
             if (!String.IsNullOrEmpty(strDir))
                 Directory.CreateDirectory(strDir);
             File.WriteAllText(strFile, strHtml);
             return strFile;
+        }
+
+        public static string LocalPath(string strPath)
+        {
+            return (Path.DirectorySeparatorChar == '\\') ? strPath : strPath.Replace('\\', Path.DirectorySeparatorChar);
         }
 
         public static string Encode(string text)
@@ -222,6 +259,7 @@ namespace UDEStubs
         private DIUDEStorage _Storage;
         private int _iClientRefs;
         private int _iReleasedResults;
+        private FileSystemWatcher _Watcher;
 
         public ProfilingSupport(string strInputFile)
         {
@@ -237,11 +275,57 @@ namespace UDEStubs
         public ulong LastShownCodePosition;
         public tagTypeOfProfCodePos LastShownCodePositionKind;
 
-        public void Advise(_UDEProfilingStateEvents sink) { _Sinks.Add(sink); }
-        public void Unadvise(_UDEProfilingStateEvents sink) { _Sinks.Remove(sink); }
+        /// <summary>Advises a client; the input file is watched while the source has clients.</summary>
+        public void Advise(_UDEProfilingStateEvents sink)
+        {
+            _Sinks.Add(sink);
+            if (_Watcher != null)
+                return;
+            _Watcher = new FileSystemWatcher(Path.GetDirectoryName(Path.GetFullPath(_strInputFile)), Path.GetFileName(_strInputFile));
+            _Watcher.Changed += (sender, e) => InputFileChanged();
+            _Watcher.Created += (sender, e) => InputFileChanged();
+            _Watcher.Renamed += (sender, e) => InputFileChanged();
+            _Watcher.EnableRaisingEvents = true;
+        }
+
+        public void Unadvise(_UDEProfilingStateEvents sink)
+        {
+            _Sinks.Remove(sink);
+            if (_Sinks.Count == 0 && _Watcher != null)
+            {
+                _Watcher.Dispose();
+                _Watcher = null;
+            }
+        }
+
+        /// <summary>
+        /// A new version of the input file is processed at once, unless the user refreshes by hand; a file still
+        /// being written is read at its next change.
+        /// </summary>
+        private void InputFileChanged()
+        {
+            if (_Input.ManualRefresh)
+                return;
+            try
+            {
+                _Input = ProfilingInput.Read(_strInputFile);
+            }
+            catch (Exception e) when (e is IOException || e is FormatException)
+            {
+                return;
+            }
+            FireNewResults();
+        }
+
+        /// <summary>New results are there, then their processing has ended (the automatic report is made then).</summary>
+        private void FireNewResults()
+        {
+            FireStateChange(tagPRunState.PRS_PROGRAM_STOPPED, tagPRunState.PRS_NEWDATAAVAILABLE);
+            FireStateChange(tagPRunState.PRS_NEWDATAAVAILABLE, tagPRunState.PRS_SAVECOMPLETED);
+        }
 
         /// <summary>The profiling state changed (tagPRunState values).</summary>
-        public void FireStateChange(tagPRunState eOldState, tagPRunState eNewState)
+        private void FireStateChange(tagPRunState eOldState, tagPRunState eNewState)
         {
             foreach (_UDEProfilingStateEvents sink in _Sinks.ToArray())
                 sink.NotifyProfilingStateChange((uint)eOldState, (uint)eNewState);
@@ -299,7 +383,7 @@ namespace UDEStubs
             _Input = ProfilingInput.Read(_strInputFile);
             foreach (_UDEProfilingStateEvents sink in _Sinks.ToArray())
                 sink.NotifyProfilingRefreshChange();
-            FireStateChange(tagPRunState.PRS_PROGRAM_STOPPED, tagPRunState.PRS_NEWDATAAVAILABLE);
+            FireNewResults();
         }
         uint IAdrTraceProxyClientRefresh.IncrementClientCnt(uint ulClientCnt) { throw new NotImplementedException(); }
         uint IAdrTraceProxyClientRefresh.DecrementClientCnt(uint ulClientCnt) { throw new NotImplementedException(); }

@@ -72,17 +72,32 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             string file = Input(IPInput);
             var host = Open(file);
-            File.WriteAllText(file, "source=DemoIP\nmain, 0x1000, 16, 25, 5.0\nisr, 0x2000, 8, 75, 15.0\n");
-            host.Source.StartClientRefresh();  // re-read by the source, then a new-data state change
-            Pump();
+            ListView table = All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single();
+            File.WriteAllText(file, "source=DemoIP\nmain, 0x1000, 16, 25, 5.0\nisr, 0x2000, 8, 75, 15.0\n");  // the source watches its input
+            WaitFor(() => table.Items.Cast<ListViewItem>().Any(i => i.Text == "isr" && i.SubItems[4].Text == "75"));
 
             ProfilingChartCtrl chart = All<ProfilingChartCtrl>(host.View).Single();
             Series hits = All<Chart>(chart).Single().Series[0];
             Assert.Equal(new[] { "main", "isr" }, hits.Points.Select(p => p.AxisLabel).OrderByDescending(n => n));
             Assert.Equal(25.0, hits.Points.Single(p => p.AxisLabel == "main").YValues[0], 6);
-            ListView table = All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single();
             Assert.Equal(new[] { "main", "isr" }, table.Items.Cast<ListViewItem>().Select(i => i.Text).OrderByDescending(n => n));
             Assert.Equal("75", table.Items.Cast<ListViewItem>().Single(i => i.Text == "isr").SubItems[4].Text);
+        }
+
+        [Fact]
+        public void RangeTypesAndMinMax_FromTheInputColumns()
+        {
+            var host = Open(Input("type=cft\nmain, 0x1000, 0x100, 50, 40.0, 4, 2.5, 20.0\n" +
+                                  "tasks, 0x2000, 0x80, 30, 36.0, 3, 5.0, 15.0, section\nlib, 0x3000, 0x10, 20, 2.0, other\n"), byObject: true);
+            ListView table = All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single();
+            Func<string, string> row = name => string.Join(";", table.Items.Cast<ListViewItem>().Single(i => i.Text == name)
+                .SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
+            Assert.StartsWith("main;Function;0x00001000;0x00000100;4,4;10.00;2.50;20.00;", row("main"));
+            Assert.StartsWith("tasks;Section;0x00002000;0x00000080;3;12.00;5.00;15.00;", row("tasks"));
+            Assert.StartsWith("lib;Other;--------;--------;", row("lib"));
+            // the function chart's max, average and min bars
+            var bars = All<Chart>(All<ProfilingFunctionExecCtrl>(host.View).Single()).Single().Series;
+            Assert.Equal(new[] { 20.0, 15.0, 10.0, 12.0, 2.5, 5.0 }, bars.SelectMany(b => b.Points.Select(p => p.YValues[0])));
         }
 
         [Fact]
@@ -186,18 +201,19 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void FullReport_IsWrittenAndShownOnAReportPage()
         {
-            string file = Input(TraceInput);
+            string file = WriteFile(TraceInput, "demo.txt", true);
             var host = Open(file, byObject: true);
             ProfilingWindow window = Window(host);
             var menu = new ContextMenuStrip();
             window.HTMLReport.FillContextMenu(menu);
-            Click(menu, "Create full profiling report");
-
             string report = Path.ChangeExtension(file, ".htm");
+            using (AnswerFileDialog(report))
+                Click(menu, "Create full profiling report");
+
             Assert.Contains("init_io", File.ReadAllText(report));
             ProfilingReportPage page = window.TabControl.TabPages.OfType<ProfilingReportPage>().Single();
             Assert.Equal(report, page.CurrentReportPage);
-            Assert.Equal("demo.htm", page.Text);
+            Assert.Equal(Path.GetFileName(report), page.Text);
             menu = new ContextMenuStrip();
             page.FillContextMenu(menu);
             Click(menu, "Close report page");
@@ -207,7 +223,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void ReportDialog_ReportsOnlyTheCheckedRanges()
         {
-            string file = Input(TraceInput);
+            string file = WriteFile(TraceInput, "demo.txt", true);
             var host = Open(file, byObject: true);
             ProfilingWindow window = Window(host);
             using (var dialog = new ProfilingReportDialog(window.HTMLReport.LastDataSet, window.HTMLReport))
@@ -215,9 +231,10 @@ namespace UDETraceUseCasesViewServer.Tests
                 ListView ranges = dialog.Controls.OfType<ListView>().Single();
                 Assert.Equal(3, ranges.Items.Count);
                 ranges.Items.Cast<ListViewItem>().Single(i => i.Text == "filter").Checked = true;
-                dialog.CreateReport();
+                using (AnswerFileDialog(_dir + "-ranges.htm"))  // asked, not the last report replaced
+                    dialog.CreateReport();
             }
-            string html = File.ReadAllText(Path.ChangeExtension(file, ".htm"));
+            string html = File.ReadAllText(_dir + "-ranges.htm");
             Assert.Contains("filter", html);
             Assert.DoesNotContain("init_io", html);
         }
@@ -237,10 +254,12 @@ namespace UDETraceUseCasesViewServer.Tests
             boxes[2].Text = "*i*t*";
             Assert.True(setup.SettingsModified);
             setup.Controls.OfType<Button>().Single(b => b.Text == "Apply").PerformClick();
+            Assert.Equal(new[] { "filter", "init_io" }, setup.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text));
 
-            host.Source.FireStateChange(tagPRunState.PRS_PROGRAM_STOPPED, tagPRunState.PRS_SAVECOMPLETED);
-            Pump();
-            string html = File.ReadAllText(Path.Combine(_dir, "auto_demo.htm"));
+            File.WriteAllText(host.Source.InputFile, TraceInput);  // a new profiling run
+            string report = Path.Combine(_dir, "auto_demo.htm");
+            WaitFor(() => File.Exists(report));
+            string html = File.ReadAllText(report);
             Assert.Contains("init_io", html);
             Assert.Contains("filter", html);
             Assert.DoesNotContain("main", html.Substring(html.IndexOf("<table")));

@@ -23,11 +23,17 @@ namespace UDETraceUseCasesViewServer.Tests
             foreach (Form frame in _frames)
                 frame.Dispose();
             Directory.Delete(_dir, true);
+            foreach (string file in Directory.GetFiles(Path.GetTempPath(), Path.GetFileName(_dir) + "-*"))
+                File.Delete(file);
         }
 
-        protected string WriteFile(string text, string name)
+        /// <summary>
+        /// Writes a file into the test's folder, or beside it: a file dialog keeps the folder it showed last for the
+        /// next one, which hangs under Mono when that folder is gone.
+        /// </summary>
+        protected string WriteFile(string text, string name, bool besideDir = false)
         {
-            string path = Path.Combine(_dir, name);
+            string path = besideDir ? _dir + "-" + name : Path.Combine(_dir, name);
             File.WriteAllText(path, text);
             return path;
         }
@@ -35,6 +41,28 @@ namespace UDETraceUseCasesViewServer.Tests
         protected static void Pump()
         {
             for (int i = 0; i < 10; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(5); }
+        }
+
+        /// <summary>Pumps messages until done, or about five seconds have passed.</summary>
+        protected static void WaitFor(Func<bool> done)
+        {
+            for (int i = 0; i < 100 && !done(); i++) Pump();
+        }
+
+        /// <summary>Answers the next file dialog with the path, from inside the message loop the dialog runs.</summary>
+        protected static System.Windows.Forms.Timer AnswerFileDialog(string path)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+            };
+            timer.Start();
+            return timer;
         }
 
         protected static IEnumerable<T> All<T>(Control root) where T : Control
