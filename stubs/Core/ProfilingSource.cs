@@ -7,7 +7,7 @@
 //     source=<name>  type=ip|trace|cft  unit=<time unit>  application=<program path>  refresh=manual
 // The profiling type is trace when a range has calls, else IP polling, unless type= says otherwise.
 // The source watches its input file: a new version is a new profiling result (unless refresh=manual, where the user
-// asks for it); the clients get the new-data state and then the end of processing (PRS_SAVECOMPLETED).
+// asks for it); the clients get the new-data state, the end of processing (PRS_SAVECOMPLETED), then program stopped.
 // HTML reports, written by the core in the product, are written here as a plain HTML table of the ranges
 // (HtmlReportFile writes the code-coverage service's reports too).
 using System;
@@ -317,11 +317,15 @@ namespace UDEStubs
             FireNewResults();
         }
 
-        /// <summary>New results are there, then their processing has ended (the automatic report is made then).</summary>
+        /// <summary>
+        /// New results are there, then their processing has ended (the automatic report is made then), then the
+        /// program is stopped again with these results.
+        /// </summary>
         private void FireNewResults()
         {
             FireStateChange(tagPRunState.PRS_PROGRAM_STOPPED, tagPRunState.PRS_NEWDATAAVAILABLE);
             FireStateChange(tagPRunState.PRS_NEWDATAAVAILABLE, tagPRunState.PRS_SAVECOMPLETED);
+            FireStateChange(tagPRunState.PRS_SAVECOMPLETED, tagPRunState.PRS_PROGRAM_STOPPED);
         }
 
         /// <summary>The profiling state changed (tagPRunState values).</summary>

@@ -82,6 +82,8 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Equal(25.0, hits.Points.Single(p => p.AxisLabel == "main").YValues[0], 6);
             Assert.Equal(new[] { "main", "isr" }, table.Items.Cast<ListViewItem>().Select(i => i.Text).OrderByDescending(n => n));
             Assert.Equal("75", table.Items.Cast<ListViewItem>().Single(i => i.Text == "isr").SubItems[4].Text);
+            Window(host).ProfViewMode = ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels;  // new pages get them too
+            Assert.Equal(2, All<ListView>(All<ProfilingTableCtrl>(host.View).Single()).Single().Items.Count);
         }
 
         [Fact]
