@@ -185,6 +185,11 @@ namespace UDEVisualPlatform
                     Item.UpdateUI += new MenuBarItem.MenuItemUpdateUIEvent(_UDECommandId_UpdateUIEvent);
                     Item.MouseHover += new EventHandler(UDEMenubar_MouseHover);
                     Item.MouseLeave += new EventHandler(UDEMenubar_MouseLeave);
+                    if (uiMenuId == uint.MaxValue)
+                    {
+                        // the popup updates its items when it opens, as a category does
+                        Item.DropDownOpening += _menuEntry_UpdateUI;
+                    }
                     if (wszAccelerator != null)
                     {
                         if (wszAccelerator.Length > 0)

@@ -169,6 +169,15 @@ namespace UDEVisualPlatform.Tests
             Assert.False(OpenMenu(form, "File", "Save Workspace").Enabled);
             Assert.False(Toolbar(form).Items.OfType<UDEToolbarButton>().Single(b => b.m_uiMenuId == GUIDesktopObjClass.IdSaveWorkspace).Enabled);
 
+            ToolStripMenuItem popup = Menu(form, "Views", "Visibility group");
+            Menu(form, "Views").ShowDropDown();
+            popup.ShowDropDown();
+            Pump();
+            Menu(form, "Views").HideDropDown();
+            var debug = (ToolStripMenuItem)popup.DropDownItems[0];
+            Assert.False(debug.Enabled);
+            Assert.True(debug.Checked);
+
             Menu(form, "Views", "Visibility groups").PerformClick();
             Assert.True(OpenMenu(form, "Views", "Visibility groups").Checked);
             SaveWorkspace(form, "a.wsx");

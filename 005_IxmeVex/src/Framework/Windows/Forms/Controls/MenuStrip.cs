@@ -172,7 +172,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
             return null;
         }
 
-        void _menuEntry_UpdateUI(object sender, EventArgs e)
+        protected void _menuEntry_UpdateUI(object sender, EventArgs e)
         {
             MenuBarItem ParentMenuItem = sender as MenuBarItem;
 
