@@ -214,6 +214,15 @@ namespace UDEVisualPlatform.Tests
             Assert.Equal("Closes the workspace and returns to the default desktop", Panel(form, 0));
             Invoke(Menu(form, "File", "Close Workspace"), typeof(ToolStripItem), "OnMouseLeave", EventArgs.Empty);
             Assert.Equal("Ready", Panel(form, 0));
+
+            // the core's panels are shown beside the message panel, also in a narrower window
+            Menu(form, "Config", "Show time in status bar").PerformClick();
+            foreach (int width in new[] { form.Width, 1000 })
+            {
+                form.Width = width;
+                Pump();
+                Assert.All(Find<IxmeVex.Framework.Windows.Forms.Controls.UDEStatusBar>(form).Items.Cast<ToolStripItem>(), i => Assert.Equal(ToolStripItemPlacement.Main, i.Placement));
+            }
         }
 
         [Fact]

@@ -154,7 +154,8 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
 				ToolStripStatusLabel mainPanel = Items[0] as ToolStripStatusLabel;
 				if ( mainPanel != null)
 				{
-					mainPanel.Width = iWidth - iNeededPanelOutside - 10;
+					mainPanel.Width = iWidth - iNeededPanelOutside - Padding.Horizontal - mainPanel.Margin.Horizontal;
+					PerformLayout();
 				}
 			}
 		}
