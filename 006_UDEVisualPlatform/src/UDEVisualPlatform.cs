@@ -257,6 +257,7 @@ namespace UDEVisualPlatform
 			
 			//-- try to load the default window layout ------
 			m_ToolbarsContainer.LoadDefaultDesktopState();
+			Form1_Resize(this, EventArgs.Empty); // Mono raises no Resize when the layout takes the window out of Minimized
 
 			if((m_strCommandArgs != null) && (m_strCommandArgs.Length > 0))
 			{

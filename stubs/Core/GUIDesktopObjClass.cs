@@ -48,6 +48,7 @@ namespace UDELib
         private Dictionary<string, string> _workspaceNodes;
         private string _workspacePath;
         private bool _workspaceSequence;
+        private bool _workspaceModified;
 
         private bool _visibilityGroupsEnabled;
         private string _visibilityGroup = "Debug";
@@ -113,6 +114,11 @@ namespace UDELib
             Add(PanelWorkspace, "Workspace", null, "The open workspace");
             _platform.StatusBarPanel(PanelTime, 0, 80, "Time");
             Add(PanelTime, "Time", null, "The time of the last status update");
+
+            // the platform restores the desktop layout as it restores a workspace
+            _platform.ApplyLayoutChanges(0);
+            FireLoadStates();
+            _platform.ApplyLayoutChanges(1);
         }
 
         public void CleanupSession()
@@ -141,7 +147,7 @@ namespace UDELib
             {
                 case IdOpenWorkspace:
                     using (var dialog = new OpenFileDialog { Filter = WorkspaceFilter })
-                        if (dialog.ShowDialog() == DialogResult.OK)
+                        if (dialog.ShowDialog() == DialogResult.OK && QuerySaveWorkspace(AskSaveWorkspace))
                             OpenWorkspace(dialog.FileName);
                     break;
                 case IdSaveWorkspace:
@@ -153,7 +159,8 @@ namespace UDELib
                             SaveWorkspace(dialog.FileName);
                     break;
                 case IdCloseWorkspace:
-                    CloseWorkspace();
+                    if (QuerySaveWorkspace(AskSaveWorkspace))
+                        CloseWorkspace();
                     break;
                 case IdExit:
                     _platform.ExitApplication(0);
@@ -218,16 +225,11 @@ namespace UDELib
         public bool MouseEvent(uint uiCmdID, ref tagMSG lpMsg)
         {
             if (lpMsg.Message == WM_SYSCOMMAND && (lpMsg.wParam & 0xFFF0) == SC_CLOSE)
-            {
-                // the application closes: the open workspace keeps its layout
-                if (_workspacePath != null)
-                    SaveWorkspace(_workspacePath);
-                return true;
-            }
+                return QuerySaveWorkspace(AskSaveWorkspace); // the application closes unless the query is cancelled
             return false;
         }
 
-        // no command of this core drives a toolbar control, nor needs the main window or the modified flag
+        // no command of this core drives a toolbar control, nor needs the main window
         public void ConnectToolControl(uint uiCmdID, object pDispCtrlPtr) { }
 
         public void DisconnectToolControl(uint uiCmdID) { }
@@ -279,7 +281,7 @@ namespace UDELib
 
         public bool VisibilityGroupsEnabled { get { return _visibilityGroupsEnabled; } }
 
-        public bool WorkspaceModified { set { } }
+        public bool WorkspaceModified { set { _workspaceModified = value; } }
 
         public int MainWindowHandle { set { } }
 
@@ -289,7 +291,7 @@ namespace UDELib
 
         private Dictionary<string, string> CurrentNodes
         {
-            get { return _workspaceSequence ? _workspaceNodes : _desktopNodes; }
+            get { return _workspaceSequence && _workspacePath != null ? _workspaceNodes : _desktopNodes; }
         }
 
         /// <summary>Opens a workspace file: the platform restores the layout that the file holds.</summary>
@@ -307,10 +309,9 @@ namespace UDELib
             _workspacePath = path;
             _workspaceNodes = nodes;
             _platform.ApplyLayoutChanges(0);
-            FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_START, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_SETTINGS,
-                tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_FRAME, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_TOOLBARS,
-                tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_PANELS, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_COMPLETE);
+            FireLoadStates();
             _platform.ApplyLayoutChanges(1);
+            _workspaceModified = false; // as loaded
 
             Fire(sink => sink.NotifyUDEWorkspaceOpened(path));
             SendWorkspaceInfo();
@@ -326,25 +327,50 @@ namespace UDELib
             _workspacePath = path;
             FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_STORE_SETTINGS);
             WriteNodes(path, _workspaceNodes);
+            _workspaceModified = false;
             if (renamed)
                 SendWorkspaceInfo();
         }
 
-        /// <summary>Stores the layout into the workspace file, closes it and lets the platform apply the desktop layout.</summary>
+        /// <summary>Before a close the open workspace is saved; a modified one only on the answer Yes to the query (No: unsaved;
+        /// Cancel: false, nothing closes).</summary>
+        public bool QuerySaveWorkspace(Func<DialogResult> ask)
+        {
+            if (_workspacePath == null)
+                return true;
+            DialogResult answer = _workspaceModified ? ask() : DialogResult.Yes;
+            if (answer == DialogResult.Yes)
+                SaveWorkspace(_workspacePath);
+            return answer != DialogResult.Cancel;
+        }
+
+        private DialogResult AskSaveWorkspace()
+        {
+            return MessageBox.Show("Save the changes of workspace " + Path.GetFileNameWithoutExtension(_workspacePath) + "?", "UDE",
+                MessageBoxButtons.YesNoCancel, MessageBoxIcon.Question);
+        }
+
+        /// <summary>Closes the workspace and lets the platform restore the desktop layout.</summary>
         public void CloseWorkspace()
         {
-            string path = _workspacePath;
             _platform.ApplyLayoutChanges(0);
-            FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_STARTED, tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_START,
-                tagUDEWorkspaceChangeStates.WORKSPACE_STORE_SETTINGS);
-            WriteNodes(path, _workspaceNodes);
+            FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_START, tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_STARTED);
             _workspacePath = null;
             _workspaceNodes = null;
             _platform.WorkspaceStateChange(tagUDEWorkspaceChangeStates.WORKSPACE_CLOSE_COMPLETE);
+            FireLoadStates();
             _platform.ApplyLayoutChanges(1);
 
             Fire(sink => sink.NotifyUDEWorkspaceClosed());
             SendWorkspaceInfo();
+        }
+
+        /// <summary>The load of the open workspace's layout, or of the desktop's without a workspace.</summary>
+        private void FireLoadStates()
+        {
+            FireWorkspaceStates(tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_START, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_SETTINGS,
+                tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_FRAME, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_TOOLBARS,
+                tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_RESTORE_PANELS, tagUDEWorkspaceChangeStates.WORKSPACE_LOAD_COMPLETE);
         }
 
         private void FireWorkspaceStates(params tagUDEWorkspaceChangeStates[] states)

@@ -257,11 +257,48 @@ namespace UDEVisualPlatform.Tests
             Assert.Equal("layout", Panel(form, GUIDesktopObjClass.PanelWorkspace));
 
             form.Bounds = new Rectangle(70, 60, 640, 480);
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.Yes));
             Menu(form, "File", "Close Workspace").PerformClick();
             Assert.Equal(desktop, form.Bounds);
             Assert.Equal("No workspace", Panel(form, GUIDesktopObjClass.PanelWorkspace));
             Assert.True(Core(form).OpenWorkspace(path));
             Assert.Equal(new Rectangle(70, 60, 640, 480), form.Bounds);
+        }
+
+        [Fact]
+        public void AModifiedWorkspaceIsSavedBeforeAClosePerTheAnswerToTheCoresQuery()
+        {
+            Form1 form = Start();
+            string path = SaveWorkspace(form, "changed.wsx");
+            string stored = File.ReadAllText(path);
+            form.Bounds = new Rectangle(30, 40, 700, 500);
+            Assert.False(Core(form).QuerySaveWorkspace(() => DialogResult.Cancel));
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.No));
+            Assert.Equal(stored, File.ReadAllText(path));
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.Yes));
+            Assert.NotEqual(stored, File.ReadAllText(path));
+
+            Func<DialogResult> unasked = () => throw new InvalidOperationException("not modified: no query");
+            Assert.True(Core(form).QuerySaveWorkspace(unasked));
+            Assert.True(Core(form).OpenWorkspace(SaveWorkspace(form, "other.wsx")));
+            Assert.True(Core(form).QuerySaveWorkspace(unasked));
+        }
+
+        [Fact]
+        public void CloseWorkspaceStoresItsShownMenusAndBringsBackTheDesktopToolbars()
+        {
+            using (Form1 first = Start())
+                first.Close(); // the desktop layout shows the toolbar
+            Form1 form = Start();
+            string path = SaveWorkspace(form, "bars.wsx");
+            Toolbar(form).AlwaysUnvisible = true;
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.Yes));
+            Menu(form, "File", "Close Workspace").PerformClick();
+            Assert.True(Toolbar(form).Visible);
+
+            Assert.True(Core(form).OpenWorkspace(path));
+            Assert.True(Menu(form, "File").Visible);
+            Assert.False(Toolbar(form).Visible);
         }
 
         [Fact]
@@ -271,11 +308,13 @@ namespace UDEVisualPlatform.Tests
             using (Form1 form = Start())
             {
                 form.Bounds = bounds;
+                Toolbar(form).AlwaysUnvisible = true;
                 form.Close();
             }
             Form1 again = Start();
             Assert.Equal(bounds, again.Bounds);
             Assert.Equal(FormWindowState.Normal, again.WindowState);
+            Assert.False(Toolbar(again).Visible);
         }
 
         [Fact]
