@@ -221,6 +221,15 @@ namespace UDEVisualPlatform.Tests
             Assert.False(OpenMenu(form, "File", "Save Workspace").Enabled);
             Assert.False(Toolbar(form).Items.OfType<UDEToolbarButton>().Single(b => b.m_uiMenuId == GUIDesktopObjClass.IdSaveWorkspace).Enabled);
 
+            ToolStripMenuItem popup = Menu(form, "Views", "Visibility group");
+            Menu(form, "Views").ShowDropDown();
+            popup.ShowDropDown();
+            Pump();
+            Menu(form, "Views").HideDropDown();
+            var debug = (ToolStripMenuItem)popup.DropDownItems[0];
+            Assert.False(debug.Enabled);
+            Assert.True(debug.Checked);
+
             Menu(form, "Views", "Visibility groups").PerformClick();
             Assert.True(OpenMenu(form, "Views", "Visibility groups").Checked);
             SaveWorkspace(form, "a.wsx");
@@ -291,6 +300,15 @@ namespace UDEVisualPlatform.Tests
             Assert.Equal("Closes the workspace and returns to the default desktop", Panel(form, 0));
             Invoke(Menu(form, "File", "Close Workspace"), typeof(ToolStripItem), "OnMouseLeave", EventArgs.Empty);
             Assert.Equal("Ready", Panel(form, 0));
+
+            // the core's panels are shown beside the message panel, also in a narrower window
+            Menu(form, "Config", "Show time in status bar").PerformClick();
+            foreach (int width in new[] { form.Width, 1000 })
+            {
+                form.Width = width;
+                Pump();
+                Assert.All(Find<IxmeVex.Framework.Windows.Forms.Controls.UDEStatusBar>(form).Items.Cast<ToolStripItem>(), i => Assert.Equal(ToolStripItemPlacement.Main, i.Placement));
+            }
         }
 
         [Fact]
@@ -339,11 +357,48 @@ namespace UDEVisualPlatform.Tests
             Assert.Equal("layout", Panel(form, GUIDesktopObjClass.PanelWorkspace));
 
             form.Bounds = new Rectangle(70, 60, 640, 480);
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.Yes));
             Menu(form, "File", "Close Workspace").PerformClick();
             Assert.Equal(desktop, form.Bounds);
             Assert.Equal("No workspace", Panel(form, GUIDesktopObjClass.PanelWorkspace));
             Assert.True(Core(form).OpenWorkspace(path));
             Assert.Equal(new Rectangle(70, 60, 640, 480), form.Bounds);
+        }
+
+        [Fact]
+        public void AModifiedWorkspaceIsSavedBeforeAClosePerTheAnswerToTheCoresQuery()
+        {
+            Form1 form = Start();
+            string path = SaveWorkspace(form, "changed.wsx");
+            string stored = File.ReadAllText(path);
+            form.Bounds = new Rectangle(30, 40, 700, 500);
+            Assert.False(Core(form).QuerySaveWorkspace(() => DialogResult.Cancel));
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.No));
+            Assert.Equal(stored, File.ReadAllText(path));
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.Yes));
+            Assert.NotEqual(stored, File.ReadAllText(path));
+
+            Func<DialogResult> unasked = () => throw new InvalidOperationException("not modified: no query");
+            Assert.True(Core(form).QuerySaveWorkspace(unasked));
+            Assert.True(Core(form).OpenWorkspace(SaveWorkspace(form, "other.wsx")));
+            Assert.True(Core(form).QuerySaveWorkspace(unasked));
+        }
+
+        [Fact]
+        public void CloseWorkspaceStoresItsShownMenusAndBringsBackTheDesktopToolbars()
+        {
+            using (Form1 first = Start())
+                first.Close(); // the desktop layout shows the toolbar
+            Form1 form = Start();
+            string path = SaveWorkspace(form, "bars.wsx");
+            Toolbar(form).AlwaysUnvisible = true;
+            Assert.True(Core(form).QuerySaveWorkspace(() => DialogResult.Yes));
+            Menu(form, "File", "Close Workspace").PerformClick();
+            Assert.True(Toolbar(form).Visible);
+
+            Assert.True(Core(form).OpenWorkspace(path));
+            Assert.True(Menu(form, "File").Visible);
+            Assert.False(Toolbar(form).Visible);
         }
 
         [Fact]
@@ -353,11 +408,13 @@ namespace UDEVisualPlatform.Tests
             using (Form1 form = Start())
             {
                 form.Bounds = bounds;
+                Toolbar(form).AlwaysUnvisible = true;
                 form.Close();
             }
             Form1 again = Start();
             Assert.Equal(bounds, again.Bounds);
             Assert.Equal(FormWindowState.Normal, again.WindowState);
+            Assert.False(Toolbar(again).Visible);
         }
 
         [Fact]
