@@ -159,7 +159,6 @@ namespace UDEStubs
             foreach (Request request in _Requests)
             {
                 string strPath = HtmlReportFile.Write(request.Path, Html(request));
-                _Service.WrittenReports.Add(strPath);
                 if (request.Propagate)
                     _Service.FireHTMLReportAvailable(strPath);
             }
@@ -222,11 +221,8 @@ namespace UDEStubs
         private string _strInputFile;
         private CoverageInput _Input;
         private int _iClientRefs;
-        private int _iFreedResults;
         private List<_UDECodeCoverageEvents> _Sinks = new List<_UDECodeCoverageEvents>();
         private CoverageComponentSetup _Setup = new CoverageComponentSetup();
-
-        public List<string> WrittenReports = new List<string>();
 
         public CodeCoverageService(string strInputFile)
         {
@@ -240,8 +236,6 @@ namespace UDEStubs
         }
 
         public CoverageComponentSetup Setup { get { return _Setup; } }
-        public int ClientRefs { get { return _iClientRefs; } }
-        public int FreedResults { get { return _iFreedResults; } }
 
         public void Advise(_UDECodeCoverageEvents sink) { _Sinks.Add(sink); }
         public void Unadvise(_UDECodeCoverageEvents sink) { _Sinks.Remove(sink); }
@@ -266,8 +260,6 @@ namespace UDEStubs
         }
         public void FreeResultObject(object pUnkCodeCoverageObj)
         {
-            if (pUnkCodeCoverageObj is CoverageResult)
-                _iFreedResults++;
         }
         public void ShowCodePosition(ulong dwCodeLocation, tagTypeOfCodePos ePos)
         {

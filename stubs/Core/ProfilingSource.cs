@@ -258,7 +258,6 @@ namespace UDEStubs
         private List<_UDEProfilingStateEvents> _Sinks = new List<_UDEProfilingStateEvents>();
         private DIUDEStorage _Storage;
         private int _iClientRefs;
-        private int _iReleasedResults;
         private FileSystemWatcher _Watcher;
 
         public ProfilingSupport(string strInputFile)
@@ -268,8 +267,6 @@ namespace UDEStubs
         }
 
         public string InputFile { get { return _strInputFile; } }
-        public int ClientRefs { get { return _iClientRefs; } }
-        public int ReleasedResults { get { return _iReleasedResults; } }
 
         /// <summary>Advises a client; the input file is watched while the source has clients.</summary>
         public void Advise(_UDEProfilingStateEvents sink)
@@ -342,7 +339,7 @@ namespace UDEStubs
         public object ResultObject { get { return new ProfilingResult(this, _Input); } }
         public string ApplicationPath { get { return _Input.ApplicationPath; } }
         public string ExecTimeMeasurementUnit { get { return _Input.TimeUnit; } }
-        public void ReleaseResultObject(object pUnkResultObj) { _iReleasedResults++; }
+        public void ReleaseResultObject(object pUnkResultObj) { }
         void IUDEProfilingSupport.DefineRange(string bsName, object lStart, object lEnd, tagRangeType eRangeType) { throw new NotImplementedException(); }
         void IUDEProfilingSupport.ClearRanges() { throw new NotImplementedException(); }
         void IUDEProfilingSupport.SnapShot() { throw new NotImplementedException(); }

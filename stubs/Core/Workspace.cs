@@ -29,7 +29,7 @@ namespace UDEStubs
             _core = core;
             WorkspaceEvents = new EventConnectionPoint(typeof(_IIUDEWorkspaceEvents).GUID, this);
             if (core != null)
-                _debuggers.Add(new CoreDebugServer("Core0"));
+                LoadDebugger(new CoreDebugServer("Core0"));
         }
 
         public EventConnectionPoint WorkspaceEvents { get; }

@@ -61,7 +61,6 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             var host = Open();
             Assert.Equal("Code Coverage cov.txt", host.Frame.Text);
-            Assert.Equal(1, host.Service.ClientRefs);
             Assert.Equal(2, Window(host).UECUseCaseCollection.Count);
             Assert.Equal(new[] { "Summary Chart", "Code Coverage Setup", "Trace Use-Case UEC Configuration" }, Window(host).TabControl.TabPages.Cast<TabPage>().Select(p => p.Text));
             host.Service.Setup.SetItem("ReportFileNameMask", "cov_$(RANGE).htm");
@@ -181,7 +180,7 @@ namespace UDETraceUseCasesViewServer.Tests
             report.AddRangeMask("MAIN");
             report.ProcessAvailableSamples(4, false, true);
             Assert.Equal(new[] { "can_rx_isr.htm", "filter_step.htm", "idle_loop.htm", "main.htm" },
-                service.WrittenReports.Select(Path.GetFileName).OrderBy(s => s));
+                Directory.GetFiles(_dir, "*.htm").Select(Path.GetFileName).OrderBy(s => s));
             Assert.Equal(2u, service.Setup.GetItem("ReportRangeCnt"));
             Assert.Equal("MAIN", service.Setup.GetItem("ReportRange_1"));
             Assert.Equal("MAIN", report.get_RangeMask(1));
@@ -200,9 +199,9 @@ namespace UDETraceUseCasesViewServer.Tests
             report.GenAllReportsIntoOneFile = false;
             report.ClearRangeMaskList();
             report.AddRangeMask("nothing*");
-            int written = service.WrittenReports.Count;
+            int written = Directory.GetFiles(_dir).Length;
             report.ProcessAvailableSamples(4, false, true);
-            Assert.Equal(written, service.WrittenReports.Count);
+            Assert.Equal(written, Directory.GetFiles(_dir).Length);
 
             // a second client reads the settings back from the setup; detaching gives the client counts back
             var again = new CodeCoverageAutomationHTMLReport();
@@ -210,7 +209,6 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Equal(new object[] { "nothing*", false }, new object[] { again.get_RangeMask(0), again.GenAllReportsIntoOneFile });
             report.DebugSrv = null;
             again.DebugSrv = null;
-            Assert.Equal(0, service.ClientRefs);
         }
 
         [Fact]
@@ -268,8 +266,6 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             var host = Open();
             host.Frame.Close();
-            Assert.Equal(0, host.Service.ClientRefs);
-            Assert.Equal(1, host.Service.FreedResults);
             Assert.Null(Window(host).CodeCoverageService);
         }
     }

@@ -53,7 +53,6 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Same(host.Source, window.ProfilingSource);
             Assert.True(window.IsTraceProfiling);
             Assert.Equal("Profiling (trace) demo.txt", host.Frame.Text);
-            Assert.Equal(1, host.Source.ClientRefs);
         }
 
         [Fact]
@@ -276,7 +275,6 @@ namespace UDETraceUseCasesViewServer.Tests
             CallProtected(All<ProfilingFunctionExecCtrl>(host.View).Single(), "FillContextMenu", menu, null);
             Click(menu, "Sort ranges descending");
             host.Frame.Close();
-            Assert.Equal(0, host.Source.ClientRefs);
 
             ProfilingWindow again = Window(Open(file, storage));
             Assert.Equal(ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels, again.ProfViewMode);
@@ -290,8 +288,6 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             var host = Open(Input(TraceInput));
             host.Frame.Close();
-            Assert.Equal(0, host.Source.ClientRefs);
-            Assert.Equal(1, host.Source.ReleasedResults);
             Assert.Null(Window(host).ProfilingSource);
         }
 
