@@ -95,6 +95,7 @@ namespace UDEWebServices
 
         protected override void Dispose(bool disposing)
         {
+            base.Dispose(disposing);
             if (disposing)
             {
                 // closes the files opened for the attachments, which Mono's MailMessage.Dispose leaves open
@@ -102,10 +103,6 @@ namespace UDEWebServices
                 {
                     attachment.Dispose();
                 }
-            }
-            base.Dispose(disposing);
-            if (disposing)
-            {
                 foreach (string file in _TemporaryFiles)
                 {
                     File.Delete(file);

@@ -19,17 +19,12 @@ namespace UDEStubs
 
         private readonly GUIDesktopObjClass _core;
 
-        public Workspace() : this(null)
-        {
-        }
-
         /// <summary>The session's workspace of the core, with its one core debugger; the personal UDE directory is the desktop layout's.</summary>
         public Workspace(GUIDesktopObjClass core) : base(Path.GetDirectoryName(GUIDesktopObjClass.DesktopStateFile))
         {
             _core = core;
             WorkspaceEvents = new EventConnectionPoint(typeof(_IIUDEWorkspaceEvents).GUID, this);
-            if (core != null)
-                LoadDebugger(new CoreDebugServer("Core0"));
+            LoadDebugger(new CoreDebugServer("Core0"));
         }
 
         public EventConnectionPoint WorkspaceEvents { get; }

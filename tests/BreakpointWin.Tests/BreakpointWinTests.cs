@@ -56,10 +56,9 @@ public class BreakpointWinTests
     [Fact]
     public void LoadWithoutStorageReadsTheFileIntoTheActiveDebugServer()
     {
-        var workspace = new Workspace();
-        var tc0 = new CoreDebugServer("TC0");
+        var workspace = new Workspace(new GUIDesktopObjClass());
+        var tc0 = (CoreDebugServer)workspace.ActiveDebugServer;
         var tc1 = new CoreDebugServer("TC1");
-        workspace.LoadDebugger(tc0);
         workspace.LoadDebugger(tc1);
         workspace.ActiveIndex = 1;
         var file = Path.Combine(Path.GetTempPath(), "h009-load-" + Guid.NewGuid() + ".brp");

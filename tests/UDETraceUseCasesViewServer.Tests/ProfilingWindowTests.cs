@@ -58,8 +58,7 @@ namespace UDETraceUseCasesViewServer.Tests
         [Fact]
         public void AttachByName_FindsTheSourceInTheObjectModelOfTheWorkspacesActiveCore()
         {
-            var workspace = new Workspace();
-            workspace.LoadDebugger(new CoreDebugServer("TC0"));
+            var workspace = new Workspace(new GUIDesktopObjClass());
             workspace.LoadDebugger(new CoreDebugServer("TC1"));
             workspace.ActiveIndex = 1;
             var host = Open(Input(IPInput), workspace: workspace);
