@@ -31,11 +31,13 @@ namespace UDETraceUseCasesViewServer
         protected override void _NewViewServerAvailable()
         {
             ViewServer.ProfilingSourceAvailableEvent += new ProfilingSourceAvailableEventHandler(ViewServer_ProfilingSourceAvailableEvent);
+            ViewServer.ProfilingEvent += new ProfilingEventHandler(ViewServer_ProfilingEvent);
         }
 
         protected override void _RemoveViewServer()
         {
             ViewServer.ProfilingSourceAvailableEvent -= new ProfilingSourceAvailableEventHandler(ViewServer_ProfilingSourceAvailableEvent);
+            ViewServer.ProfilingEvent -= new ProfilingEventHandler(ViewServer_ProfilingEvent);
         }
 
         protected override bool _InitPage()
@@ -97,6 +99,12 @@ namespace UDETraceUseCasesViewServer
         private void ViewServer_ProfilingSourceAvailableEvent()
         {
             RefreshPage();
+        }
+
+        /// <summary>New results: the preview lists what the automatic report would write of them</summary>
+        private void ViewServer_ProfilingEvent(object sender, ProfilingStateEventsArgs e)
+        {
+            ViewServer.HTMLReport.GenerateHTMLReportsPreview(_PreviewList);
         }
 
         private void Settings_Changed(object sender, EventArgs e)

@@ -195,7 +195,13 @@ namespace UDETraceUseCasesViewServer
 
         private void printItem_Click(object sender, EventArgs e)
         {
-            Print();
+            try
+            {
+                Print();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void InitializeComponent()

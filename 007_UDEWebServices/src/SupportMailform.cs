@@ -170,11 +170,11 @@ namespace UDEWebServices
                         while ((rawPath = sw.ReadLine()) != null)
                         {
                             // prevent doubled paths
-                            string filePath = rawPath.ToLower();
+                            string filePath = rawPath;
                             bool addToCollection = false;
                             for ( int i=0;i<_ReportFilesCollection.Count;i++ )
                             {
-                                if ( _ReportFilesCollection[i] == filePath)
+                                if (string.Equals(_ReportFilesCollection[i], filePath, StringComparison.OrdinalIgnoreCase))
                                 {
                                     addToCollection = true;
                                     break;

@@ -138,6 +138,8 @@ namespace UDELib
 
         public void CleanupSession()
         {
+            foreach (Form frame in _Frames.ToArray())
+                frame.Close();
             StatusMessage -= ShowMessage;
             _platform = null;
         }

@@ -4,6 +4,7 @@
 // focus (through its IOleCommandTarget and IUdeViewSrv.HelpFunc), and shows in its status message the code positions
 // its services are asked to show (the core would show the source there).
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -25,6 +26,9 @@ namespace UDELib
 
         /// <summary>The hosted view that has the focus: the one shown last or whose control got the focus last.</summary>
         private static Control _ActiveView;
+
+        /// <summary>The frames shown and not closed yet: the session's end closes them, as the core closes its frames.</summary>
+        private static readonly List<Form> _Frames = new List<Form>();
 
         /// <summary>Shows a text in the status message of the running sessions.</summary>
         private static event Action<string> StatusMessage;
@@ -103,6 +107,8 @@ namespace UDELib
             form.Controls.Add(view);
             FollowFocus(view, view);
             _ActiveView = view;
+            _Frames.Add(form);
+            form.FormClosed += delegate { _Frames.Remove(form); };
             form.Show();
             return form;
         }

@@ -162,6 +162,26 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
+        public void PrintTable_WithoutAPrinterLeavesTheWindowOpen()
+        {
+            var host = Open(Input(TraceInput));
+            var menu = new ContextMenuStrip();
+            All<ProfilingTableCtrl>(host.View).Single().FillContextMenu(menu);
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += delegate  // the print dialog, accepted
+            {
+                Form dialog = System.Windows.Forms.Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                All<Button>(dialog).Single(b => b.Text == "OK").PerformClick();
+            };
+            timer.Start();
+            Click(menu, "Print table");
+            timer.Dispose();
+            Assert.False(host.Frame.IsDisposed);
+        }
+
+        [Fact]
         public void ChartZoom_KeysZoomAndResetTheRangeAxis()
         {
             var host = Open(Input(TraceInput));
@@ -250,12 +270,14 @@ namespace UDETraceUseCasesViewServer.Tests
             setup.Controls.OfType<Button>().Single(b => b.Text == "Apply").PerformClick();
             Assert.Equal(new[] { "filter", "init_io" }, setup.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text));
 
-            File.WriteAllText(host.Source.InputFile, TraceInput);  // a new profiling run
+            File.WriteAllText(host.Source.InputFile, TraceInput + "wait_io, 0x800001C0, 0x20, 50, 5.0, 1\n");  // a new profiling run
             string report = Path.Combine(_dir, "auto_demo.htm");
             WaitFor(() => File.Exists(report));
             string html = File.ReadAllText(report);
             Assert.Contains("init_io", html);
             Assert.Contains("filter", html);
+            Assert.Contains("wait_io", html);
+            Assert.Equal(new[] { "filter", "init_io", "wait_io" }, setup.Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Select(i => i.Text));
             Assert.DoesNotContain("main", html.Substring(html.IndexOf("<table")));
             Assert.Empty(window.TabControl.TabPages.OfType<ProfilingReportPage>());
         }
@@ -278,6 +300,7 @@ namespace UDETraceUseCasesViewServer.Tests
             ProfilingWindow again = Window(Open(file, storage));
             Assert.Equal(ProfilingWindow.ProfilingViewMode.ViewModeMultiplePanels, again.ProfViewMode);
             Assert.Equal(new[] { "ma*" }, again.HTMLReport.RangeMaskCollection);
+            Assert.Equal("main", again.TabControl.TabPages.OfType<ProfilingSetupPage>().Single().Controls.OfType<ListView>().Single().Items.Cast<ListViewItem>().Single().Text);
             Assert.Equal(Path.Combine(_dir, "old.htm"), again.TabControl.TabPages.OfType<ProfilingReportPage>().Single().CurrentReportPage);
             Assert.Equal(new[] { "main", "init_io" }, All<Chart>(All<ProfilingFunctionExecCtrl>(again).Single()).Single().Series[0].Points.Select(p => p.AxisLabel));
         }

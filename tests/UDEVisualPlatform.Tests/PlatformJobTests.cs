@@ -430,6 +430,13 @@ namespace UDEVisualPlatform.Tests
             Form1 missing = Start(Path.Combine(_dir, "none.wsx"));
             Assert.Null(Core(missing).WorkspacePath);
             Assert.StartsWith("Workspace not found", Panel(missing, 0));
+
+            // the layout of a workspace loaded next, stored with other status texts, leaves the message alone
+            Menu(form, "Config", "Show time in status bar").PerformClick();
+            SaveWorkspace(form, "batch.wsx");
+            Form1 both = Start(Path.Combine(_dir, "none.wsx"), path);
+            Assert.Equal(path, Core(both).WorkspacePath);
+            Assert.StartsWith("Workspace not found", Panel(both, 0));
         }
 
         [Fact]

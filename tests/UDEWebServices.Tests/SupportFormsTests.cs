@@ -119,7 +119,7 @@ namespace UDEWebServices.Tests
         }
 
         [Fact]
-        public void SupportRequest_FromTheProgramWithAWorkspaceOpen_SavesTheWorkspaceIntoTheZip()
+        public void SupportRequest_FromTheProgramWithAWorkspaceOpen_SavesTheWorkspaceIntoTheZipAndTheEditsAtTheEnd()
         {
             GUIDesktopObjClass.DesktopStateFile = Path.Combine(_dir, "UDEDesktop.xml");
             using (var program = new UDEVisualPlatform.Form1(new string[0]))
@@ -142,8 +142,12 @@ namespace UDEWebServices.Tests
                 {
                     Assert.Contains("PersistanceNode", ReadEntry(zip, "my.wsx"));
                 }
-                host.Close();
+                // the session's end closes the form still open, which keeps its edits
+                Find<TextBox>(form, "PhoneNumber").Text = "0815";
+                program.Close();
+                Assert.True(host.IsDisposed);
             }
+            Assert.Contains("PhoneNumber=0815", File.ReadAllLines(Path.Combine(_dir, "UDE.ini")));
         }
 
         [Fact]
@@ -162,9 +166,9 @@ namespace UDEWebServices.Tests
         [Fact]
         public void SupportRequest_ConnectionLostReportList_DeduplicatedRewrittenAndAttachedOnce()
         {
-            string report = Write("lost1.txt", "connection lost");
+            string report = Write("Lost1.txt", "connection lost");  // kept as listed, doubles found regardless of case
             string missing = Path.Combine(_dir, "gone.txt");
-            File.WriteAllLines(_workspace.ConnectionFailedReport, new[] { report, report, missing });
+            File.WriteAllLines(_workspace.ConnectionFailedReport, new[] { report, report.ToUpperInvariant(), missing });
             using (var form = new SupportMailform())
             {
                 ((ISupportMailform)form).WorkspaceObject = _workspace;
@@ -175,7 +179,7 @@ namespace UDEWebServices.Tests
                 ClickAndAnswer(form, "SaveZIPButton");
                 using (var zip = new ZipFile(zipPath))
                 {
-                    Assert.Single(zip.Cast<ZipEntry>(), e => e.Name == "lost1.txt");
+                    Assert.Single(zip.Cast<ZipEntry>(), e => e.Name == "Lost1.txt");
                 }
             }
         }

@@ -173,7 +173,8 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking.Serialization
 
         public void DeserializeItemData(ToolStrip toolStrip)
         {
-            if (_itemData != null)
+            // a status bar's panel texts are the core's and the program's, not the layout's
+            if (_itemData != null && !(toolStrip is StatusStrip))
             {
                 for (int j = 0; j < _itemData.Length; j++)
                 {
