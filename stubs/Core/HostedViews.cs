@@ -2,7 +2,8 @@
 // ProgId and shows them inside one of its frames. Here they are found by their [ProgId] among the assemblies beside
 // the program and shown in a plain Form. The core routes its Copy, Print and help commands to the view that has the
 // focus (through its IOleCommandTarget and IUdeViewSrv.HelpFunc), and shows in its status message the code positions
-// its services are asked to show (the core would show the source there).
+// its services are asked to show (the core would show the source there). The frames still open when the session ends
+// are closed, as the core closes its frames.
 using System;
 using System.Collections.Generic;
 using System.IO;
