@@ -36,7 +36,10 @@ namespace BreakpointWin.Commands
                     }
                     storage.Save();
                 }
-                catch (Exception) { }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, "Save Breakpoints", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                }
             }
         }
 
