@@ -149,6 +149,8 @@ namespace UDETraceUseCasesViewServer
             ReportFilePath = stg.ReadString(_HTMLReportRootPathKey);
             _strReportFileNameMask = stg.ReadString(_ReportFileNameMaskKey);
             _LastHTMLReportPath = stg.ReadString(_LastHTMLReportPathKey);
+            if (_LastHTMLReportPath != null && _LastHTMLReportPath.Length == 0)
+              _LastHTMLReportPath = null;
 
             rangeCount = stg.ReadLong(_ReportRangeListKeyCount, 0);
             if (rangeCount > 0)
@@ -212,7 +214,8 @@ namespace UDETraceUseCasesViewServer
 
     public void CleanupObject()
     {
-      _MacroSubstitiution.RemoveMacroSubCollection(_InstInfo.UDEPathMacroCollection);
+      if (_InstInfo != null)
+        _MacroSubstitiution.RemoveMacroSubCollection(_InstInfo.UDEPathMacroCollection);
       _InstInfo = null;
       _lastProfilingDataSet = null;
     }
@@ -443,7 +446,7 @@ namespace UDETraceUseCasesViewServer
         FileInfo  lastFileInfo = new FileInfo(_LastHTMLReportPath);
         fileDlg.InitialDirectory = lastFileInfo.DirectoryName;
       }
-      else
+      else if (_InstInfo != null)
         fileDlg.InitialDirectory = _InstInfo.UserDataPath;
       if (fileDlg.ShowDialog(_ViewServer) == DialogResult.OK)
       {

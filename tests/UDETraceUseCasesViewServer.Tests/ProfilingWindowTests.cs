@@ -235,6 +235,18 @@ namespace UDETraceUseCasesViewServer.Tests
         }
 
         [Fact]
+        public void OpenExistingReport_FirstTimeShowsItOnAReportPage()
+        {
+            string report = Input("<html></html>", "kept.htm");
+            ProfilingWindow window = Window(Open(Input(TraceInput)));
+            var menu = new ContextMenuStrip();
+            window.HTMLReport.FillTabContextMenu(menu);
+            using (AnswerFileDialog(report))
+                Click(menu, "Open existing report page");
+            Assert.Equal(report, window.TabControl.TabPages.OfType<ProfilingReportPage>().Single().CurrentReportPage);
+        }
+
+        [Fact]
         public void ReportDialog_ReportsOnlyTheCheckedRanges()
         {
             string file = WriteFile(TraceInput, "demo.txt", true);

@@ -60,7 +60,7 @@ namespace UDETraceUseCasesViewServer.Tests
                 if (dialog == null) return;
                 timer.Stop();
                 dialog.Controls.OfType<ComboBox>().Single(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                dialog.Controls.OfType<Button>().Single(b => b.Text == "Save" || b.Text == "Open").PerformClick();
             };
             timer.Start();
             return timer;
