@@ -113,11 +113,11 @@ namespace UDETraceUseCasesViewServer
             }
             if (_orientation == Orientation.Vertical)
             {
-                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceHor * splitContainer.Height);
+                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceHor * splitContainer.Width);
             }
             else
             {
-                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceVer * splitContainer.Width);
+                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceVer * splitContainer.Height);
             }
 
             // Sub Layout if TraceMode
@@ -125,11 +125,11 @@ namespace UDETraceUseCasesViewServer
             {
                 if (_subpanelorientation == Orientation.Vertical)
                 {
-                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceHor * subSplitContainer.Height);
+                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceHor * subSplitContainer.Width);
                 }
                 else
                 {
-                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceVer * subSplitContainer.Width);
+                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceVer * subSplitContainer.Height);
                 }
             }
 
@@ -156,11 +156,11 @@ namespace UDETraceUseCasesViewServer
             // Store Main Layout
             if (_orientation == Orientation.Vertical)
             {
-                _dblDefSplitterDistanceHor =  (double)(splitContainer.SplitterDistance) / splitContainer.Height;
+                _dblDefSplitterDistanceHor =  (double)(splitContainer.SplitterDistance) / splitContainer.Width;
             }
             else
             {
-                _dblDefSplitterDistanceVer = (double)(splitContainer.SplitterDistance) / splitContainer.Width;
+                _dblDefSplitterDistanceVer = (double)(splitContainer.SplitterDistance) / splitContainer.Height;
             }
 
             // Store Sub Layout if TraceMode
@@ -168,11 +168,11 @@ namespace UDETraceUseCasesViewServer
             {
                 if (_subpanelorientation == Orientation.Vertical)
                 {
-                    _dblDefSubSplitterDistanceHor = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Height;
+                    _dblDefSubSplitterDistanceHor = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Width;
                 }
                 else
                 {
-                    _dblDefSubSplitterDistanceVer = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Width;
+                    _dblDefSubSplitterDistanceVer = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Height;
                 }
             }
 
@@ -209,11 +209,11 @@ namespace UDETraceUseCasesViewServer
             // Handle Main Layout
             if (_orientation == Orientation.Vertical)
             {
-                _dblDefSplitterDistanceHor = (double)(splitContainer.SplitterDistance) / splitContainer.Height;
+                _dblDefSplitterDistanceHor = (double)(splitContainer.SplitterDistance) / splitContainer.Width;
             }
             else
             {
-                _dblDefSplitterDistanceVer = (double)(splitContainer.SplitterDistance) / splitContainer.Width;
+                _dblDefSplitterDistanceVer = (double)(splitContainer.SplitterDistance) / splitContainer.Height;
             }
 
             // Handle Sub Layout if TraceMode
@@ -221,11 +221,11 @@ namespace UDETraceUseCasesViewServer
             {
                 if (_subpanelorientation == Orientation.Vertical)
                 {
-                    _dblDefSubSplitterDistanceHor = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Height;
+                    _dblDefSubSplitterDistanceHor = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Width;
                 }
                 else
                 {
-                    _dblDefSubSplitterDistanceVer = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Width;
+                    _dblDefSubSplitterDistanceVer = (double)(subSplitContainer.SplitterDistance) / subSplitContainer.Height;
                 }
             }
 
@@ -246,11 +246,11 @@ namespace UDETraceUseCasesViewServer
             splitContainer.Orientation = _orientation;
             if (_orientation == Orientation.Vertical)
             {
-                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceHor * splitContainer.Height);
+                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceHor * splitContainer.Width);
             }
             else
             {
-                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceVer * splitContainer.Width);
+                splitContainer.SplitterDistance = (int)(_dblDefSplitterDistanceVer * splitContainer.Height);
             }
 
             if (_bTraceMode)
@@ -258,11 +258,11 @@ namespace UDETraceUseCasesViewServer
                 subSplitContainer.Orientation = _subpanelorientation;
                 if (_subpanelorientation == Orientation.Vertical)
                 {
-                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceHor * subSplitContainer.Height);
+                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceHor * subSplitContainer.Width);
                 }
                 else
                 {
-                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceVer * subSplitContainer.Width);
+                    subSplitContainer.SplitterDistance = (int)(_dblDefSubSplitterDistanceVer * subSplitContainer.Height);
                 }
             }
 

@@ -110,6 +110,9 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             var host = Open(Input(TraceInput));
             ProfilingWindow window = Window(host);
+            Func<bool> splitInHalves = () => All<SplitContainer>(host.View).All(s => s.Width > 0 &&
+                Math.Abs(s.SplitterDistance - (s.Orientation == Orientation.Vertical ? s.Width : s.Height) / 2) <= 2);
+            Assert.True(splitInHalves());
             var menu = new ContextMenuStrip();
             window.FillViewModeContextMenu(menu);
             Click(menu, "Move chart and table panels to separate tabs");
@@ -125,6 +128,7 @@ namespace UDETraceUseCasesViewServer.Tests
             pages = window.TabControl.TabPages.Cast<TabPage>().Select(p => p.GetType()).ToList();
             Assert.Contains(typeof(ProfilingViewPage), pages);
             Assert.DoesNotContain(typeof(ProfilingChartPage), pages);
+            Assert.True(splitInHalves());
         }
 
         [Fact]
