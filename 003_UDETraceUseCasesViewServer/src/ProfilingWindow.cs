@@ -94,6 +94,8 @@ namespace UDETraceUseCasesViewServer
         /// Map of HTML file path to profiling report page
         /// </summary>
         private Dictionary<string, ProfilingReportPage> _mapPathToHTMLPage;
+
+        private ContextMenuStrip _TabPopupMenu;
         /// <summary>
         /// Tab page index
         /// </summary>
@@ -1167,7 +1169,12 @@ namespace UDETraceUseCasesViewServer
         {
             if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
+                if (_TabPopupMenu != null)
+                {
+                    _TabPopupMenu.Dispose();
+                }
                 ContextMenuStrip tabContextMenu = new ContextMenuStrip();
+                _TabPopupMenu = tabContextMenu;
                 // point where the mouse is clicked.
                 System.Drawing.Point p = new System.Drawing.Point(e.X, e.Y);
 
@@ -1242,6 +1249,15 @@ namespace UDETraceUseCasesViewServer
                     {
                         if (paraArray.Length >= 3)
                         {
+                            if (_UECCookie != null)
+                            {
+                                try
+                                {
+                                    _UECCookie.Disconnect();
+                                }
+                                catch (System.Exception) { }
+                                _UECCookie = null;
+                            }
                             if (pUECUseCaseCollection != null)
                             {
                                 if (System.Runtime.InteropServices.Marshal.IsComObject(pUECUseCaseCollection)) System.Runtime.InteropServices.Marshal.ReleaseComObject(pUECUseCaseCollection);
@@ -1351,6 +1367,16 @@ namespace UDETraceUseCasesViewServer
                 if (System.Runtime.InteropServices.Marshal.IsComObject(_ProfilingSource2)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_ProfilingSource2);
 
                 _ProfilingSource2 = null;
+                _ProfilingSource = null;
+            }
+            else if (_ProfilingSource != null)
+            {
+                if (_Cookie != null)
+                {
+                    _Cookie.Disconnect();
+                    _Cookie = null;
+                }
+                if (System.Runtime.InteropServices.Marshal.IsComObject(_ProfilingSource)) System.Runtime.InteropServices.Marshal.ReleaseComObject(_ProfilingSource);
                 _ProfilingSource = null;
             }
             try
