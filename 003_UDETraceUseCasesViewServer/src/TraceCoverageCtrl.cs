@@ -56,6 +56,8 @@ namespace UDETraceUseCasesViewServer
 
     private string[] _OpenRangePageArray;
 
+    private ContextMenuStrip _TabPopupMenu;
+
     public event CoverageTraceUseCaseCollectionSettingsChangedEventHandler TraceUseCaseCollectionSettingsChangedEvent;
     public event CoverageTraceUseCaseSetupDisconnectEventHandler TraceUseCaseSetupDisconnectEvent;
     public event CoverageTraceUseCaseCloseParameterViewEventHandler TraceUseCaseCloseParameterViewEvent;
@@ -622,7 +624,7 @@ namespace UDETraceUseCasesViewServer
 
         tabControl1.ResumeLayout();
       }
-      return false;
+      return rangePage != null;
     }
 
     public void RemoveAllRangePages()
@@ -730,7 +732,7 @@ namespace UDETraceUseCasesViewServer
 
         tabControl1.ResumeLayout();
       }
-      return false;
+      return reportPage != null;
     }
 
     public void RemoveAllReportPages()
@@ -1012,6 +1014,21 @@ namespace UDETraceUseCasesViewServer
 						// Get CodeCoverageService for Object
 						try
 						{
+							if (pCoverageObject != null)
+							{
+								IAdrTraceCoverageConfig oldConfigObj = this.CodeCoverageConfig;
+								if (oldConfigObj != null)
+								{
+									oldConfigObj.DecrementCoverageClientRef();
+								}
+								if (_Cookie != null)
+								{
+									_Cookie.Disconnect();
+									_Cookie = null;
+								}
+								if (Marshal.IsComObject(pCoverageObject)) Marshal.ReleaseComObject(pCoverageObject);
+								pCoverageObject = null;
+							}
 							_CodeCoverageEvents = new CodeCoverageEvents(this);
 							if (Marshal.IsComObject(pvaInArray[0])) _Cookie = new AxHost.ConnectionPointCookie(pvaInArray[0], _CodeCoverageEvents, typeof(_UDECodeCoverageEvents));
 							pCoverageObject = pvaInArray[0] as ICodeCoverageService;
@@ -1026,6 +1043,15 @@ namespace UDETraceUseCasesViewServer
 							// get UEC UseCaseTemplate Collection ------------
 							if (pvaInArray.Length >= 3)
 							{
+								if (_UECCookie != null)
+								{
+									try
+									{
+										_UECCookie.Disconnect();
+									}
+									catch (Exception) { }
+									_UECCookie = null;
+								}
 								if (pUECUseCaseCollection != null)
 								{
 									if (Marshal.IsComObject(pUECUseCaseCollection)) Marshal.ReleaseComObject(pUECUseCaseCollection);
@@ -1092,7 +1118,12 @@ namespace UDETraceUseCasesViewServer
     {
       if (e.Button == MouseButtons.Right)
       {
+        if (_TabPopupMenu != null)
+        {
+          _TabPopupMenu.Dispose();
+        }
         ContextMenuStrip popupMenu = new System.Windows.Forms.ContextMenuStrip();
+        _TabPopupMenu = popupMenu;
 
         Point currentPosition = new Point(e.X, e.Y);
         for (int iIndex = 0; iIndex < tabControl1.TabCount; iIndex++)
