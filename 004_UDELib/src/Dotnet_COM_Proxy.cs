@@ -165,7 +165,7 @@ namespace UDELib
         void PutExcludeAllNotFounds([In] bool bExclude);
         [DispId(33)]
         [MethodImpl(MethodImplOptions.InternalCall)]
-        void GetExcludeAllNotFounds([In] ref bool pExclude);
+        void GetExcludeAllNotFounds([In, Out] ref bool pExclude);
         [DispId(34)]
         [MethodImpl(MethodImplOptions.InternalCall)]
         [return: MarshalAs(System.Runtime.InteropServices.UnmanagedType.BStr)]
