@@ -349,7 +349,7 @@ namespace IxmeVex.Framework.Drawing.General
                 // PatBlt fills the clip box, the bounding rectangle of the ring, while the clip
                 // region limits the inversion to the ring so the hole inside is untouched.
                 GetClipBox(hdc, out rectMid);
-                hOldBrush = SelectObject(hdc, hBrush);
+                hOldBrush = SelectObject(hdc, hLastBrush);
                 PatBlt(hdc,
                     rectMid.left,
                     rectMid.top,
