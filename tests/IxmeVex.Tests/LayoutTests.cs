@@ -38,6 +38,43 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
+        public void ToolbarLayoutLoadedWhileMinimizedStaysAfterTheNextRestore()
+        {
+            using Form form = new Form { StartPosition = FormStartPosition.Manual, Bounds = new Rectangle(50, 40, 900, 700) };
+            DockingManagerControl manager = Make.Manager();
+            manager.Dock = DockStyle.Fill;
+            form.Controls.Add(manager);
+            UDEToolBarsContainer toolbars = new UDEToolBarsContainer { Manager = manager, Dock = DockStyle.Fill };
+            form.Controls.Add(toolbars);
+            UDEToolbar bar = new UDEToolbar("Debug", "Debug", 3);
+            toolbars.LeftToolStripPanel.Controls.Add(bar);
+            toolbars.TopToolStripPanel.Controls.Add(new UDEToolbar("Edit", "Edit", 4));
+            string image = TBBitmapConverter.CreateBase64StringFromBM(new Bitmap(16, 16));
+            toolbars.AddButton("Go", image, 3, 200);
+            toolbars.AddButton("Copy", image, 4, 600);
+            form.Show();
+            PersistanceManager persistance = manager.Persistance;
+            MemoryStorage storage = new MemoryStorage();
+            persistance.FirePersistanceStateChangeEvent(PersistanceManagerStates.SaveDockStateToSource, storage, true);
+            toolbars.TopToolStripPanel.Controls.Add(bar);
+            System.Action<FormWindowState> changeTo = state =>
+            {
+                persistance.OnWindowsFormStateWillChange(null, state);
+                persistance.OnWindowsFormStateChanged(null, state);
+            };
+
+            changeTo(FormWindowState.Minimized);
+            foreach (PersistanceManagerStates state in new[] { PersistanceManagerStates.LoadNewStateBegin, PersistanceManagerStates.LoadDockStateFromSource,
+                PersistanceManagerStates.LoadRestoreToolbars, PersistanceManagerStates.LoadNewStateEnd })
+                persistance.FirePersistanceStateChangeEvent(state, storage, true);
+            changeTo(FormWindowState.Normal);
+            Assert.Same(toolbars.LeftToolStripPanel, bar.Parent);
+            changeTo(FormWindowState.Minimized);
+            changeTo(FormWindowState.Normal);
+            Assert.Same(toolbars.LeftToolStripPanel, bar.Parent);
+        }
+
+        [Fact]
         public void LayoutOfTheOlderFormatIsUpgradedByFrameSaveIndex()
         {
             using DockingManagerControl manager = Make.Manager();

@@ -152,6 +152,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking.Serialization
 						{
 							RestoreToolbars();
 							ClearControlData();
+							_bNormalLoadStateApplied = true;
 						}
 						else
 						{
