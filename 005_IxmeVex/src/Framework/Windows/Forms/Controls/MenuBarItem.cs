@@ -191,6 +191,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
             if (menuItem != null)
             {
                 menuItem.DropDownItems.Clear();
+                return true;
             }
 
             return false;
