@@ -72,6 +72,8 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
                 _container.Controls.Remove( ctrl );
             }
 
+            foreach( Splitter splitter in _splitters )
+                splitter.Dispose();
             _splitters.Clear();
         }
         public void LayoutControls()
