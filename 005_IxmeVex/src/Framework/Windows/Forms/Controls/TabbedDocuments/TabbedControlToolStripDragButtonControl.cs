@@ -21,6 +21,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
         public TabbedControlToolStripDragButtonControl( Controls.Docking.DockingControl DockControl, System.ComponentModel.IContainer container )
         {
             _control = DockControl;
+            _iMinTabWidth = DockControl.Manager.MinimalTabbedDocumentTabWidth;
             container.Add( this );
             InitializeComponent();
             InitializeDragHandler();
@@ -32,8 +33,12 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
         protected override void Dispose( bool disposing )
         {
             if( disposing )
+            {
                 if( components != null )
                     components.Dispose();
+                _selectedTextFont.Dispose();
+                _nonselectedTextFont.Dispose();
+            }
             base.Dispose( disposing );
         }
 
