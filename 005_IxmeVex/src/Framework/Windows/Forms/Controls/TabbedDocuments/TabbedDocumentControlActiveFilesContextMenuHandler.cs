@@ -41,6 +41,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
                 _mapContextMenuToControl.Add(menuItem, control);
             }
 
+            ctxMenu.Closed += delegate { ctxMenu.BeginInvoke(new MethodInvoker(ctxMenu.Dispose)); };
             ctxMenu.Show(screenRectOfButton.Left, screenRectOfButton.Bottom);
         }
         #endregion
