@@ -213,7 +213,10 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
             {
                 rtn = this[i].Items.SetSelectedControl(control);
                 if (rtn)
+                {
                     ChangeTabGroupSelection(this[i]);
+                    break;
+                }
             }
             return rtn;
         }
