@@ -82,6 +82,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.TabbedDocuments
                 ctxMenu.Items.Add(moveToNextTabGroupMenuItem);
                 moveToNextTabGroupMenuItem.Click += new EventHandler(ContextMenuItem_MoveToNextTabGroup);
             }
+            ctxMenu.Closed += delegate { ctxMenu.BeginInvoke(new MethodInvoker(ctxMenu.Dispose)); };
             ctxMenu.Show(screenLocation);
         }
 
