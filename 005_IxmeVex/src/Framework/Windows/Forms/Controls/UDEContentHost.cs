@@ -139,6 +139,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
                     {
                         m_FrameLocator.FrameTypeLocatorChanged -= new FrameTypeLocator.FrameTypeLocatorChangedEvent(local_FrameTypeLocatorChanged);
                         m_FrameLocator.Dispose();
+                        m_FrameLocator = null;
                     }
                     if (value != null)
                     {
