@@ -590,6 +590,15 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
                     DistributeToolstripsToPanels( ref toolstripList,    this.RightToolStripPanel,   BaseOrderingControlData.RightContainer);
                     _bForceLayoutCorrectionRight = true;
                 }                                          
+                if ( toolstripList.Count > 0 )
+                {
+                    CToolbarPanelLayoutLocation layoutLocation = new CToolbarPanelLayoutLocation(this.TopToolStripPanel);
+                    for ( int k = 0; k < toolstripList.Count; k++ )
+                    {
+                        layoutLocation.JoinItem( toolstripList[k] );
+                    }
+                    _bForceLayoutCorrectionTop = true;
+                }
             }
             // Initial-Size Toolbar Organization - Ziel: Erste Toolbar pro Zeile
             else if(this.TopToolStripPanel.Width > 0 )
@@ -765,6 +774,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
         {
             CustomizeDialog dialog = new CustomizeDialog(this);
             dialog.ShowDialog(this.Parent); 
+            dialog.Dispose();
         }
 
         private void _configMenu_UpdateUIEvent( MenuBarItem Item )
