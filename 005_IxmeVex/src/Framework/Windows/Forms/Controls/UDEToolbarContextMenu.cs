@@ -165,8 +165,10 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
 			UDEToolBarsContainer toolBarsContainer = _strip.Parent.Parent as UDEToolBarsContainer;
 			if ( toolBarsContainer != null)
 			{
-				IxmeVex.Framework.Windows.Forms.General.CustomizeDialog strip = new IxmeVex.Framework.Windows.Forms.General.CustomizeDialog( toolBarsContainer);
-				strip.ShowDialog( toolBarsContainer.Parent);
+				using ( IxmeVex.Framework.Windows.Forms.General.CustomizeDialog strip = new IxmeVex.Framework.Windows.Forms.General.CustomizeDialog( toolBarsContainer))
+				{
+					strip.ShowDialog( toolBarsContainer.Parent);
+				}
 			}
 		}
 		/// <summary>
