@@ -390,6 +390,12 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
 						height += item.Size.Height;
 					}
 
+					UDEToolbarButton UDETbButton = item as UDEToolbarButton;
+					if ( UDETbButton != null)
+					{
+						_iUDEMemberCount++;
+					}
+
 					UDEToolbarControl UDETbMenu = item as UDEToolbarControl;
 					if ( UDETbMenu != null)
 					{
