@@ -52,7 +52,7 @@ namespace IxmeVex.Framework.Windows.Forms.General
                     memoryStream.Close();
 
                     UTF8Encoding encoding = new UTF8Encoding();
-                    String docst = encoding.GetString(memoryStream.GetBuffer());
+                    String docst = encoding.GetString(memoryStream.ToArray());
 
                     // we need to remove the all the XML header encoding information
                     XmlDocument xmlDoc = new XmlDocument();
