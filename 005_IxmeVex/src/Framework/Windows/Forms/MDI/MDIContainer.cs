@@ -155,7 +155,7 @@ namespace IxmeVex.Framework.Windows.Forms.MDI
 				_MDIArrangeIconsMenubar.UpdateUI -= new MenuBarItem.MenuItemUpdateUIEvent(this._MDILayout_UpdateUIEvent);
 				_WindowsMenubar.RemoveSubItem(_MDIArrangeIconsMenubar);
 
-				_MDICloseAllMenubar.Click -= new System.EventHandler(_MDILayout_Click);
+				_MDICloseAllMenubar.Click -= new System.EventHandler(_MDICloseAll_Click);
 				_MDICloseAllMenubar.UpdateUI -= new MenuBarItem.MenuItemUpdateUIEvent(this._MDILayout_UpdateUIEvent);
 				_WindowsMenubar.RemoveSubItem(_MDICloseAllMenubar);
 
@@ -407,6 +407,7 @@ namespace IxmeVex.Framework.Windows.Forms.MDI
 			_OpenWindowsDialogPersister.Point = dialog.Location;
 			_OpenWindowsDialogPersister.Size = dialog.Size;
 			_OpenWindowsDialogPersister.CloseOnSel = dialog.GetCloseOnSel();
+			dialog.Dispose();
 		}
 		/// <summary>
 		/// This depends on the manager's document count rather than the mode, so the dialog is also
