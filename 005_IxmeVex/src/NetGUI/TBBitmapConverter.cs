@@ -32,7 +32,7 @@ namespace IxmeVex.NetGUI
       {
         System.IO.MemoryStream ms = new System.IO.MemoryStream();
         bitmap.Save(ms, System.Drawing.Imaging.ImageFormat.Bmp);
-        strBase64Stream = Convert.ToBase64String(ms.GetBuffer());
+        strBase64Stream = Convert.ToBase64String(ms.GetBuffer(), 0, (int)ms.Length);
         ms.Close();
       }
       catch (System.Exception e)
