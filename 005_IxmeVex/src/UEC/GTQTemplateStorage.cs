@@ -392,21 +392,21 @@ namespace IxmeVex.UEC
                     }
                 }
 
-                XmlNode ElementNode = RootNode.SelectSingleNode("edit");
+                XmlNode ElementNode = node != null ? node.SelectSingleNode("edit") : null;
                 if (ElementNode != null)
                 {
                     ControlType = CONTROLTYPE.CONTROLTYPE_Edit;
                 }
                 else
                 {
-                    ElementNode = RootNode.SelectSingleNode("action");
+                    ElementNode = node != null ? node.SelectSingleNode("action") : null;
                     if (ElementNode != null)
                     {
                         ControlType = CONTROLTYPE.CONTROLTYPE_Action;
                     }
                     else
                     {
-                        ElementNode = RootNode.SelectSingleNode("define");
+                        ElementNode = node != null ? node.SelectSingleNode("define") : null;
                         if (ElementNode != null)
                         {
                             ControlType = CONTROLTYPE.CONTROLTYPE_ParamDefine;
@@ -419,7 +419,7 @@ namespace IxmeVex.UEC
                     ReadUDEGTQContentTypeNode(ElementNode);
                 }
 
-                XmlNode PreviousTextNode = RootNode.SelectSingleNode("text");
+                XmlNode PreviousTextNode = node != null ? node.SelectSingleNode("text") : null;
                 if (PreviousTextNode != null)
                 {
                     GTQTemplateStorage.ReadUDEGTQNameIndexNode(PreviousTextNode, ref _PreviousTextName, ref _IndexOfPreviousTextName);
