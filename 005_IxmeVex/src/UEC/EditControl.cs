@@ -311,6 +311,7 @@ namespace IxmeVex.UEC
                 string description = m_ICntrlInfo.GetDescription();
 
                 ToolTip cToolTip = new ToolTip();
+                m_Control.Disposed += delegate { cToolTip.Dispose(); };
                 cToolTip.AutoPopDelay = 5000;
                 cToolTip.InitialDelay = 500;
                 cToolTip.ReshowDelay = 500;

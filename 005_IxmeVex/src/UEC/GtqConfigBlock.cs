@@ -128,8 +128,8 @@ namespace IxmeVex.UEC
             {
                 this.BorderStyle = BorderStyle.None;
 
-                Pen pen = new Pen(Brushes.Red, 3.0f);
-                e.Graphics.DrawRectangle(pen, 0, 0, this.Width - 1, this.Height - 1);
+                using (Pen pen = new Pen(Brushes.Red, 3.0f))
+                    e.Graphics.DrawRectangle(pen, 0, 0, this.Width - 1, this.Height - 1);
             }
         }
 
@@ -197,6 +197,7 @@ namespace IxmeVex.UEC
                 if(name.Length > 0)
                 {
                     ToolTip toolTip = new ToolTip();
+                    help.Disposed += delegate { toolTip.Dispose(); };
                     
                     toolTip.AutoPopDelay = 5000;
                     toolTip.InitialDelay = 500;
@@ -594,7 +595,7 @@ namespace IxmeVex.UEC
 
             if (m_ChildPanel != null)
             {
-                Point childPos = this.PointToClient(m_ChildPanel.PointToScreen(m_ChildPanel.Location));
+                Point childPos = this.PointToClient(m_ChildPanel.Parent.PointToScreen(m_ChildPanel.Location));
 
                 if (((point.Y > ((childPos.Y / 3) * 2))
                   || !MouseInUpperHalf(point))
