@@ -22,6 +22,8 @@ namespace IxmeVex
             {
                 // Zielschnittstelle holen
                 UDELib.IServiceProvider target = debugger as UDELib.IServiceProvider;
+                if (target == null)
+                    return null;
                 Guid REFGUID_IBreakpointCont = typeof(IBreakpointCont).GUID;
                 Object brkpContainer;
                 Guid serviceId = REFGUID_IBreakpointCont;
@@ -32,6 +34,8 @@ namespace IxmeVex
                 breakpointCont = brkpContainer as IBreakpointCont;
             }
             catch (System.Runtime.InteropServices.InvalidComObjectException)
+            { }
+            catch (System.Runtime.InteropServices.COMException)
             { }
 
             return breakpointCont;
