@@ -91,6 +91,16 @@ namespace UDEVisualPlatform
             m_InnerPanel.GuiMenuStrip = m_ContextMenu;
             m_InnerPanel.FrameworkChanged += new FrameworkChangedHandler(m_InnerPanel_FrameworkChanged);
             this.Resize += new EventHandler(UDEToolBarsContainer_Resize);
+
+            m_MenuBar.ResumeLayout(false);
+            m_MenuBar.PerformLayout();
+            TopToolStripPanel.ResumeLayout(false);
+            TopToolStripPanel.PerformLayout();
+            ContentPanel.ResumeLayout(false);
+            BottomToolStripPanel.ResumeLayout(false);
+            BottomToolStripPanel.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
         public void Initialise()
         {
@@ -646,7 +656,7 @@ namespace UDEVisualPlatform
         {
             if (e.Button == MouseButtons.Right)
             {
-                m_ContextMenu.Show(PointToScreen(e.Location));
+                m_ContextMenu.Show(((Control)sender).PointToScreen(e.Location));
             }
         }
         private void UDEToolbar_MouseHover(object sender, EventArgs e)
