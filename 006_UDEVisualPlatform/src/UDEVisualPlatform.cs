@@ -246,6 +246,7 @@ namespace UDEVisualPlatform
 			if(InitializeUDEFramework() == false)
 			{
 				Application.Exit();
+				return;
 			}
 			 
 			//-- add Tranlate Handler --
