@@ -350,8 +350,9 @@ namespace UDEWebServices
 		    }
 		
 		}
-		catch(Exception)
+		catch(Exception ex)
 		{
+		    MessageBox.Show(ex.Message, "UDE Support Mail");
 		}
 	    }
 	}
@@ -521,10 +522,12 @@ namespace UDEWebServices
 			    SupportRequestHelper.MailServerPassword = "";
 			}
 		    }
-		    catch(Exception)
+		    catch(Exception ex)
 		    {
+			MessageBox.Show(ex.Message, "UDE Support Mail");
 		    }
 		}
+		dlg.Dispose();
 		
 		SupportRequestHelper = null;
 	    }
