@@ -110,6 +110,9 @@ namespace UDETraceUseCasesViewServer.Tests
         {
             var host = Open(Input(TraceInput));
             ProfilingWindow window = Window(host);
+            Func<bool> splitInHalves = () => All<SplitContainer>(host.View).All(s => s.Width > 0 &&
+                Math.Abs(s.SplitterDistance - (s.Orientation == Orientation.Vertical ? s.Width : s.Height) / 2) <= 2);
+            Assert.True(splitInHalves());
             var menu = new ContextMenuStrip();
             window.FillViewModeContextMenu(menu);
             Click(menu, "Move chart and table panels to separate tabs");
@@ -125,6 +128,7 @@ namespace UDETraceUseCasesViewServer.Tests
             pages = window.TabControl.TabPages.Cast<TabPage>().Select(p => p.GetType()).ToList();
             Assert.Contains(typeof(ProfilingViewPage), pages);
             Assert.DoesNotContain(typeof(ProfilingChartPage), pages);
+            Assert.True(splitInHalves());
         }
 
         [Fact]
@@ -232,6 +236,18 @@ namespace UDETraceUseCasesViewServer.Tests
             page.FillContextMenu(menu);
             Click(menu, "Close report page");
             Assert.Empty(window.TabControl.TabPages.OfType<ProfilingReportPage>());
+        }
+
+        [Fact]
+        public void OpenExistingReport_FirstTimeShowsItOnAReportPage()
+        {
+            string report = Input("<html></html>", "kept.htm");
+            ProfilingWindow window = Window(Open(Input(TraceInput)));
+            var menu = new ContextMenuStrip();
+            window.HTMLReport.FillTabContextMenu(menu);
+            using (AnswerFileDialog(report))
+                Click(menu, "Open existing report page");
+            Assert.Equal(report, window.TabControl.TabPages.OfType<ProfilingReportPage>().Single().CurrentReportPage);
         }
 
         [Fact]
