@@ -1,4 +1,4 @@
-// Issue 10: a chart control of 003 is built and filled under Mono (through the chart stand-in in stubs/Charting) and
+// A chart control of 003 is built and filled under Mono (through the chart stand-in in stubs/Charting) and
 // holds the series and points its code computed from a profiling result.
 using System;
 using System.Linq;
