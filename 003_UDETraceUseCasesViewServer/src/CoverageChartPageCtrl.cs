@@ -161,7 +161,7 @@ namespace UDETraceUseCasesViewServer
 				int ResIndex = dsp.AddXY(Range._strRangeName, Range.CoverageResultPercent);
 				// set label
 				dsp[ResIndex].Label = String.Format("{0}", Range.CoverageResultPercent);
-				dsp[ResIndex].Tag = (Object)Range;
+				dsp[ResIndex].Tag = Range;
 			}
 
 			SortDataSeries(0);
@@ -310,7 +310,7 @@ namespace UDETraceUseCasesViewServer
 			if (null != _LastDataSet)
 			{
 				CoverageRangeSearchDialog dlg = new CoverageRangeSearchDialog(_LastDataSet, this);
-				dlg.ShowDialog((Control)this);
+				dlg.ShowDialog(this);
 			}
 		}
 
@@ -325,7 +325,7 @@ namespace UDETraceUseCasesViewServer
 					strHtmlFilename = toolItem.Tag.ToString();
 				}
 				CodeCoverageReportDialog dlg = new CodeCoverageReportDialog(_LastDataSet, this, strHtmlFilename);
-				dlg.ShowDialog((Control)this);
+				dlg.ShowDialog(this);
 			}
 		}
 

@@ -65,11 +65,11 @@ namespace UDETraceUseCasesViewServer
         }
         public static string HelpIdString(HelpIdEnum id)
         {
-            return String.Format("{0}", (int)HelpId(id));
+            return String.Format("{0}", HelpId(id));
         }
         public static string HelpIdProfilingString(HelpIdEnum id, bool bTraceMode)
         {
-            return String.Format("{0}", (int)HelpIdProfiling(id, bTraceMode));
+            return String.Format("{0}", HelpIdProfiling(id, bTraceMode));
         }
         public static int HelpId(HelpIdEnum id)
         {

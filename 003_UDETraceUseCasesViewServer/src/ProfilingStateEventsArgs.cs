@@ -135,7 +135,7 @@ namespace UDETraceUseCasesViewServer
             {
                 default:
                 case tagPRunState.PRS_NONE:
-                return (uint)0;
+                return 0;
 
                 case tagPRunState.PRS_PROGRAM_LOADED:
                 return (uint)tagPRunState.PRS_PROGRAM_LOADED;

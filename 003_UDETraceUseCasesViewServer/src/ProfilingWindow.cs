@@ -457,7 +457,7 @@ namespace UDETraceUseCasesViewServer
                 DIUDEStorage DIStorage = LocalStorage;
                 if (DIStorage != null)
                 {
-                    DIStorage.WriteLong(_ActualViewMode, (uint)_ViewMode, (int)0, 5u);
+                    DIStorage.WriteLong(_ActualViewMode, (uint)_ViewMode, 0, 5u);
                 }
                 _HTMLReport.StoreSetting();
             }

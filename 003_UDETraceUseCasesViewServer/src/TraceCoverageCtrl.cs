@@ -82,10 +82,10 @@ namespace UDETraceUseCasesViewServer
       _HTMLReport = new CoverageHTMLReport(this);
       _mapPathToHTMLPage = new Dictionary<string, CodeCoverageReportPage>();
 
-			((OLECommandTarHndlBasicCmd)DefCmds.CmdCopy).UpdateEvent += new OLECommandTarHndlBasicCmd.UpdateEventHandler(CmdCopy_UpdateEvent);
+			DefCmds.CmdCopy.UpdateEvent += new OLECommandTarHndlBasicCmd.UpdateEventHandler(CmdCopy_UpdateEvent);
 			DefCmds.CmdCopy.ExecCmd += new DefOLECommandTarHndlBasicCmd.ExecCmdHandler(CmdCopy_ExecCmd);
 			DefCmds.CmdPrint.ExecCmd += new DefOLECommandTarHndlBasicCmd.ExecCmdHandler(CmdPrint_ExecCmd);
-			((OLECommandTarHndlBasicCmd)DefCmds.CmdPrint).UpdateEvent += new OLECommandTarHndlBasicCmd.UpdateEventHandler(CmdPrint_UpdateEvent);
+			DefCmds.CmdPrint.UpdateEvent += new OLECommandTarHndlBasicCmd.UpdateEventHandler(CmdPrint_UpdateEvent);
 
 		}
 

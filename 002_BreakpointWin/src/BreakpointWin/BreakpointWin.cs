@@ -755,7 +755,7 @@ namespace BreakpointWin
             object debugger = null;
             if (typeof(Breakpoint) == o.GetType())
             {
-                Breakpoint group = (Breakpoint)o;
+                Breakpoint group = o;
                 if (null != group.SubBreakpoints && 0 < group.SubBreakpoints.Count)
                 {
                     bpId = group.SubBreakpoints[0].Id;

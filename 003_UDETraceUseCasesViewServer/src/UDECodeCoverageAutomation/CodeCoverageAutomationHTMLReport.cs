@@ -144,7 +144,7 @@ namespace UDECodeCoverageAutomation
             {
                 if (pCoverageObject != null)
                 {
-                    return pCoverageObject as UDELib.ICodeCoverageService;
+                    return pCoverageObject;
                 }
                 else
                 {
@@ -483,7 +483,7 @@ namespace UDECodeCoverageAutomation
             // store receives count 3 plus ReportRange_2 and ReportShowRange_2.
             UInt32 iNewIndex = (UInt32)_ReportRangeCollection.Count;
             _ReportRangeCollection.Add(rrMask);
-            Store((UInt32)iNewIndex + 1, _ReportRangeCollection[(int)iNewIndex], iNewIndex);
+            Store(iNewIndex + 1, _ReportRangeCollection[(int)iNewIndex], iNewIndex);
         }
 
         public void AddRangeMask(String wszMask)
@@ -507,14 +507,14 @@ namespace UDECodeCoverageAutomation
             }
             else
             {
-                return (ReportRangeMask)null;
+                return null;
             }
         }
 
         // Additioinal variant of the above to provide more automation compatibility (property with parameter)
         public string get_RangeMask(uint uiIndex)
         {
-            if (uiIndex >= 0 && uiIndex < (int)_ReportRangeCollection.Count)
+            if (uiIndex >= 0 && uiIndex < _ReportRangeCollection.Count)
             {
                 return _ReportRangeCollection[(int)uiIndex].Mask;
             }

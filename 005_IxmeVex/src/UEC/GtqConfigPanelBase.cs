@@ -240,7 +240,7 @@ namespace IxmeVex.UEC
             }
             else if (tmpPanel.GetType() == typeof(GtqConfigRootPanel) && !IsEmpty())
             {
-                Control firstChild = (Control)Controls[0];
+                Control firstChild = Controls[0];
                 DragDropCursor bottomCursor = (DragDropCursor)m_BottomCursor;
 
                 int firstChildTop = firstChild.Location.Y;
@@ -503,7 +503,7 @@ namespace IxmeVex.UEC
             if (childAtPoint == null)
             {
                 if (Controls.Count == 1)
-                    destCntrl = (Control)(Controls[0]);
+                    destCntrl = Controls[0];
 
                 else
                     destCntrl = null;

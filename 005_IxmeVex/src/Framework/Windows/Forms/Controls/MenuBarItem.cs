@@ -135,7 +135,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
                 DropDownItems.Remove(menuItem);
                 RemoveObsoleteSeparators();
             }
-            return (MenuBarItem)menuItem;
+            return menuItem;
         }
 
         public MenuBarItem RemoveSubItem(MenuBarItem SubItem)
@@ -144,11 +144,11 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
 
             if (DropDownItems.Contains(SubItem))
             {
-                menuItem = SubItem as MenuBarItem;
+                menuItem = SubItem;
                 DropDownItems.Remove(SubItem);
                 RemoveObsoleteSeparators();
             }
-            return (MenuBarItem)menuItem;
+            return menuItem;
         }
 
         public MenuBarItem AddPopupSubItem(string name, string text, uint uiMenuCat, uint uiPopupMenuId, uint uiMenuId, ref bool bAlreadyExists)

@@ -166,7 +166,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
                 MenuBarItem menuItem = item as MenuBarItem;
                 if ((menuItem != null) && (menuItem.IsThisMenuCat(uiMenuCat)))
                 {
-                    return menuItem as MenuBarItem;
+                    return menuItem;
                 }
             }
             return null;

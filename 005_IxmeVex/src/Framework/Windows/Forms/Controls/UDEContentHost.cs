@@ -111,7 +111,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
             }
             set
             {
-                m_uiDockControlIndex = (uint)value;
+                m_uiDockControlIndex = value;
             }
         }
 

@@ -373,7 +373,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
             UDEToolbar _bar = FindBar( uiTBCat );
             if ( _bar != null )
             {
-                return (UDEToolbarButton)_bar.FindButton( uiMenuId );
+                return _bar.FindButton( uiMenuId );
             }
             return null;
         }

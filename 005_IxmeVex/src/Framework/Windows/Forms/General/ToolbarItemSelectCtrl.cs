@@ -78,7 +78,7 @@ namespace IxmeVex.Framework.Windows.Forms.General
 					// choosing them opens nothing.
 					if (tbb.HasValidImage)
 					{
-						tsmi.Image = (System.Drawing.Image)tbb.GetImage;
+						tsmi.Image = tbb.GetImage;
 						tsmi.Click += tsmi_Click;
 					}
 					_cms.Items.Add(tsmi);

@@ -246,7 +246,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
             // All candidates are gathered before any is cancelled, so the walk over
             // DockingControls ends before any Cancelled flag is set.
             List<DockingControl> listClose = new List<DockingControl>();
-            IEnumerator<IDockingControl> en = (IEnumerator<IDockingControl>)_manager.DockingControls.GetEnumerator();
+            IEnumerator<IDockingControl> en = _manager.DockingControls.GetEnumerator();
             // The loop ends at the first null Current, so it relies on Current being null once the
             // end of the list is passed.
             en.MoveNext();

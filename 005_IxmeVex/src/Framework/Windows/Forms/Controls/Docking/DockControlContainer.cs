@@ -362,7 +362,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking
         /// </summary>
         public static int GetDockedDimension(DockingControl control, DockStyle side)
         {
-            Control measured = control.DockingControlContainer != null ? (Control)control.DockingControlContainer : control;
+            Control measured = control.DockingControlContainer != null ? control.DockingControlContainer : control;
             return (side == DockStyle.Left || side == DockStyle.Right) ? measured.Width : measured.Height;
         }
     }

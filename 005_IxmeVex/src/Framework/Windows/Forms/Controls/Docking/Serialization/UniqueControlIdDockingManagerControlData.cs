@@ -45,7 +45,7 @@ namespace IxmeVex.Framework.Windows.Forms.Controls.Docking.Serialization
 			// Records follow the manager's DockingControls enumeration order.
 			List<UniqueControlIdDockingControlData> dockingControlsData = new List<UniqueControlIdDockingControlData>();
 			foreach(DockingControl dc in manager.DockingControls)
-				dockingControlsData.Add(new UniqueControlIdDockingControlData((IDockingControl)dc));
+				dockingControlsData.Add(new UniqueControlIdDockingControlData(dc));
 			_dockingControlsData = dockingControlsData.ToArray();
 
 			// Each side is captured separately, so the fitting in VerifySettings can total left
