@@ -135,8 +135,7 @@ namespace UDEVisualPlatform
 				{
 					try
 					{
-						string str = udeSessionCtrl.LoadPersistanceNode(strNodeName);
-						return str;
+						return udeSessionCtrl.LoadPersistanceNode(strNodeName);
 					}
 					catch(System.Runtime.InteropServices.SEHException)
 					{
