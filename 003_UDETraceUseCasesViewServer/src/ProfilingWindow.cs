@@ -1239,6 +1239,7 @@ namespace UDETraceUseCasesViewServer
 
                         if (_ProfilingSource == null || (_strProfilingSourceName == null || strProfilingSource != _strProfilingSourceName))
                         {
+                            ReleaseSupporrtAddOn();
                             _strProfilingSourceName = strProfilingSource;
                             DetectIPProfilingService(false, null);
                         }

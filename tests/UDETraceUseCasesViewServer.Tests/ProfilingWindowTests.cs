@@ -68,6 +68,13 @@ namespace UDETraceUseCasesViewServer.Tests
             Assert.Equal("DemoIP", window.ProfilingSourceName);
             Assert.True(window.IsIPPollProfiling);
             Assert.Equal("demo.txt", host.Frame.Text);
+
+            var other = new ProfilingSupport(Input(IPInput.Replace("DemoIP", "OtherIP"), "other.txt"));
+            ((ProfilingSourceList)host.DebugServer.Debugger.ProfilingSources).Add(other);
+            Guid group = GUIDesktopObjClass.ProfilingWindowCmdGroup;
+            object pvaIn = new object[] { "OtherIP", "other.txt" }, pvaOut = null;
+            ((IOleCommandTarget)window).Exec(ref group, GUIDesktopObjClass.ProfilingWindowAttachCmd, 0, ref pvaIn, ref pvaOut);
+            Assert.Same(other, window.ProfilingSource);
         }
 
         [Fact]
