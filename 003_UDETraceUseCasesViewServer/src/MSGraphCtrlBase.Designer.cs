@@ -293,7 +293,7 @@ namespace UDETraceUseCasesViewServer
       dataSeries1.ChartArea = _GraphAreaName;
       dataSeries1.ChartType = _SeriesChartType;
       dataSeries1.CustomProperties = _SeriesCustomProperties;
-      dataSeries1.Legend = _seriesNames[iIndex];
+      dataSeries1.Legend = _LegendName;
       dataSeries1.Name = _seriesNames[iIndex];
       chart1.Series.Add(dataSeries1);
     }

@@ -77,6 +77,7 @@ namespace UDETraceUseCasesViewServer.Tests
                 Assert.Equal(new[] { 20.0, 60.0, 20.0 }, cpu.Points.Select(p => p.YValues[0]));
                 Assert.Equal(hits.Points.Select(p => p.Tag), cpu.Points.Select(p => p.Tag));
                 Assert.StartsWith("Profiling Chart from", chart.Chart.Titles["Title1"].Text);
+                Assert.All(chart.Chart.Series, s => Assert.Contains(chart.Chart.Legends, l => l.Name == s.Legend));
             }
         }
 
