@@ -75,6 +75,28 @@ namespace IxmeVex.Tests
         }
 
         [Fact]
+        public void MenuAndToolbarLayOutAgainAfterARepeatedSuspendAndOneResume()
+        {
+            using ToolStripPanel panel = new ToolStripPanel();
+            var menu = new IxmeVex.Framework.Windows.Forms.Controls.MenuStrip();
+            UDEToolbar bar = new UDEToolbar("Debug", "Debug", 3);
+            panel.Controls.Add(menu);
+            panel.Controls.Add(bar);
+            menu.SuspendLayoutEngine();
+            bar.SuspendLayoutEngine();
+            menu.SuspendLayoutEngine();
+            bar.SuspendLayoutEngine();
+            menu.ResumeLayoutEngine();
+            bar.ResumeLayoutEngine();
+            int layouts = 0;
+            menu.Layout += delegate { layouts++; };
+            bar.Layout += delegate { layouts += 10; };
+            menu.PerformLayout();
+            bar.PerformLayout();
+            Assert.Equal(11, layouts);
+        }
+
+        [Fact]
         public void LayoutOfTheOlderFormatIsUpgradedByFrameSaveIndex()
         {
             using DockingManagerControl manager = Make.Manager();

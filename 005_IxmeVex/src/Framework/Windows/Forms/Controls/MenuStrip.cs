@@ -63,10 +63,10 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
             if (!_bSuspendLayoutRequest)
             {
                 _bSavedVisibleState = this.Visible;
+                this.SuspendLayout();
             }
             _bSuspendLayoutRequest = true;
             this.Visible = false;
-            this.SuspendLayout();
         }
 
         public void ResumeLayoutEngine()

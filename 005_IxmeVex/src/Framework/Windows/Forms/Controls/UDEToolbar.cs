@@ -119,12 +119,12 @@ namespace IxmeVex.Framework.Windows.Forms.Controls
 			if ( false == _bSuspendLayoutRequest)
 			{
 				ApplyVisibilityFlag( false);
+				this.SuspendLayout();
             }
 
 			_bSuspendLayoutRequest = true;
             Visible = false;
             _iActButtonAddCount = 0;
-            this.SuspendLayout();
 		}
 		/// <summary>
 		/// Layout-Engine wird wieder aktiviert und das Bedienteil dem Layout-Vorgang neu angepasst.

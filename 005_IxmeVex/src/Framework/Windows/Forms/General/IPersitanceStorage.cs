@@ -5,7 +5,7 @@ namespace IxmeVex.Framework.Windows.Forms.General
      */
     public interface IPersitanceStorage
     {
-        bool ReadString(string entry, string strValue);
+        bool ReadString(string entry, out string strValue);
         bool WriteString(string entry, string strValue);
         bool ReadInt(string entry, out int iValue);
         bool WriteInt(string entry, int iValue);
