@@ -23,6 +23,6 @@ namespace UDELib {
         void GetPos(out uint pPos);
         
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
-        void GetTraceText([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.LPWStr)] string Text, uint MaxLen, uint Idx);
+        void GetTraceText([System.Runtime.InteropServices.MarshalAsAttribute(System.Runtime.InteropServices.UnmanagedType.LPWStr)] System.Text.StringBuilder Text, uint MaxLen, uint Idx);
     }
 }
