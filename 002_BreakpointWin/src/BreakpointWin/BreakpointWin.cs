@@ -628,6 +628,10 @@ namespace BreakpointWin
         #region IIUDEWorkspaceEvents
         internal void onBreakpointListChanged(object debugger, UInt32 id, int bAdded)
         {
+            if (null == wpfControl)
+            {
+                return;
+            }
             if (!wpfControl.CheckAccess())
             {
                 wpfControl.Dispatcher.BeginInvoke(System.Windows.Threading.DispatcherPriority.Normal,
